@@ -1,0 +1,883 @@
+namespace SET
+{
+    using System.Windows.Forms;
+
+    public partial class frmPrincipal : Form
+    {
+        /// <summary>
+        /// Appends a line to the console and moves the caret to the end, so the newest line stays
+        /// visible.
+        /// </summary>
+        private void LineaConsola(string sLinea)
+        {
+            TextBox consola = this.tbConsola;
+            consola.Text = consola.Text + sLinea + "\r\n";
+            this.tbConsola.Select(this.tbConsola.Text.Length, 0);
+            this.tbConsola.ScrollToCaret();
+        }
+
+        private void EscribirEstado(string sEstado)
+        {
+            this.tssInfo.Text = sEstado;
+            // Refreshing the strip paints the new status at once instead of waiting for the next
+            // repaint.
+            this.ssEstado.Refresh();
+        }
+
+        /// <summary>
+        /// Moves the selected diagram element by the given offset; only types 2 (class), 1
+        /// (package, use case model only), 4 (relation inflexion point, domain model only), 5
+        /// (actor), 6 (use case) and 7 (n-ary relation) change position. Type 3 (attribute) uses
+        /// the vertical offset to step the selection instead. After any move, the connected
+        /// relation lines are recalculated before repainting, because their end points depend on
+        /// the new position.
+        /// </summary>
+        private void MoverElemento(int iDespX, int iDespY)
+        {
+            if (Global.iIDSeleccionado >= 0)
+            {
+                switch (Global.iTipoSeleccionado)
+                {
+                    case 2:
+                    {
+                        Dibujado apariencia = this.pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].Apariencia;
+                        apariencia.Mover(iDespX, iDespY);
+                        int index = 0;
+                        while (index < this.pProyecto.Modelo_Dominio.getNumRelaciones())
+                        {
+                            // A reflexive relation (class A equal to class B) has inflexion points
+                            // that are not recalculated from the class position, so they are
+                            // shifted by the same offset to keep the loop attached. The break
+                            // means only the first reflexive relation of the selected class is
+                            // shifted.
+                            if ((this.pProyecto.Modelo_Dominio.Relaciones[index].getIDClaseA() == this.pProyecto.Modelo_Dominio.Relaciones[index].getIDClaseB()) && (this.pProyecto.Modelo_Dominio.Relaciones[index].getIDClaseA() == Global.iIDSeleccionado))
+                            {
+                                DibujadoRelacion aparienciaReflexiva = this.pProyecto.Modelo_Dominio.Relaciones[index].Apariencia;
+                                for (int iInflexion = 0; iInflexion < aparienciaReflexiva.getNumInflexiones(); iInflexion++)
+                                {
+                                    aparienciaReflexiva.MoverInflexion(iInflexion, iDespX, iDespY);
+                                }
+                                break;
+                            }
+                            index++;
+                        }
+                        Diagrama.CalcularClaseLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
+                        break;
+                    }
+                    case 3:
+                    {
+                        // A purely horizontal offset has no meaning for an attribute; returning
+                        // here also skips the repaint and property refresh below.
+                        if (iDespY == 0)
+                        {
+                            return;
+                        }
+                        // Negative Y selects the previous attribute and positive Y the next one,
+                        // bounded by 0 and the attribute count of the class in Global.iIDClase. No
+                        // attribute is actually moved.
+                        if (iDespY <= 0)
+                        {
+                            if (Global.iIDSeleccionado > 0)
+                            {
+                                this.Seleccionar(3, Global.iIDSeleccionado - 1);
+                            }
+                        }
+                        else if ((Global.iIDSeleccionado + 1) < this.pProyecto.Modelo_Dominio.Clases[Global.iIDClase].getNumAtributos())
+                        {
+                            this.Seleccionar(3, Global.iIDSeleccionado + 1);
+                        }
+                        break;
+                    }
+                    case 1:
+                    {
+                        // Packages are only drawn as movable boxes in the use case model; in the
+                        // domain model this returns without repainting.
+                        if (Global.iModeloActual != 1)
+                        {
+                            return;
+                        }
+                        Dibujado aparienciaPaquete = this.pProyecto.Modelo_CasosUso.Paquetes[Global.iIDSeleccionado].Apariencia;
+                        aparienciaPaquete.Mover(iDespX, iDespY);
+                        Diagrama.CalcularPaqueteLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
+                        break;
+                    }
+                    case 4:
+                    {
+                        // A relation can only be dragged through one of its inflexion points, so
+                        // nothing moves unless a point is selected (iIDInflexion >= 0) and the
+                        // domain model is active.
+                        if ((Global.iIDInflexion < 0) || (Global.iModeloActual != 0))
+                        {
+                            return;
+                        }
+                        DibujadoRelacion aparienciaRelacion = this.pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].Apariencia;
+                        aparienciaRelacion.MoverInflexion(Global.iIDInflexion, iDespX, iDespY);
+                        Diagrama.CalcularLineaRelacion(this.pProyecto, Global.iIDSeleccionado);
+                        break;
+                    }
+                    case 5:
+                    {
+                        Dibujado aparienciaActor = this.pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].Apariencia;
+                        aparienciaActor.Mover(iDespX, iDespY);
+                        Diagrama.CalcularActorLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
+                        break;
+                    }
+                    case 6:
+                    {
+                        Dibujado aparienciaCasoUso = this.pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].Apariencia;
+                        aparienciaCasoUso.Mover(iDespX, iDespY);
+                        Diagrama.CalcularCasoUsoLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
+                        break;
+                    }
+                    case 7:
+                    {
+                        Dibujado aparienciaNaria = this.pProyecto.Modelo_Dominio.RelacionesNarias[Global.iIDSeleccionado].Apariencia;
+                        aparienciaNaria.Mover(iDespX, iDespY);
+                        Diagrama.CalcularRelacionNariaLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
+                        break;
+                    }
+                    // Unknown or unmovable types return here so that no repaint or property
+                    // refresh happens.
+                    default:
+                        return;
+                }
+                this.pDiagrama.Refresh();
+                this.ActualizarPropiedades();
+            }
+        }
+
+        public void InicializarModelo()
+        {
+            if (Global.iModeloActual == 0)
+            {
+                this.lblModelo.Text = "Modelo de dominio";
+                this.tsModeloD.Visible = true;
+                this.tsModeloCU.Visible = false;
+            }
+            else
+            {
+                this.lblModelo.Text = "Modelo de casos de uso";
+                this.tsModeloCU.Visible = true;
+                this.tsModeloD.Visible = false;
+            }
+            // The root node is cleared and re-added so each rebuild starts from an empty tree.
+            this.tvModelo.Nodes.Clear();
+            this.tnRaiz.Nodes.Clear();
+            this.tvModelo.Nodes.Add(this.tnRaiz);
+        }
+
+        public void ActualizarModelo()
+        {
+            this.InicializarModelo();
+            if (Global.iModeloActual == 0)
+            {
+                this.ActualizarModeloDominio();
+            }
+            else
+            {
+                this.ActualizarModeloCasosUso();
+            }
+            this.tvModelo.ExpandAll();
+        }
+
+        /// <summary>
+        /// Rebuilds the domain model tree. The relation nodes are built first, into tnRelacionesD,
+        /// so they can later be cloned under each class and n-ary relation that takes part in them.
+        /// A clone is needed because a TreeNode can belong to only one parent.
+        /// </summary>
+        private void ActualizarModeloDominio()
+        {
+            int index = 0;
+            while (index < this.pProyecto.Modelo_Dominio.getNumRelaciones())
+            {
+                RelacionClase clase = this.pProyecto.Modelo_Dominio.Relaciones[index];
+                int idClaseA = clase.getIDClaseA();
+                int idClaseB = clase.getIDClaseB();
+                // Element B of a relation is either a class (type 2, index into Clases) or an
+                // n-ary relation (type 7, index into RelacionesNarias); the label reads "[A -> B]"
+                // with the matching name.
+                string str = (clase.getTipoElementoB() == 2)
+                    ? ("[" + this.pProyecto.Modelo_Dominio.Clases[idClaseA].getNombre() + " -> " + this.pProyecto.Modelo_Dominio.Clases[idClaseB].getNombre() + "]")
+                    : ("[" + this.pProyecto.Modelo_Dominio.Clases[idClaseA].getNombre() + " -> " + this.pProyecto.Modelo_Dominio.RelacionesNarias[idClaseB].getNombre() + "]");
+
+                this.tnRelacionesD[index] = new TreeNode(str);
+                // The Tag holds the relation ID, which SeleccionarNodoArbol copies into
+                // Global.iIDSeleccionado.
+                this.tnRelacionesD[index].Tag = clase.getID();
+                // The image index doubles as the element type read back by SeleccionarNodoArbol,
+                // where images 6 to 10 mean relation. Type 4 uses image 6 and type 5 uses image
+                // 10; any other type t uses t + 6, for example type 1 gives image 7.
+                switch (clase.getTipo())
+                {
+                    case 4:
+                        this.tnRelacionesD[index].ImageIndex = 6;
+                        this.tnRelacionesD[index].SelectedImageIndex = 6;
+                        break;
+
+                    case 5:
+                        this.tnRelacionesD[index].ImageIndex = 10;
+                        this.tnRelacionesD[index].SelectedImageIndex = 10;
+                        break;
+
+                    default:
+                        this.tnRelacionesD[index].ImageIndex = clase.getTipo() + 6;
+                        this.tnRelacionesD[index].SelectedImageIndex = clase.getTipo() + 6;
+                        break;
+                }
+                index++;
+            }
+
+            for (int iPaquete = 0; iPaquete < this.pProyecto.Modelo_Dominio.getNumPaquetes(); iPaquete++)
+            {
+                this.tnPaquetesD[iPaquete] = new TreeNode(this.pProyecto.Modelo_Dominio.Paquetes[iPaquete].getNombre(), 1, 1);
+                this.tnPaquetesD[iPaquete].Tag = iPaquete;
+                this.tnRaiz.Nodes.Add(this.tnPaquetesD[iPaquete]);
+                for (int iClase = 0; iClase < this.pProyecto.Modelo_Dominio.getNumClases(); iClase++)
+                {
+                    Clase claseActual = this.pProyecto.Modelo_Dominio.Clases[iClase];
+                    if (claseActual.getPaquete() == iPaquete)
+                    {
+                        this.tnClases[iClase] = new TreeNode(this.pProyecto.Modelo_Dominio.Clases[iClase].getNombre(), 2, 2);
+                        this.tnClases[iClase].Tag = iClase;
+                        // Classes with an association use image 3 instead of 2;
+                        // SeleccionarNodoArbol treats both as a class.
+                        if (claseActual.getAsociacion() > -1)
+                        {
+                            this.tnClases[iClase].ImageIndex = 3;
+                            this.tnClases[iClase].SelectedImageIndex = 3;
+                        }
+                        this.tnPaquetesD[iPaquete].Nodes.Add(this.tnClases[iClase]);
+                        for (int iAtributo = 0; iAtributo < claseActual.getNumAtributos(); iAtributo++)
+                        {
+                            // tnAtributos is indexed by attribute position within the class, so
+                            // each class overwrites the entries written for the previous one; only
+                            // the nodes added to the tree stay in use.
+                            this.tnAtributos[iAtributo] = new TreeNode(claseActual.Atributos[iAtributo].getNombre());
+                            this.tnAtributos[iAtributo].Tag = iAtributo;
+                            // Attribute images are visibility + 11, so visibilities 0 to 2 give
+                            // images 11 to 13, which selection maps to type 3.
+                            this.tnAtributos[iAtributo].ImageIndex = claseActual.Atributos[iAtributo].getVisibilidad() + 11;
+                            this.tnAtributos[iAtributo].SelectedImageIndex = claseActual.Atributos[iAtributo].getVisibilidad() + 11;
+                            this.tnClases[iClase].Nodes.Add(this.tnAtributos[iAtributo]);
+                        }
+                        for (int iRelacion = 0; iRelacion < this.pProyecto.Modelo_Dominio.getNumRelaciones(); iRelacion++)
+                        {
+                            RelacionClase relacion = this.pProyecto.Modelo_Dominio.Relaciones[iRelacion];
+                            // A relation is listed under its class A, and under class B only when
+                            // B is a class; relations ending in an n-ary relation appear under
+                            // that n-ary node below instead.
+                            if ((relacion.getIDClaseA() == iClase) || ((relacion.getIDClaseB() == iClase) && (relacion.getTipoElementoB() == 2)))
+                            {
+                                TreeNode node = (TreeNode) this.tnRelacionesD[iRelacion].Clone();
+                                this.tnClases[iClase].Nodes.Add(node);
+                            }
+                        }
+                    }
+                }
+            }
+
+            for (int iNaria = 0; iNaria < this.pProyecto.Modelo_Dominio.getNumRelacionesNarias(); iNaria++)
+            {
+                RelacionClaseNaria relacionNaria = this.pProyecto.Modelo_Dominio.RelacionesNarias[iNaria];
+                // Image 0x12 (18) marks an n-ary relation; selection maps it to type 7.
+                this.tnRelacionesDN[iNaria] = new TreeNode(relacionNaria.getNombre(), 0x12, 0x12);
+                this.tnRelacionesDN[iNaria].Tag = relacionNaria.getID();
+                this.tnRaiz.Nodes.Add(this.tnRelacionesDN[iNaria]);
+                for (int iRelacion = 0; iRelacion < this.pProyecto.Modelo_Dominio.getNumRelaciones(); iRelacion++)
+                {
+                    RelacionClase relacion = this.pProyecto.Modelo_Dominio.Relaciones[iRelacion];
+                    if ((relacion.getTipoElementoB() == 7) && (relacion.getIDClaseB() == iNaria))
+                    {
+                        TreeNode node2 = (TreeNode) this.tnRelacionesD[iRelacion].Clone();
+                        this.tnRelacionesDN[iNaria].Nodes.Add(node2);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Rebuilds the use case model tree in the same way: relation nodes are built first, then
+        /// cloned under every actor and use case they touch.
+        /// </summary>
+        private void ActualizarModeloCasosUso()
+        {
+            ElementoModelo elementoA = null;
+            ElementoModelo elementoB = null;
+            int index = 0;
+            while (index < this.pProyecto.Modelo_CasosUso.getNumRelaciones())
+            {
+                RelacionCasoUso uso = this.pProyecto.Modelo_CasosUso.Relaciones[index];
+                // Element type 5 is an actor and 6 is a use case; the ID indexes Actores or
+                // CasosUso accordingly.
+                int tipoElementoA = uso.getTipoElementoA();
+                if (tipoElementoA == 5)
+                {
+                    elementoA = this.pProyecto.Modelo_CasosUso.Actores[uso.getIDElementoA()];
+                }
+                else if (tipoElementoA == 6)
+                {
+                    elementoA = this.pProyecto.Modelo_CasosUso.CasosUso[uso.getIDElementoA()];
+                }
+                int tipoElementoB = uso.getTipoElementoB();
+                if (tipoElementoB == 5)
+                {
+                    elementoB = this.pProyecto.Modelo_CasosUso.Actores[uso.getIDElementoB()];
+                }
+                else if (tipoElementoB == 6)
+                {
+                    elementoB = this.pProyecto.Modelo_CasosUso.CasosUso[uso.getIDElementoB()];
+                }
+                string str = "[" + elementoA.getNombre() + " -> " + elementoB.getNombre() + "]";
+                this.tnRelacionesCU[index] = new TreeNode(str);
+                this.tnRelacionesCU[index].Tag = uso.getID();
+                // Relation images are type + 14, giving images 14 to 17, which selection maps to
+                // type 4 (relation).
+                this.tnRelacionesCU[index].ImageIndex = uso.getTipo() + 14;
+                this.tnRelacionesCU[index].SelectedImageIndex = uso.getTipo() + 14;
+                index++;
+            }
+
+            for (int iPaquete = 0; iPaquete < this.pProyecto.Modelo_CasosUso.getNumPaquetes(); iPaquete++)
+            {
+                this.tnPaquetesCU[iPaquete] = new TreeNode(this.pProyecto.Modelo_CasosUso.Paquetes[iPaquete].getNombre(), 1, 1);
+                this.tnPaquetesCU[iPaquete].Tag = iPaquete;
+                this.tnRaiz.Nodes.Add(this.tnPaquetesCU[iPaquete]);
+
+                for (int iActor = 0; iActor < this.pProyecto.Modelo_CasosUso.getNumActores(); iActor++)
+                {
+                    Actor actor = this.pProyecto.Modelo_CasosUso.Actores[iActor];
+                    if (actor.getPaquete() == iPaquete)
+                    {
+                        this.tnActores[iActor] = new TreeNode(this.pProyecto.Modelo_CasosUso.Actores[iActor].getNombre(), 4, 4);
+                        this.tnActores[iActor].Tag = iActor;
+                        this.tnPaquetesCU[iPaquete].Nodes.Add(this.tnActores[iActor]);
+                        for (int iRelacion = 0; iRelacion < this.pProyecto.Modelo_CasosUso.getNumRelaciones(); iRelacion++)
+                        {
+                            RelacionCasoUso relacionActor = this.pProyecto.Modelo_CasosUso.Relaciones[iRelacion];
+                            // A relation appears under an actor when either end is that actor, so
+                            // a relation between two actors is listed under both.
+                            if (((relacionActor.getTipoElementoA() == 5) && (relacionActor.getIDElementoA() == iActor)) || ((relacionActor.getTipoElementoB() == 5) && (relacionActor.getIDElementoB() == iActor)))
+                            {
+                                TreeNode node = (TreeNode) this.tnRelacionesCU[iRelacion].Clone();
+                                this.tnActores[iActor].Nodes.Add(node);
+                            }
+                        }
+                    }
+                }
+
+                for (int iCasoUso = 0; iCasoUso < this.pProyecto.Modelo_CasosUso.getNumCasosUso(); iCasoUso++)
+                {
+                    CasoUso casoUso = this.pProyecto.Modelo_CasosUso.CasosUso[iCasoUso];
+                    if (casoUso.getPaquete() == iPaquete)
+                    {
+                        this.tnCasosUso[iCasoUso] = new TreeNode(this.pProyecto.Modelo_CasosUso.CasosUso[iCasoUso].getNombre(), 5, 5);
+                        this.tnCasosUso[iCasoUso].Tag = iCasoUso;
+                        this.tnPaquetesCU[iPaquete].Nodes.Add(this.tnCasosUso[iCasoUso]);
+                        for (int iRelacion = 0; iRelacion < this.pProyecto.Modelo_CasosUso.getNumRelaciones(); iRelacion++)
+                        {
+                            RelacionCasoUso relacionCasoUso = this.pProyecto.Modelo_CasosUso.Relaciones[iRelacion];
+                            if (((relacionCasoUso.getTipoElementoA() == 6) && (relacionCasoUso.getIDElementoA() == iCasoUso)) || ((relacionCasoUso.getTipoElementoB() == 6) && (relacionCasoUso.getIDElementoB() == iCasoUso)))
+                            {
+                                TreeNode node2 = (TreeNode) this.tnRelacionesCU[iRelacion].Clone();
+                                this.tnCasosUso[iCasoUso].Nodes.Add(node2);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Shows only the context menu entries that apply to the selected element type, for both
+        /// the domain (D) and use case (CU) menus. Each case returns early; the block after the
+        /// switch is for no selection or an unknown type.
+        /// </summary>
+        private void ActualizarMenuContextual()
+        {
+            switch (Global.iTipoSeleccionado)
+            {
+                case 2:
+                {
+                    this.tssSeparadorD.Visible = true;
+                    this.tsmiEspecificoD.Text = string.Concat(new object[] {
+                    "'",
+                    this.tnSeleccionado.Text,
+                    "': Nuevo atributo"
+                });
+                    this.tsmiEspecificoD.Visible = true;
+                    // Alignment is offered only when there are at least two derived (or, failing
+                    // that, aggregated) classes to align. Derived classes take precedence.
+                    if (this.pProyecto.Modelo_Dominio.getNumClasesDerivadas(Global.iIDSeleccionado) > 1)
+                    {
+                        this.tsmiEspecifico2D.Text = string.Concat(new object[] {
+                        "'",
+                        this.tnSeleccionado.Text,
+                        "': Alinear clases derivadas"
+                    });
+                        this.tsmiEspecifico2D.Visible = true;
+                    }
+                    else if (this.pProyecto.Modelo_Dominio.getNumClasesAgregadas(Global.iIDSeleccionado) > 1)
+                    {
+                        this.tsmiEspecifico2D.Text = string.Concat(new object[] {
+                        "'",
+                        this.tnSeleccionado.Text,
+                        "': Alinear clases agregadas"
+                    });
+                        this.tsmiEspecifico2D.Visible = true;
+                    }
+                    else
+                    {
+                        this.tsmiEspecifico2D.Visible = false;
+                    }
+                    this.tsmiEliminarD.Visible = true;
+                    return;
+                }
+                case 4:
+                {
+                    // Type 4 is a relation in both models; in the use case model only deletion is
+                    // offered.
+                    if (Global.iModeloActual != 0)
+                    {
+                        this.tssSeparadorCU.Visible = false;
+                        this.tsmiEliminarCU.Visible = true;
+                        this.tsmiEspecificoCU.Visible = false;
+                        return;
+                    }
+                    this.tssSeparadorD.Visible = true;
+                    this.tsmiEspecificoD.Text = "'" + this.tnSeleccionado.Text + "': Establecer punto de inflexión";
+                    this.tsmiEspecificoD.Visible = true;
+                    // A reflexive relation cannot drop its inflexion points because they form its
+                    // loop, so the option resets them instead of removing them.
+                    if (this.pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].getReflexiva())
+                    {
+                        this.tsmiEspecifico2D.Text = "'" + this.tnSeleccionado.Text + "': Reestablecer puntos de inflexión";
+                    }
+                    else
+                    {
+                        this.tsmiEspecifico2D.Text = "'" + this.tnSeleccionado.Text + "': Eliminar puntos de inflexión";
+                    }
+                    this.tsmiEspecifico2D.Visible = true;
+                    this.tsmiEliminarD.Visible = true;
+                    return;
+                }
+                case 1:
+                case 3:
+                case 7:
+                {
+                    this.tssSeparadorD.Visible = false;
+                    this.tssSeparadorCU.Visible = false;
+                    this.tsmiEspecificoD.Visible = false;
+                    this.tsmiEspecifico2D.Visible = false;
+                    this.tsmiEliminarD.Visible = true;
+                    this.tsmiNuevoActor.Visible = false;
+                    this.tsmiNuevoCasoUso.Visible = true;
+                    this.tsmiEliminarCU.Visible = true;
+                    this.tsmiEspecificoCU.Visible = false;
+                    return;
+                }
+                case 5:
+                {
+                    this.tssSeparadorCU.Visible = false;
+                    this.tsmiNuevoActor.Visible = true;
+                    this.tsmiNuevoCasoUso.Visible = false;
+                    this.tsmiEliminarCU.Visible = true;
+                    this.tsmiEspecificoCU.Visible = false;
+                    return;
+                }
+                case 6:
+                {
+                    this.tssSeparadorCU.Visible = true;
+                    this.tsmiNuevoActor.Visible = false;
+                    this.tsmiNuevoCasoUso.Visible = true;
+                    this.tsmiEliminarCU.Visible = true;
+                    this.tsmiEspecificoCU.Text = "'" + this.tnSeleccionado.Text + "': Documentación";
+                    this.tsmiEspecificoCU.Visible = true;
+                    return;
+                }
+            }
+            this.tssSeparadorD.Visible = false;
+            this.tssSeparadorCU.Visible = false;
+            this.tsmiEspecificoD.Visible = false;
+            this.tsmiEspecifico2D.Visible = false;
+            this.tsmiEliminarD.Visible = false;
+            this.tsmiNuevoActor.Visible = true;
+            this.tsmiNuevoCasoUso.Visible = false;
+            this.tsmiEliminarCU.Visible = false;
+            this.tsmiEspecificoCU.Visible = false;
+        }
+
+        /// <summary>
+        /// Derives the selection from a tree node. The node's Tag is the element ID and its
+        /// ImageIndex encodes the element type, so the image indices set when building the tree
+        /// must stay in step with this switch.
+        /// </summary>
+        private void SeleccionarNodoArbol(TreeNode tnNodo, System.Windows.Forms.MouseButtons mbBoton)
+        {
+            this.tnSeleccionado = tnNodo;
+            Global.iIDSeleccionado = (int)this.tnSeleccionado.Tag;
+
+            switch (this.tnSeleccionado.ImageIndex)
+            {
+                case 0:
+                    Global.iTipoSeleccionado = 0;
+                    break;
+                case 1:
+                    Global.iTipoSeleccionado = 1;
+                    Global.iIDPaquete = Global.iIDSeleccionado;
+                    break;
+                case 2:
+                case 3:
+                    Global.iTipoSeleccionado = 2;
+                    break;
+                case 4:
+                    Global.iTipoSeleccionado = 5;
+                    // Actor and use case nodes sit directly under their package, so the parent's
+                    // Tag is the package index.
+                    Global.iIDPaquete = (int)this.tnSeleccionado.Parent.Tag;
+                    break;
+                case 5:
+                    Global.iTipoSeleccionado = 6;
+                    Global.iIDPaquete = (int)this.tnSeleccionado.Parent.Tag;
+                    break;
+                case 11:
+                case 12:
+                case 13:
+                    Global.iTipoSeleccionado = 3;
+                    // Attribute nodes sit under their class, so the parent's Tag gives the owning
+                    // class used by attribute operations.
+                    Global.iIDClase = (int)this.tnSeleccionado.Parent.Tag;
+                    break;
+                case 18:
+                    Global.iTipoSeleccionado = 7;
+                    break;
+                case 6:
+                case 7:
+                case 8:
+                case 9:
+                case 10:
+                case 14:
+                case 15:
+                case 16:
+                case 17:
+                    Global.iTipoSeleccionado = 4;
+                    // Relation nodes are cloned under a class, actor or use case, which sits under
+                    // a package; the grandparent's Tag is therefore the package index.
+                    Global.iIDPaquete = (int)this.tnSeleccionado.Parent.Parent.Tag;
+                    break;
+                default:
+                    // Unrecognised images clear the selection entirely, so -1 in both globals
+                    // means nothing selected.
+                    Global.iTipoSeleccionado = -1;
+                    Global.iIDSeleccionado = -1;
+                    break;
+            }
+            // A right click does not move the TreeView selection by itself, so it is set here to
+            // keep the highlighted node in step with the context menu.
+            if (mbBoton == System.Windows.Forms.MouseButtons.Right)
+            {
+                this.tvModelo.SelectedNode = tnNodo;
+            }
+            // Marks the selection as coming from the tree rather than the diagram.
+            this.bDiagramaClick = false;
+            this.ActualizarMenuContextual();
+            this.pDiagrama.Refresh();
+            this.ActualizarPropiedades();
+        }
+
+        /// <summary>
+        /// Collapses the tree panel, keeps the menu and toolbar toggles in step with it, and then
+        /// repositions the diagram in the freed space.
+        /// </summary>
+        private void CerrarVistaModelo()
+        {
+            this.scProyecto1.Panel1Collapsed = true;
+            this.miVerModelo.Checked = false;
+            this.tsbVerModelo.Checked = false;
+            this.DiagramaAjustarPosicion();
+        }
+
+        /// <summary>
+        /// Adds a domain package named from the current count, for example count 5 gives
+        /// "Paquete_05" and count 123 gives "Paquete_123". The limit 0xc8 is 200 packages.
+        /// </summary>
+        private void Dominio_NuevoPaquete()
+        {
+            if (this.pProyecto.Modelo_Dominio.getNumPaquetes() == 0xc8)
+            {
+                MessageBox.Show("Se ha alcanzado el número máximo de paquetes soportado", "Nuevo paquete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                // The new package's index equals the count before insertion; the tree node is
+                // created with that index before PaqueteNuevo adds the package to the model.
+                int numPaquetes = this.pProyecto.Modelo_Dominio.getNumPaquetes();
+                string str = "Paquete_" + numPaquetes.ToString("00");
+                this.tnPaquetesD[numPaquetes] = new TreeNode(str, 1, 1);
+                this.tnPaquetesD[numPaquetes].Tag = numPaquetes;
+                this.tnRaiz.Nodes.Add(this.tnPaquetesD[numPaquetes]);
+                this.pProyecto.Modelo_Dominio.PaqueteNuevo(str);
+                this.Seleccionar(1, numPaquetes);
+                this.LineaConsola("[MD] Nuevo paquete: " + str);
+                this.ActualizarListaPaquetes();
+                this.pDiagrama.Refresh();
+                this.ActualizarPropiedades();
+                this.SeleccionarPropiedad("Nombre");
+                this.pgPropiedades.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Adds a class to the package of the current selection. Pass two values (X, Y) to place it
+        /// there; with fewer than two, a position is calculated automatically.
+        /// </summary>
+        private void Dominio_NuevaClase(params int[] iPosicion)
+        {
+            if (this.pProyecto.Modelo_Dominio.getNumClases() != 200)
+            {
+                int iPosY;
+                int iPosX;
+                int iClase;
+                int iPaquete;
+                if (this.tnSeleccionado == null)
+                {
+                    iPaquete = 0;
+                }
+                else if (Global.iTipoSeleccionado == 1)
+                {
+                    // The package is found by its node text, so package names are expected to be
+                    // unique. For a class, the parent node is its package; for an attribute or
+                    // relation, the grandparent is.
+                    iPaquete = this.pProyecto.Modelo_Dominio.getPaqueteID(this.tnSeleccionado.Text);
+                }
+                else if (Global.iTipoSeleccionado == 2)
+                {
+                    iPaquete = this.pProyecto.Modelo_Dominio.getPaqueteID(this.tnSeleccionado.Parent.Text);
+                }
+                else if ((Global.iTipoSeleccionado == 4) || (Global.iTipoSeleccionado == 3))
+                {
+                    iPaquete = this.pProyecto.Modelo_Dominio.getPaqueteID(this.tnSeleccionado.Parent.Parent.Text);
+                }
+                else
+                {
+                    iPaquete = 0;
+                }
+                // The new class index equals the class count before ClaseNueva, which matches the
+                // Tag set on its node.
+                iClase = this.pProyecto.Modelo_Dominio.getNumClases();
+                string str = "Clase_" + iClase.ToString("00");
+                this.tnClases[iClase] = new TreeNode(str, 2, 2);
+                this.tnClases[iClase].Tag = iClase;
+                this.tnPaquetesD[iPaquete].Nodes.Add(this.tnClases[iClase]);
+                this.tnPaquetesD[iPaquete].Expand();
+                this.pProyecto.Modelo_Dominio.ClaseNueva(str, iPaquete);
+                if (iPosicion.Length < 2)
+                {
+                    Diagrama.CalcularPosicionNuevaClase(this.pProyecto, out iPosX, out iPosY);
+                }
+                else
+                {
+                    iPosX = iPosicion[0];
+                    iPosY = iPosicion[1];
+                }
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setPos(iPosX, iPosY);
+                // The default size of 140 x 100 lies inside the limits set below (width 120 to
+                // 320, height 60 to 200).
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setTam(140, 100);
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAncho(120, 320);
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAlto(60, 200);
+                // When auto-fit is enabled, the box is resized to its content right away.
+                if (Global.cConfig.bDAjustar)
+                {
+                    Diagrama.AjustarTamClase(this.pProyecto, iClase);
+                }
+                this.Seleccionar(2, iClase);
+                this.LineaConsola("[MD] Nueva clase: " + str);
+                this.pDiagrama.Refresh();
+                this.ActualizarPropiedades();
+                this.SeleccionarPropiedad("Nombre");
+                this.pgPropiedades.Focus();
+            }
+            else
+            {
+                MessageBox.Show("Se ha alcanzado el número máximo de clases soportado", "Nueva clase", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+        }
+
+        private void Dominio_NuevaRelacion()
+        {
+            if (this.pProyecto.Modelo_Dominio.getNumClases() == 0)
+            {
+                MessageBox.Show("No se puede establecer una relación entre clases puesto que el modelo actual no contiene ninguna", "Nueva relación", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (this.pProyecto.Modelo_Dominio.getNumRelaciones() == 200)
+            {
+                MessageBox.Show("Se ha alcanzado el número máximo de relaciones soportado", "Nueva relación", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                // The dialog starts from the selected class, or from class 0 when no class is
+                // selected.
+                int iIDClaseOrigen = (Global.iTipoSeleccionado != 2) ? 0 : Global.iIDSeleccionado;
+                DialogoRelacionDominio domain = new DialogoRelacionDominio(this.pProyecto, iIDClaseOrigen);
+                domain.ShowDialog();
+                int relacionCreada = domain.getRelacionCreada();
+                int tipoRelacionCreada = domain.getTipoRelacionCreada();
+                // -1 means the dialog ended without creating a relation. Type 4 is a binary
+                // relation indexing Relaciones; otherwise the value indexes RelacionesNarias.
+                if (relacionCreada != -1)
+                {
+                    if (tipoRelacionCreada == 4)
+                    {
+                        this.LineaConsola("[MD] Nueva relación: " + this.pProyecto.Modelo_Dominio.Clases[this.pProyecto.Modelo_Dominio.Relaciones[relacionCreada].getIDClaseA()].getNombre() + 
+                            " -> " + this.pProyecto.Modelo_Dominio.Clases[this.pProyecto.Modelo_Dominio.Relaciones[relacionCreada].getIDClaseB()].getNombre());
+                    }
+                    else
+                    {
+                        this.LineaConsola("[MD] Nueva relación N-aria: " + this.pProyecto.Modelo_Dominio.RelacionesNarias[relacionCreada].getNombre());
+                    }
+                    // The tree is rebuilt before selecting, so that Seleccionar can find the new
+                    // node.
+                    this.ActualizarModelo();
+                    this.Seleccionar(tipoRelacionCreada, relacionCreada);
+                    Diagrama.CalcularLineaRelacion(this.pProyecto, relacionCreada);
+                    this.pDiagrama.Refresh();
+                    this.ActualizarPropiedades();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Adds an attribute to the selected class, or to the owning class when an attribute is
+        /// selected; a relation, package or no selection is rejected with a message.
+        /// </summary>
+        private void Dominio_NuevoAtributo()
+        {
+            if ((Global.iTipoSeleccionado == 0) || (Global.iTipoSeleccionado == 1) || (Global.iTipoSeleccionado == 4))
+            {
+                MessageBox.Show("Para crear un atributo debe haber sido seleccionada una clase", "Nuevo atributo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                int index = (Global.iTipoSeleccionado != 2) ? Global.iIDClase : Global.iIDSeleccionado;
+                if (this.pProyecto.Modelo_Dominio.Clases[index].getNumAtributos() == 200)
+                {
+                    MessageBox.Show("Se ha alcanzado el número máximo de atributos soportado para una clase", "Nuevo atributo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    // The new attribute's index equals the previous count, for example 3
+                    // attributes give "Atr_03" at index 3. AtributoNuevo also receives the values
+                    // 1 and 0.
+                    int numAtributos = this.pProyecto.Modelo_Dominio.Clases[index].getNumAtributos();
+                    this.pProyecto.Modelo_Dominio.Clases[index].AtributoNuevo("Atr_" + numAtributos.ToString("00"), 1, 0);
+                    if (Global.cConfig.bDAjustar)
+                    {
+                        Diagrama.AjustarTamClase(this.pProyecto, index);
+                    }
+                    this.ActualizarModelo();
+                    // iIDClase must be set before Seleccionar(3, ...), because attribute selection
+                    // is relative to this class.
+                    Global.iIDClase = index;
+                    this.Seleccionar(3, numAtributos);
+                    this.LineaConsola("[MD] Nuevo atributo en la clase '" + this.pProyecto.Modelo_Dominio.Clases[index].getNombre() + 
+                        "': " + this.pProyecto.Modelo_Dominio.Clases[index].Atributos[numAtributos].getNombre());
+                    this.pDiagrama.Refresh();
+                    this.ActualizarPropiedades();
+                    this.SeleccionarPropiedad("Nombre");
+                    this.pgPropiedades.Focus();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Swaps the selected package, class or attribute with the previous one and keeps it
+        /// selected at its new index. Index 0 is already first, so nothing happens for it.
+        /// </summary>
+        private void Dominio_SubirElemento()
+        {
+            if (Global.iIDSeleccionado != 0)
+            {
+                switch (Global.iTipoSeleccionado)
+                {
+                    case 0:
+                    case 4:
+                    case 7:
+                        return;
+
+                    case 1:
+                        this.pProyecto.Modelo_Dominio.IntercambiarPaquetes(Global.iIDSeleccionado, Global.iIDSeleccionado - 1);
+                        break;
+
+                    case 2:
+                        this.pProyecto.Modelo_Dominio.IntercambiarClases(Global.iIDSeleccionado, Global.iIDSeleccionado - 1);
+                        break;
+
+                    case 3:
+                        this.pProyecto.Modelo_Dominio.IntercambiarAtributos(Global.iIDClase, Global.iIDSeleccionado, Global.iIDSeleccionado - 1);
+                        break;
+
+                    default:
+                        break;
+                }
+                // The tree is rebuilt after the swap so that node order and Tags match the new
+                // indices.
+                this.ActualizarModelo();
+                this.Seleccionar(Global.iTipoSeleccionado, Global.iIDSeleccionado - 1);
+                this.ActualizarPropiedades();
+                this.pDiagrama.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// Swaps the selected element with the next one. The last element of its list is left in
+        /// place by the checks below.
+        /// </summary>
+        private void Dominio_BajarElemento()
+        {
+            switch (Global.iTipoSeleccionado)
+            {
+                case 0:
+                case 4:
+                case 7:
+                    return;
+
+                case 1:
+                {
+                    if (Global.iIDSeleccionado == (this.pProyecto.Modelo_Dominio.getNumPaquetes() - 1))
+                    {
+                        return;
+                    }
+                    this.pProyecto.Modelo_Dominio.IntercambiarPaquetes(Global.iIDSeleccionado, Global.iIDSeleccionado + 1);
+                    break;
+                }
+                case 2:
+                {
+                    if (Global.iIDSeleccionado == (this.pProyecto.Modelo_Dominio.getNumClases() - 1))
+                    {
+                        return;
+                    }
+                    this.pProyecto.Modelo_Dominio.IntercambiarClases(Global.iIDSeleccionado, Global.iIDSeleccionado + 1);
+                    break;
+                }
+                case 3:
+                {
+                    if (Global.iIDSeleccionado == (this.pProyecto.Modelo_Dominio.Clases[Global.iIDClase].getNumAtributos() - 1))
+                    {
+                        return;
+                    }
+                    this.pProyecto.Modelo_Dominio.IntercambiarAtributos(Global.iIDClase, Global.iIDSeleccionado, Global.iIDSeleccionado + 1);
+                    break;
+                }
+                default:
+                {
+                    break;
+                }
+            }
+            // The selection follows the moved element to index + 1.
+            this.ActualizarModelo();
+            this.Seleccionar(Global.iTipoSeleccionado, Global.iIDSeleccionado + 1);
+            this.ActualizarPropiedades();
+            this.pDiagrama.Refresh();
+        }
+    }
+}
