@@ -80,15 +80,11 @@ namespace SET
             cConfig.fCUTexto = new Font("Arial", 8f);
 
             //Parámetros
-            cConfig.sDirProyectos = Application.ExecutablePath.Substring(0,
-                                        Application.ExecutablePath.LastIndexOf('\\')) + "\\Proyectos";
-            cConfig.sDirPlantillas = Application.ExecutablePath.Substring(0,
-                                        Application.ExecutablePath.LastIndexOf('\\')) + "\\Plantillas";
-            cConfig.sDirInformes = Application.ExecutablePath.Substring(0,
-                                        Application.ExecutablePath.LastIndexOf('\\')) + "\\Informes";
+            cConfig.sDirProyectos = Application.StartupPath + "\\Proyectos";
+            cConfig.sDirPlantillas = Application.StartupPath + "\\Plantillas";
+            cConfig.sDirInformes = Application.StartupPath + "\\Informes";
             cConfig.sModeloInforme = "";
-            cConfig.sDirAyuda = Application.ExecutablePath.Substring(0,
-                                        Application.ExecutablePath.LastIndexOf('\\')) + "\\Ayuda";
+            cConfig.sDirAyuda = Application.StartupPath + "\\Ayuda";
             cConfig.bAutoGuardado = false;
             cConfig.iIntervaloAutoGuardado = 10;
             cConfig.bMostrarAsistente = true;
@@ -107,8 +103,7 @@ namespace SET
             {
                 // The configuration file sits next to the executable; a missing file throws and is
                 // reported as a failure.
-                fsEntrada = new FileStream(Application.ExecutablePath.Substring(0,
-                    Application.ExecutablePath.LastIndexOf('\\')) + "\\SET.cfg", FileMode.Open, FileAccess.Read);
+                fsEntrada = new FileStream(Application.StartupPath + "\\SET.cfg", FileMode.Open, FileAccess.Read);
                 BinaryReader brDatos = new BinaryReader(fsEntrada);
                 // BinaryWriter.Write(string) prefixes the length, so the header must be read with
                 // ReadString.
@@ -209,10 +204,9 @@ namespace SET
             FileStream fsEntrada = null;
             BinaryWriter bwDatos;
 
-            // The +1 keeps the trailing backslash, so file names are appended directly, unlike the
-            // directory defaults.
-            string sDirectorioApp = Application.ExecutablePath.Substring(0,
-                    Application.ExecutablePath.LastIndexOf('\\') + 1);
+            // The trailing backslash lets file names be appended directly, unlike the directory
+            // defaults.
+            string sDirectorioApp = Application.StartupPath + "\\";
 
             try
             {

@@ -11,6 +11,9 @@ namespace SET
 		protected string sNombre;													// Nombre del elemento
 		protected string sDescripcion;												// Descripción del elemento
 
+		// Tipos de elemento (mismos valores que CTE.EM_*)
+		public enum TiposElemento { Modelo = CTE.EM_MODELO, Paquete = CTE.EM_PAQUETE, Clase = CTE.EM_CLASE, Atributo = CTE.EM_ATRIBUTO, Relación = CTE.EM_RELACION, Actor = CTE.EM_ACTOR, CasoUso = CTE.EM_CASOUSO, RelaciónClaseNaria = CTE.EM_RELACIONNARIA }
+
 		// Métodos de acceso
 		public int getID() { return iID; }
 		public string getNombre() { return sNombre; }

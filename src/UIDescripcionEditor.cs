@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Design;
 using System.Windows.Forms.Design;
-using Modulos;
 
 namespace SET
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using SET.Diagrama;
 
 namespace SET
 {
@@ -138,8 +137,8 @@ namespace SET
 			this.lblModelo = new System.Windows.Forms.Label();
 			this.scProyecto2 = new SET.DBSplitContainer();
 			this.scProyecto3 = new SET.DBSplitContainer();
-			this.pnlContenedor = new SET.Diagrama.DBPanel();
-			this.pDiagrama = new SET.Diagrama.DBPanel();
+			this.pnlContenedor = new SET.DBPanel();
+			this.pDiagrama = new SET.DBPanel();
 			this.pnlDiagrama = new System.Windows.Forms.Panel();
 			this.btnDiagramaX = new System.Windows.Forms.Button();
 			this.lblDiagrama = new System.Windows.Forms.Label();

@@ -27,6 +27,17 @@ namespace SET
             Sí
         }
 
+        /// <summary>
+        /// Índice en bRestricciones de cada restricción (el bit de su CTE.ES_*)
+        /// </summary>
+        public enum TRestricciones
+        {
+            Disjoint,
+            Overlapping,
+            Complete,
+            Incomplete
+        }
+
 
         /// <summary>
         /// Método que carga los datos de las restricciones de múltiple
