@@ -24,8 +24,8 @@ namespace SET
 
         private void btnAceptar_Click(object sender, EventArgs e)
         {
-            // The button's DialogResult is OK, so the dialog closes even when CrearProyecto
-            // rejects an empty name and leaves pProyecto null.
+            // The button's DialogResult is OK; CrearProyecto sets None when it rejects an empty
+            // name, so the dialog stays open.
             CrearProyecto();
         }
 
@@ -51,6 +51,7 @@ namespace SET
                 MessageBox.Show("El proyecto debe tener un nombre", "Nuevo proyecto",
                                   MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 tbNombre.Focus();
+                this.DialogResult = DialogResult.None;
                 return;
             }
             // The version spinner allows 0.01 to 99.99; "#.##" drops trailing zeros, so 1.00
