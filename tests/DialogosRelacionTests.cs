@@ -79,6 +79,44 @@ namespace SET.Tests
             Assert.Equal(2, pi.getIDClase(1));
         }
 
+        [Fact]
+        public void AsociacionCasoUsoActorSeGuardaConElActorEnA()
+        {
+            Proyecto p = new Proyecto();
+            p.Modelo_CasosUso.ActorNuevo("Cliente", 0);
+            int iCU = p.Modelo_CasosUso.CasoUsoNuevo("Comprar", 0);
+            // Seleccionado el caso de uso: es el origen, y el actor el destino
+            DialogoRelacionCasosUso d = new DialogoRelacionCasosUso(p, 0, CTE.EM_CASOUSO, iCU);
+            d.Show();
+            Assert.Equal("Asociación", Campo<ComboBox>(d, "cbTipo").Text);
+            Aceptar(d);
+            int iID = d.getRelacionCreada();
+            d.Dispose();
+            Assert.Equal(0, iID);
+            RelacionCasoUso r = p.Modelo_CasosUso.Relaciones[iID];
+            Assert.Equal(CTE.EM_ACTOR, r.getTipoElementoA());
+            Assert.Equal(0, r.getIDElementoA());
+            Assert.Equal(CTE.EM_CASOUSO, r.getTipoElementoB());
+            Assert.Equal(CTE.RL_ASOCIACION, r.getTipo());
+        }
+
+        [Fact]
+        public void RelacionCasosUsoRepetidaSeRechaza()
+        {
+            Proyecto p = new Proyecto();
+            p.Modelo_CasosUso.CasoUsoNuevo("Comprar", 0);
+            p.Modelo_CasosUso.CasoUsoNuevo("Pagar", 0);
+            p.Modelo_CasosUso.RelacionNueva(CTE.EM_CASOUSO, 1, CTE.EM_CASOUSO, 0, CTE.RL_INCLUSION);
+            DialogoRelacionCasosUso d = new DialogoRelacionCasosUso(p, 0, CTE.EM_CASOUSO, 0);
+            d.Show();
+            Aceptar(d);
+            Assert.Equal(1, iCuadros);
+            Assert.Equal(DialogResult.None, d.DialogResult);
+            Assert.Equal(-1, d.getRelacionCreada());
+            Assert.Equal(1, p.Modelo_CasosUso.getNumRelaciones());
+            d.Dispose();
+        }
+
         // FicheroProyecto es internal: se llama por reflexión
         private static bool Fichero(string sFichero, Proyecto p, string sMetodo)
         {
