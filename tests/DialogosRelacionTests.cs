@@ -80,6 +80,71 @@ namespace SET.Tests
         }
 
         [Fact]
+        public void AsociacionEntreClases()
+        {
+            Proyecto p = ProyectoConClases(3);
+            DialogoRelacionDominio d = new DialogoRelacionDominio(p, 1);
+            d.Show();
+            Campo<ComboBox>(d, "cbDestino").SelectedIndex = 2;
+            Campo<ComboBox>(d, "cbMultB").Text = "0..*";
+            Aceptar(d);
+            Assert.Equal(CTE.EM_RELACION, d.getTipoRelacionCreada());
+            RelacionClase r = p.Modelo_Dominio.Relaciones[d.getRelacionCreada()];
+            d.Dispose();
+            Assert.Equal(1, p.Modelo_Dominio.getNumRelaciones());
+            Assert.Equal(1, r.getIDClaseA());
+            Assert.Equal(2, r.getIDClaseB());
+            Assert.Equal(CTE.RL_ASOCIACION, r.getTipo());
+            Assert.Equal("1", r.getMultiplicidadA());
+            Assert.Equal("0..*", r.getMultiplicidadB());
+        }
+
+        [Fact]
+        public void RelacionNariaEntreTresClases()
+        {
+            Global.iModeloActual = CTE.MODELO_DOMINIO;
+            Proyecto p = ProyectoConClases(4);
+            DialogoRelacionDominio d = new DialogoRelacionDominio(p, 0);
+            d.Show();
+            Campo<ComboBox>(d, "cbTipo").SelectedIndex = 6;
+            ListView lv = Campo<ListView>(d, "lvClases");
+            lv.Items[1].Checked = true;
+            lv.Items[2].Checked = true;
+            Aceptar(d);
+            Assert.Equal(CTE.EM_RELACIONNARIA, d.getTipoRelacionCreada());
+            RelacionClaseNaria rn = p.Modelo_Dominio.RelacionesNarias[d.getRelacionCreada()];
+            d.Dispose();
+            Assert.Equal("RN_0", rn.getNombre());
+            Assert.Equal(3, rn.getN());
+            Assert.Equal(3, p.Modelo_Dominio.getNumRelaciones());
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.Equal(i, p.Modelo_Dominio.Relaciones[rn.getIDRelacion(i)].getIDClaseA());
+                Assert.Equal(CTE.EM_RELACIONNARIA, p.Modelo_Dominio.Relaciones[rn.getIDRelacion(i)].getTipoElementoB());
+            }
+            // Rombo de 40x40 centrado entre los centros (70,50), (290,150) y (510,50)
+            Assert.Equal(270, rn.Apariencia.getPosX());
+            Assert.Equal(63, rn.Apariencia.getPosY());
+            Assert.Equal(40, rn.Apariencia.getTamX());
+        }
+
+        [Fact]
+        public void GeneralizacionReflexivaSeRechaza()
+        {
+            Proyecto p = ProyectoConClases(2);
+            DialogoRelacionDominio d = new DialogoRelacionDominio(p, 1);
+            d.Show();
+            Campo<ComboBox>(d, "cbTipo").SelectedIndex = CTE.RL_GENERALIZACION;
+            Campo<ComboBox>(d, "cbDestino").SelectedIndex = 1;
+            Aceptar(d);
+            Assert.Equal(1, iCuadros);
+            Assert.Equal(DialogResult.None, d.DialogResult);
+            Assert.Equal(-1, d.getRelacionCreada());
+            Assert.Equal(0, p.Modelo_Dominio.getNumRelaciones());
+            d.Dispose();
+        }
+
+        [Fact]
         public void AsociacionCasoUsoActorSeGuardaConElActorEnA()
         {
             Proyecto p = new Proyecto();
