@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -115,6 +116,29 @@ namespace SET.Tests
 
         static object Llamar(object f, string sMetodo) => f.GetType().GetMethod(sMetodo).Invoke(f, null);
 
+        // Da a cada campo un valor distinto, para que un desorden entre escritura y lectura se note
+        static object Distintos(object o)
+        {
+            int i = 0;
+            foreach (FieldInfo c in o.GetType().GetFields())
+            {
+                i++;
+                if (c.FieldType == typeof(Color)) c.SetValue(o, Color.FromArgb(i, 2 * i, 3 * i));
+                else if (c.FieldType == typeof(Font)) c.SetValue(o, new Font(FontFamily.GenericSansSerif, i));
+                else if (c.FieldType == typeof(int)) c.SetValue(o, i);
+                else if (c.FieldType == typeof(bool)) c.SetValue(o, i % 2 == 0);
+                else c.SetValue(o, "s" + i);
+            }
+            return o;
+        }
+
+        // Campos en texto: colores como ARGB y fuentes como nombre y tamaño
+        static string Campos(object o)
+        {
+            return string.Join("|", o.GetType().GetFields().Select(c => c.GetValue(o)).Select(v =>
+                v is Color ? ((Color)v).ToArgb().ToString() : v is Font ? ((Font)v).Name + ((Font)v).Size : v.ToString()));
+        }
+
         [Fact]
         public void ProyectoGuardadoYAbiertoDaElMismoModelo()
         {
@@ -159,21 +183,11 @@ namespace SET.Tests
             byte[] bPrevio = File.Exists(sCfg) ? File.ReadAllBytes(sCfg) : null;
             try
             {
-                Configuracion c = (Configuracion)Llamar(Fichero("FicheroConfiguracion"), "getConfiguracion");
-                c.iDTamRejilla = 35;
-                c.cCUCasoUsoRelleno = Color.FromArgb(10, 20, 30);
-                c.fCUTexto = new Font(c.fCUTexto.FontFamily, 12f);
-                c.sModeloInforme = "informe.srm";
-                c.sRepositorioClave = "clave";
+                Configuracion c = (Configuracion)Distintos(new Configuracion());
                 Assert.True((bool)Llamar(Fichero("FicheroConfiguracion", c), "Guardar"));
                 object f = Fichero("FicheroConfiguracion");
                 Assert.True((bool)Llamar(f, "Abrir"));
-                Configuracion d = (Configuracion)Llamar(f, "getConfiguracion");
-                Assert.Equal(35, d.iDTamRejilla);
-                Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), d.cCUCasoUsoRelleno.ToArgb());
-                Assert.Equal(12f, d.fCUTexto.Size);
-                Assert.Equal("informe.srm", d.sModeloInforme);
-                Assert.Equal("clave", d.sRepositorioClave);
+                Assert.Equal(Campos(c), Campos(Llamar(f, "getConfiguracion")));
             }
             finally
             {
@@ -188,15 +202,11 @@ namespace SET.Tests
             string sFichero = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".srm");
             try
             {
-                ContenidoInforme c = (ContenidoInforme)Llamar(Fichero("FicheroModeloInforme", ""), "getContenidoInforme");
-                c.sPortadaSubtitulo2 = "Segundo";
-                c.iPortadaImagenAlto = 77;
-                c.bDatosVersion = false;
-                c.bCUDocumentacion = false;
+                ContenidoInforme c = (ContenidoInforme)Distintos(new ContenidoInforme());
                 Assert.True((bool)Llamar(Fichero("FicheroModeloInforme", sFichero, c), "Guardar"));
                 object f = Fichero("FicheroModeloInforme", sFichero);
                 Assert.True((bool)Llamar(f, "Abrir"));
-                Assert.Equal(c, (ContenidoInforme)Llamar(f, "getContenidoInforme"));
+                Assert.Equal(Campos(c), Campos(Llamar(f, "getContenidoInforme")));
             }
             finally { File.Delete(sFichero); }
         }
