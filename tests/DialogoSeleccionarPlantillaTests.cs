@@ -59,15 +59,21 @@ namespace SET.Tests
         }
     }
 
-    public class DialogoSeleccionarPlantillaTests : IClassFixture<ServidorPlantillasFixture>
+    public class DialogoSeleccionarPlantillaTests : IClassFixture<ServidorPlantillasFixture>, IDisposable
     {
         private readonly ServidorPlantillasFixture fServidor;
+        private DialogoSeleccionarPlantilla dDialogo;
         private string sConsola = "";
         private int iActualizaciones = 0;
 
         public DialogoSeleccionarPlantillaTests(ServidorPlantillasFixture f)
         {
             fServidor = f;
+        }
+
+        public void Dispose()
+        {
+            if (dDialogo != null) dDialogo.Dispose();
         }
 
         internal static void GuardarPlantilla(string sFichero)
@@ -110,6 +116,7 @@ namespace SET.Tests
             d.ActualizarConfiguracion = delegate(Configuracion c) { Global.cConfig = c; iActualizaciones++; };
             Campo<ServicioWebPlantillas>(d, "swPlantillas").Url = sUrl;
             d.Show();
+            dDialogo = d;
             return d;
         }
 

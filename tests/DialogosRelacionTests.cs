@@ -15,22 +15,10 @@ namespace SET.Tests
             return (T)o.GetType().GetField(sNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        // Pulsa Aceptar; un Timer cierra (y cuenta) los MessageBox que abra el diálogo.
+        // Pulsa Aceptar y cuenta los MessageBox que abra el diálogo.
         private void Aceptar(Form f)
         {
-            Timer t = new Timer();
-            t.Interval = 100;
-            t.Tick += delegate
-            {
-                foreach (Form o in Application.OpenForms)
-                {
-                    if (o != f && o.GetType().Name.Contains("MessageBox")) { iCuadros++; o.Close(); return; }
-                }
-            };
-            t.Start();
-            Campo<Button>(f, "btnAceptar").PerformClick();
-            t.Stop();
-            t.Dispose();
+            iCuadros += Avisos.Pulsar(Campo<Button>(f, "btnAceptar"));
         }
 
         private static Proyecto ProyectoConClases(int n)

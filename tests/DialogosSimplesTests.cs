@@ -106,31 +106,13 @@ namespace SET.Tests
         {
             Proyecto p = NuevoProyecto();
             DialogoPropiedades dlg = Editar(p, "");
-            // El aviso es modal: un temporizador cierra el MessageBox en cuanto aparece.
-            Timer tmr = new Timer();
-            tmr.Interval = 100;
-            tmr.Tick += CerrarAviso;
-            tmr.Start();
-            Pulsar(dlg, "btnAceptar");
-            tmr.Dispose();
+            dlg.Show();
+            Assert.Equal(1, Avisos.Pulsar(Control<Button>(dlg, "btnAceptar")));
             Assert.Equal(DialogResult.None, dlg.DialogResult);
             Assert.True(dlg.Visible);
             Assert.Equal("P", p.getNombre());
             Assert.Equal("A", p.getAutor());
             dlg.Dispose();
-        }
-
-        private static void CerrarAviso(object sender, EventArgs e)
-        {
-            foreach (Form f in Application.OpenForms)
-            {
-                if (!(f is DialogoPropiedades))
-                {
-                    ((Timer)sender).Stop();
-                    f.Close();
-                    return;
-                }
-            }
         }
     }
 }
