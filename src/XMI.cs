@@ -342,7 +342,7 @@ namespace SET
         {
             Clase pClase;
             Atributo pAtributo;
-            string[] sVisibilidad = { "public", "protected", "private" };
+            string[] sVisibilidad = { "public", "private", "protected" };
 
             pClase=pProyecto.Modelo_Dominio.Clases[iIDClase];
 
