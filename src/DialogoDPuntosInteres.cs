@@ -63,9 +63,10 @@ namespace SET
             {
                 if (!Guardar())
                 {
-                    this.DialogResult = DialogResult.None;
+                    return;
                 }
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         private void DialogoDPuntosInteres_Shown(object sender, EventArgs e)

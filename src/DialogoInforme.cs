@@ -89,10 +89,7 @@ namespace SET
                 // La vista previa de Mono deja su propio controlador en el documento
                 pdInforme.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
                 pdInforme.Print();
-            }
-            else
-            {
-                this.DialogResult = DialogResult.None;
+                this.DialogResult = DialogResult.OK;
             }
             dlgImprimir.Dispose();
         }

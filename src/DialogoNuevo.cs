@@ -24,8 +24,8 @@ namespace SET
 
         private void btnAceptar_Click(object sender, EventArgs e)
         {
-            // The button's DialogResult is OK; CrearProyecto sets None when it rejects an empty
-            // name, so the dialog stays open.
+            // The button has no DialogResult: CrearProyecto closes the dialog with OK only when
+            // it accepts the name, so an empty name leaves it open.
             CrearProyecto();
         }
 
@@ -51,7 +51,6 @@ namespace SET
                 MessageBox.Show("El proyecto debe tener un nombre", "Nuevo proyecto",
                                   MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 tbNombre.Focus();
-                this.DialogResult = DialogResult.None;
                 return;
             }
             // The version spinner allows 0.01 to 99.99; "#.##" drops trailing zeros, so 1.00
@@ -65,6 +64,7 @@ namespace SET
             {
                 bPlantilla = true;
             }
+            this.DialogResult = DialogResult.OK;
         }
 
     }

@@ -35,7 +35,6 @@ namespace SET
                 MessageBox.Show("El proyecto debe tener un nombre", "Propiedades del proyecto",
                                   MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 tbNombre.Focus();
-                this.DialogResult = DialogResult.None;
                 return;
             }
             pProyecto.setNombre(tbNombre.Text);
@@ -44,6 +43,7 @@ namespace SET
             pProyecto.setFechaCreacion(dtpFecha.Value.ToShortDateString());
             pProyecto.setDescripcion(tbDescripcion.Text);
             pProyecto.setEnunciado(tbEnunciado.Text);
+            this.DialogResult = DialogResult.OK;
         }
 
         private void DialogoPropiedades_Shown(object sender, EventArgs e)

@@ -80,9 +80,9 @@ namespace SET
 
         private void btnAceptar_Click(object sender, EventArgs e)
         {
-            if (!CrearRelacion())
+            if (CrearRelacion())
             {
-                this.DialogResult = DialogResult.None;
+                this.DialogResult = DialogResult.OK;
             }
         }
 

@@ -90,9 +90,9 @@ namespace SET
                 bCreada = CrearRelacionNaria();
             else
                 bCreada = CrearRelacion();
-            if (!bCreada)
+            if (bCreada)
             {
-                this.DialogResult = DialogResult.None;
+                this.DialogResult = DialogResult.OK;
             }
         }
 

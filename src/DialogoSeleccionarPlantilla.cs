@@ -184,7 +184,6 @@ namespace SET
         {
             if (pPlantilla == null)
             {
-                this.DialogResult = DialogResult.None;
                 return;
             }
             // Registra en el repositorio la elección de una de sus plantillas
@@ -199,6 +198,7 @@ namespace SET
                     EscribirConsola("[Error] " + ex.Message);
                 }
             }
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>
