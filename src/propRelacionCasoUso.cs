@@ -56,8 +56,9 @@ namespace SET
 		/// </summary>
 		public void GuardarDatos(RelacionCasoUso rRelacion)
 		{			
-			// Only the extension point is written back, and only for Extensión relations; other
-			// fields edited in the grid are not copied to the relation here.
+			// The description is always written back; the extension point only for Extensión
+			// relations.
+			rRelacion.setDescripcion(sDescripcion);
 			if(trTipo==TiposRelacion.Extensión)//si es de extension, la modificacion del punto de extension si esta permitida
 			{
 				rRelacion.setPuntoExtension(sPuntoExtension);
