@@ -758,6 +758,13 @@ namespace SET
         Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
         // escribir en consola
         EscribirConsola("[MCU] Nueva relación: '" + cb_2_4_CUBaseC.Text + "' -> '" + cb_2_4_CUProveedor.Text+"'");
+        // abrir diálogo de documentación del caso base, si así se ha pedido
+        if (cb_2_4_DocumentacionC.Checked==true)
+        {
+          DialogoCUDocumentacion DlgTmp = new DialogoCUDocumentacion(pProyecto.Modelo_CasosUso, cb_2_4_CUBaseC.SelectedIndex);
+          DlgTmp.ShowDialog();
+          DlgTmp.Dispose();
+        }
         // actualizar vistas
         ActualizacionVistas();
       }
