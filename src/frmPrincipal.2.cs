@@ -828,7 +828,7 @@ namespace SET
 			tsbVerDiagrama.Checked = false;
 			tsbVerConsola.Checked = false;
 
-			ssEstado.Text = "";
+			tssInfo.Text = "";
 
 			ActualizarEntorno();
 		}
@@ -893,6 +893,8 @@ namespace SET
 			{
 				Global.cConfig = dbPreferencias.getConfiguracion();
 				GuardarConfiguracion();
+				tmrAutoguardado.Interval = Global.cConfig.iIntervaloAutoGuardado * 60 * 1000;
+				tmrAutoguardado.Enabled = bProyectoAbierto && Global.cConfig.bAutoGuardado;
 
 				// Class sizes are recalculated only when a project is open and the adjust option
 				// is on.
