@@ -614,6 +614,7 @@ namespace SET
 				// Marked closed before the new-project dialog, so cancelling that dialog leaves no
 				// project open.
 				bProyectoAbierto = false;
+				tmrAutoguardado.Enabled = false;
 			}
 
 			// The project area and all view toggles are hidden and unchecked before the dialog,
