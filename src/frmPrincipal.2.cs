@@ -614,6 +614,7 @@ namespace SET
 				// Marked closed before the new-project dialog, so cancelling that dialog leaves no
 				// project open.
 				bProyectoAbierto = false;
+				tmrAutoguardado.Enabled = false;
 			}
 
 			// The project area and all view toggles are hidden and unchecked before the dialog,
@@ -828,7 +829,7 @@ namespace SET
 			tsbVerDiagrama.Checked = false;
 			tsbVerConsola.Checked = false;
 
-			ssEstado.Text = "";
+			tssInfo.Text = "";
 
 			ActualizarEntorno();
 		}
@@ -893,6 +894,8 @@ namespace SET
 			{
 				Global.cConfig = dbPreferencias.getConfiguracion();
 				GuardarConfiguracion();
+				tmrAutoguardado.Interval = Global.cConfig.iIntervaloAutoGuardado * 60 * 1000;
+				tmrAutoguardado.Enabled = bProyectoAbierto && Global.cConfig.bAutoGuardado;
 
 				// Class sizes are recalculated only when a project is open and the adjust option
 				// is on.
