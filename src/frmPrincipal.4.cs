@@ -150,6 +150,14 @@ namespace SET {
 							for(r=0;r<R;r++){
 								for(iRID=0;iRID<pProyecto.Modelo_Dominio.getNumRelaciones();iRID++){
 									if(pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseA()==Global.iIDSeleccionado || pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseB()==Global.iIDSeleccionado){
+										// Como al eliminar la relación, su clase asociación se elimina con ella
+										for(int Cl=0;Cl<pProyecto.Modelo_Dominio.getNumClases();Cl++){
+											if(pProyecto.Modelo_Dominio.Clases[Cl].getAsociacion()==iRID){
+												pProyecto.Modelo_Dominio.ClaseEliminar(Cl);
+												if(Cl<Global.iIDSeleccionado) Global.iIDSeleccionado--;
+												break;
+											}
+										}
 										pProyecto.Modelo_Dominio.RelacionEliminar(iRID);
 										break;
 									}
