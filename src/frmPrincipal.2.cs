@@ -352,9 +352,22 @@ namespace SET
 		#endregion
 
 		#region Zona de ventana de propiedades
+		// Mono 6.8 da en e.OldValue el valor nuevo y no avisa de las filas seleccionadas desde el
+		// código: se recuerda el valor de la fila seleccionada cada vez que cambia la selección
+		private object oValorSeleccionado;
+		private void RecordarValorSeleccionado()
+		{
+			oValorSeleccionado = (pgPropiedades.SelectedGridItem == null) ? null : pgPropiedades.SelectedGridItem.Value;
+		}
+		private void pgPropiedades_SelectedGridItemChanged(object s, System.Windows.Forms.SelectedGridItemChangedEventArgs e)
+		{
+			RecordarValorSeleccionado();
+		}
 		private void pgPropiedades_PropertyValueChanged(object s, System.Windows.Forms.PropertyValueChangedEventArgs e)
 		{
-			PropiedadCambiada(e.ChangedItem, e.OldValue, e.ChangedItem.Value);
+			object oValorAnterior = (oValorSeleccionado != null) ? oValorSeleccionado : e.OldValue;
+			oValorSeleccionado = e.ChangedItem.Value;
+			PropiedadCambiada(e.ChangedItem, oValorAnterior, e.ChangedItem.Value);
 		}
 		private void btnPropiedadesX_Click(object sender, System.EventArgs e)
 		{

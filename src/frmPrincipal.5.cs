@@ -309,6 +309,8 @@ namespace SET {
             // set before this is called.
             pbTipo.Image = ilModeloArbol.Images[tnSeleccionado.ImageIndex];
             ActualizarPropiedadesNombre();
+            // Mono no recarga la rejilla si se le asigna el mismo objeto que ya muestra
+            pgPropiedades.SelectedObject = null;
             int iTipo;
             switch(Global.iTipoSeleccionado) {
                 case Global.ELEMENTO_MODELO:
@@ -415,6 +417,7 @@ namespace SET {
                     pgPropiedades.SelectedObject = null;
                     break;
             }
+            RecordarValorSeleccionado();
         }
 
         /// <summary>

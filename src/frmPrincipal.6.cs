@@ -421,6 +421,7 @@ namespace SET
                 if (j < gisPropiedades.GridItems.Count)
                 {
                     gisPropiedades.GridItems[j].Select();
+                    RecordarValorSeleccionado();
                     return;
                 }
             }

@@ -1495,6 +1495,7 @@ namespace SET
 			this.pgPropiedades.TabIndex = 5;
 			this.pgPropiedades.ToolbarVisible = false;
 			this.pgPropiedades.PropertyValueChanged += new System.Windows.Forms.PropertyValueChangedEventHandler(this.pgPropiedades_PropertyValueChanged);
+			this.pgPropiedades.SelectedGridItemChanged += new System.Windows.Forms.SelectedGridItemChangedEventHandler(this.pgPropiedades_SelectedGridItemChanged);
 			// 
 			// pnlCabPropiedades
 			// 

@@ -5,7 +5,7 @@ using Xunit;
 namespace SET.Tests
 {
     [Collection("Global")]
-    public class DominioG2Tests
+    public class DominioTests
     {
         private static object Llamar(frmPrincipal frm, string sMetodo, params object[] oArgs)
         {
