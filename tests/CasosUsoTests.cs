@@ -3,7 +3,6 @@ using Xunit;
 namespace SET.Tests
 {
     // Modelo de casos de uso: hojas de propiedades
-    [Collection("Global")]
     public class CasosUsoTests
     {
         // La descripción de una relación editada en la hoja se guarda, como hace PropiedadCambiada

@@ -5,7 +5,6 @@ using Xunit;
 namespace SET.Tests
 {
     // Trazado de líneas de relación y dibujo de los diagramas
-    [Collection("Global")]
     public class DiagramaTests
     {
         // Distancia del punto al contorno del rectángulo

@@ -4,7 +4,6 @@ using Xunit;
 
 namespace SET.Tests
 {
-    [Collection("Global")]
     public class DominioTests
     {
         private static object Llamar(frmPrincipal frm, string sMetodo, params object[] oArgs)

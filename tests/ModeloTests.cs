@@ -11,7 +11,6 @@ using Xunit;
 namespace SET.Tests
 {
     // Ficheros (proyecto, plantilla, configuración, modelo de informe), XMI y reglas del modelo
-    [Collection("Global")]
     public class ModeloTests
     {
         // Proyecto de ejemplo construido con las mismas llamadas que el programa
