@@ -112,9 +112,8 @@ namespace SET
 				}
 				// The -1 drops the newline just before the next number.
 				sStrPaso=rtbDoc.Text.Substring(iPosInicio,iPosFin-iPosInicio-1);
-				// Find(".") is an offset into the whole document, applied to the step substring;
-				// with a single-digit number it skips "N." at the start.
-				sStrPaso=sStrPaso.Substring(rtbDoc.Find(".")+1);
+				// Skips the step's own "N. " however many digits N has.
+				sStrPaso=sStrPaso.Substring(sStrPaso.IndexOf(".")+2);
 				if(sStrPaso[sStrPaso.Length-1]=='\n')
 					sStrPaso=sStrPaso.Substring(0,sStrPaso.Length-1);
 

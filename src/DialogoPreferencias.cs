@@ -110,8 +110,8 @@ namespace SET
             cConfig.bDMostrarRejilla = cbDMostrarRejilla.Checked;
             // Los mínimos de 1 de las rejillas y desplazamientos los ponen los controles:
             // DibujarRejilla avanza de iTamRejilla en iTamRejilla.
-            cConfig.iDTamRejilla = (int)nudDTamRejilla.Value;
-            cConfig.iDDesplazamiento = (int)nudDDesplazamiento.Value;
+            cConfig.iDTamRejilla = (int)Math.Round(nudDTamRejilla.Value, MidpointRounding.AwayFromZero);
+            cConfig.iDDesplazamiento = (int)Math.Round(nudDDesplazamiento.Value, MidpointRounding.AwayFromZero);
             cConfig.bDMostrarContenedor = cbDMostrarContenedor.Checked;
             cConfig.bDAjustar = cbDAjustar.Checked;
 
@@ -130,8 +130,8 @@ namespace SET
 
             //Diagrama de casos de uso
             cConfig.bCUMostrarRejilla = cbCUMostrarRejilla.Checked;
-            cConfig.iCUTamRejilla = (int)nudCUTamRejilla.Value;
-            cConfig.iCUDesplazamiento = (int)nudCUDesplazamiento.Value;
+            cConfig.iCUTamRejilla = (int)Math.Round(nudCUTamRejilla.Value, MidpointRounding.AwayFromZero);
+            cConfig.iCUDesplazamiento = (int)Math.Round(nudCUDesplazamiento.Value, MidpointRounding.AwayFromZero);
 
             cConfig.cCUTexto = btnCCUTexto.BackColor;
             cConfig.cCUPaqueteNormal = btnCCUPaqueteNormal.BackColor;
@@ -160,7 +160,7 @@ namespace SET
             //Varios
             cConfig.bAutoGuardado = cbAutoGuardado.Checked;
             // El intervalo va de 1 a 35791 minutos: Timer.Interval recibe minutos * 60000 en un int.
-            cConfig.iIntervaloAutoGuardado = (int)nudIntervaloAutoGuardado.Value;
+            cConfig.iIntervaloAutoGuardado = (int)Math.Round(nudIntervaloAutoGuardado.Value, MidpointRounding.AwayFromZero);
             cConfig.bMostrarAsistente = cbMostrarAsistente.Checked;
 
             //Repositorio de plantillas

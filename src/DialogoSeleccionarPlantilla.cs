@@ -28,8 +28,9 @@ namespace SET
             pPlantilla = null;
             sPlantillaRepositorio = "";
             MostrarPlantilla(null);
-            // La URL del servicio es la del fichero de configuración de la aplicación (SET.exe.config)
+            // La URL del servicio es la del repositorio de las preferencias (SET.cfg)
             swPlantillas = new ServicioWebPlantillas();
+            swPlantillas.Url = Global.cConfig.sRepositorioURL;
             swPlantillas.VerificarCredencialesCompleted += new VerificarCredencialesCompletedEventHandler(swPlantillas_VerificarCredencialesCompleted);
             swPlantillas.ListadoPlantillasCompleted += new ListadoPlantillasCompletedEventHandler(swPlantillas_ListadoPlantillasCompleted);
             swPlantillas.CargarPlantillaCompleted += new CargarPlantillaCompletedEventHandler(swPlantillas_CargarPlantillaCompleted);

@@ -770,6 +770,22 @@ namespace SET
 					Relaciones[i].setIDClaseB(IDClase1);
 				}
 			}
+			
+			//reajusto las clases de los puntos de interes
+			for(i=0;i<iNumPuntos;i++)
+			{
+				for(int j=0;j<pPuntos[i].getNumClases();j++)
+				{
+					if(pPuntos[i].getIDClase(j)==IDClase1)
+					{
+						pPuntos[i].setIDClase(j,IDClase2);
+					}
+					else if(pPuntos[i].getIDClase(j)==IDClase2)
+					{
+						pPuntos[i].setIDClase(j,IDClase1);
+					}
+				}
+			}
 		}
 		
 		/// <summary>

@@ -43,6 +43,12 @@ namespace SET
             if (iClaseID[Orden] > 0) iClaseID[Orden]--;
         }
 
+        public void setIDClase(int Orden, int ID)
+        {
+            if (Orden < 0 || Orden >= iNumClases) return;
+            iClaseID[Orden] = ID;
+        }
+
         public void Reset()
         {
             iNumClases = 0;

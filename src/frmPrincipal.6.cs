@@ -319,6 +319,9 @@ namespace SET
                             if (pProyecto.Modelo_CasosUso.getActorNumRelaciones(Global.iIDSeleccionado) > 0)
                                 ActualizarModelo();
                             break;
+                        case "Paquete":
+                            ActualizarModelo();
+                            break;
                         case "Descripción":
                             // The description is stored by actor name, not by index.
                             pProyecto.Modelo_CasosUso.setActorDescripcion(pcActor.Nombre, oValorNuevo.ToString());
@@ -341,6 +344,9 @@ namespace SET
                             ActualizarPropiedadesNombre();
                             if (pProyecto.Modelo_CasosUso.getCasoUsoNumRelaciones(Global.iIDSeleccionado) > 0)
                                 ActualizarModelo();
+                            break;
+                        case "Paquete":
+                            ActualizarModelo();
                             break;
                         case "Posición":
                         case "X":

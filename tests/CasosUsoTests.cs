@@ -1,10 +1,17 @@
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace SET.Tests
 {
-    // Modelo de casos de uso: hojas de propiedades
+    // Modelo de casos de uso: hojas de propiedades y documentación
     public class CasosUsoTests
     {
+        private static T Campo<T>(object o, string sNombre)
+        {
+            return (T)o.GetType().GetField(sNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
         // La descripción de una relación editada en la hoja se guarda, como hace PropiedadCambiada
         [Fact]
         public void DescripcionRelacionSeGuarda()
@@ -20,6 +27,35 @@ namespace SET.Tests
             pc.GuardarDatos(m.Relaciones[iR]);
 
             Assert.Equal("inicia", m.Relaciones[iR].getDescripcion());
+        }
+
+        // Un flujo de 11 pasos guardado y vuelto a abrir conserva el texto y el tipo de los pasos 10 y 11
+        [Fact]
+        public void PasosDeDosCifrasSeRecargan()
+        {
+            ModeloCasosUso m = new ModeloCasosUso();
+            int iC = m.CasoUsoNuevo("Comprar", 0);
+            DialogoCUDocumentacion d = new DialogoCUDocumentacion(m, iC);
+            d.Show();
+            for (int i = 1; i <= 11; i++)
+            {
+                Campo<RadioButton>(d, i == 10 ? "rbCondicion" : "rbAccion").Checked = true;
+                Campo<TextBox>(d, "tbPaso1").Text = (i == 10) ? "Si hay stock" : "Paso " + i;
+                Campo<TextBox>(d, "tbPaso2").Text = "Reservar";
+                Campo<Button>(d, "btnAccion").PerformClick();
+            }
+            Campo<Button>(d, "btnGuardar").PerformClick();
+            d.Dispose();
+
+            d = new DialogoCUDocumentacion(m, iC);
+            d.Show();
+            Campo<RadioButton>(d, "rbEditar").Checked = true;
+            Campo<ComboBox>(d, "cbPaso").SelectedIndex = 9;
+            Assert.True(Campo<RadioButton>(d, "rbCondicion").Checked);
+            Assert.Equal("Si hay stock", Campo<TextBox>(d, "tbPaso1").Text);
+            Campo<ComboBox>(d, "cbPaso").SelectedIndex = 10;
+            Assert.Equal("Paso 11", Campo<TextBox>(d, "tbPaso1").Text);
+            d.Dispose();
         }
     }
 }

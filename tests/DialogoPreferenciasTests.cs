@@ -89,6 +89,19 @@ namespace SET.Tests
             Assert.Equal("ana", c.sRepositorioUsuario);
         }
 
+        // Una fracción tecleada se guarda como el entero que muestra la caja, no truncada
+        [Fact]
+        public void FraccionSeGuardaRedondeada()
+        {
+            DialogoPreferencias dlg = new DialogoPreferencias(PorDefecto());
+            dlg.Show();
+            NumericUpDown nud = Campo<NumericUpDown>(dlg, "nudDTamRejilla");
+            nud.Value = 12.7m;
+            Campo<Button>(dlg, "btnAceptar").PerformClick();
+            Assert.Equal(nud.Text, dlg.getConfiguracion().iDTamRejilla.ToString());
+            dlg.Dispose();
+        }
+
         [Fact]
         public void CancelarDevuelveLaConfiguracionDada()
         {

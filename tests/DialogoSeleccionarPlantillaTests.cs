@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using SET.SrvWebPlantillas;
 using Xunit;
 
 namespace SET.Tests
@@ -98,14 +97,19 @@ namespace SET.Tests
         }
 
         /// <summary>
-        /// Crea y muestra el diálogo como lo hace frmPrincipal, con una carpeta local de plantillas propia.
+        /// Crea y muestra el diálogo como lo hace frmPrincipal, con una carpeta local de plantillas propia
+        /// (o la dada) y la URL del repositorio en las preferencias.
         /// </summary>
-        private DialogoSeleccionarPlantilla Crear(bool bPlantillaLocal, string sUrl)
+        private DialogoSeleccionarPlantilla Crear(bool bPlantillaLocal, string sUrl, string sDir = null)
         {
-            string sDir = Path.Combine(fServidor.sRaiz, Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sDir);
+            if (sDir == null)
+            {
+                sDir = Path.Combine(fServidor.sRaiz, Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(sDir);
+            }
             if (bPlantillaLocal) GuardarPlantilla(Path.Combine(sDir, "Local.stp"));
             Global.cConfig.sDirPlantillas = sDir;
+            Global.cConfig.sRepositorioURL = sUrl;
             Global.cConfig.sRepositorioUsuario = "usuario";
             Global.cConfig.sRepositorioClave = "";
 
@@ -114,7 +118,6 @@ namespace SET.Tests
             d.EscribirConsola = delegate(string s) { sConsola += s + "\n"; };
             d.EscribirEstado = delegate(string s) { };
             d.ActualizarConfiguracion = delegate(Configuracion c) { Global.cConfig = c; iActualizaciones++; };
-            Campo<ServicioWebPlantillas>(d, "swPlantillas").Url = sUrl;
             d.Show();
             dDialogo = d;
             return d;
@@ -162,6 +165,23 @@ namespace SET.Tests
             Assert.Equal("Préstamo de libros de una biblioteca", d.getPlantilla().getEnunciado());
             Assert.Equal(2, d.getPlantilla().Modelo_Dominio.getNumClases());
             Assert.Equal(1200, d.getPlantilla().getLienzoX());
+        }
+
+        // Generar plantilla guarda por defecto en la carpeta Plantillas que la compilación deja junto a SET.exe
+        [Fact]
+        public void PlantillaDeLaCarpetaPorDefectoSeLista()
+        {
+            string sDir = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../src/bin/Release/net48/Plantillas"));
+            Assert.True(Directory.Exists(sDir));
+            try
+            {
+                DialogoSeleccionarPlantilla d = Crear(true, fServidor.sUrl, sDir);
+                Assert.Equal(1, Seleccionar(Campo<ListView>(d, "lvPlantillas"), "Local"));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(sDir, "Local.stp"));
+            }
         }
 
         [Fact]

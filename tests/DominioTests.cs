@@ -39,5 +39,21 @@ namespace SET.Tests
             Assert.Equal(1, md.getNumRelaciones());
             frm.Dispose();
         }
+
+        // Subir o bajar una clase en el árbol deja cada punto de interés con las mismas clases
+        [Fact]
+        public void IntercambiarClasesConservaLosPuntosDeInteres()
+        {
+            ModeloDominio md = new Proyecto("P", "", "1", "", "", "").Modelo_Dominio;
+            md.ClaseNueva("A", 0);
+            md.ClaseNueva("B", 0);
+            md.ClaseNueva("C", 0);
+            PuntoInteres pi = md.PuntosInteres[md.PuntoInteresNuevo("Pedidos", "")];
+            pi.AddClase(0);
+            pi.AddClase(2);
+            md.IntercambiarClases(0, 1);
+            Assert.Equal("A", md.Clases[pi.getIDClase(0)].getNombre());
+            Assert.Equal("C", md.Clases[pi.getIDClase(1)].getNombre());
+        }
     }
 }
