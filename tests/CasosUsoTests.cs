@@ -1,17 +1,12 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static SET.Tests.Campos;
 
 namespace SET.Tests
 {
     // Modelo de casos de uso: hojas de propiedades y documentación
     public class CasosUsoTests
     {
-        private static T Campo<T>(object o, string sNombre)
-        {
-            return (T)o.GetType().GetField(sNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         // La descripción de una relación editada en la hoja se guarda, como hace PropiedadCambiada
         [Fact]
         public void DescripcionRelacionSeGuarda()

@@ -4,17 +4,13 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static SET.Tests.Campos;
 
 namespace SET.Tests
 {
     public class DialogoPreferenciasTests
     {
         private static readonly Type tFichero = typeof(DialogoPreferencias).Assembly.GetType("SET.FicheroConfiguracion");
-
-        private static T Campo<T>(object o, string sNombre)
-        {
-            return (T)o.GetType().GetField(sNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
 
         // Como frmPrincipal: FicheroConfiguracion con EscribirConsola asignado antes de Guardar/Abrir.
         private static object Fichero(params object[] aArgs)

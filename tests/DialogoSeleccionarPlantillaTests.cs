@@ -3,10 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static SET.Tests.Campos;
 
 namespace SET.Tests
 {
@@ -89,11 +89,6 @@ namespace SET.Tests
             Type tFichero = typeof(Plantilla).Assembly.GetType("SET.FicheroPlantilla");
             object f = Activator.CreateInstance(tFichero, sFichero, p);
             Assert.True((bool)tFichero.GetMethod("Guardar").Invoke(f, null));
-        }
-
-        private static T Campo<T>(object o, string sNombre)
-        {
-            return (T)o.GetType().GetField(sNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>

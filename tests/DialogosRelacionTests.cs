@@ -1,19 +1,14 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static SET.Tests.Campos;
 
 namespace SET.Tests
 {
     public class DialogosRelacionTests
     {
         private int iCuadros;
-
-        private static T Campo<T>(object o, string sNombre)
-        {
-            return (T)o.GetType().GetField(sNombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
 
         // Pulsa Aceptar y cuenta los MessageBox que abra el diálogo.
         private void Aceptar(Form f)
