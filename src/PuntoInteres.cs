@@ -45,7 +45,6 @@ namespace SET
 
         public void setIDClase(int Orden, int ID)
         {
-            if (Orden < 0 || Orden >= iNumClases) return;
             iClaseID[Orden] = ID;
         }
 
