@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace SET
 {
@@ -177,7 +179,7 @@ namespace SET
                 cConfig.bMostrarAsistente = brDatos.ReadBoolean();
                 cConfig.sRepositorioURL = brDatos.ReadString();
                 cConfig.sRepositorioUsuario = brDatos.ReadString();
-                cConfig.sRepositorioClave = brDatos.ReadString();
+                cConfig.sRepositorioClave = LeerClave(brDatos);
             }
             catch (Exception ex)
             {
@@ -280,7 +282,7 @@ namespace SET
                 bwDatos.Write(cConfig.bMostrarAsistente);
                 bwDatos.Write(cConfig.sRepositorioURL);
                 bwDatos.Write(cConfig.sRepositorioUsuario);
-                bwDatos.Write(cConfig.sRepositorioClave);
+                GuardarClave(bwDatos, cConfig.sRepositorioClave);
             }
             catch (Exception ex)
             {
@@ -345,6 +347,35 @@ namespace SET
             // The size is truncated to an int, so 8.5 is saved as 8; the style and unit are not
             // stored.
             bwDatos.Write((int)fFuente.Size);
+        }
+
+        /// <summary>
+        /// Guarda la contraseña del repositorio cifrada para el usuario actual
+        /// </summary>
+        /// <param name="bwDatos">Secuencia binaria</param>
+        /// <param name="sClave">Contraseña a guardar</param>
+        private void GuardarClave(BinaryWriter bwDatos, string sClave)
+        {
+            bwDatos.Write(Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(sClave), null, DataProtectionScope.CurrentUser)));
+        }
+
+        /// <summary>
+        /// Lee la contraseña del repositorio guardada por GuardarClave
+        /// </summary>
+        /// <param name="brDatos">Secuencia binaria</param>
+        /// <returns>Contraseña leída</returns>
+        private string LeerClave(BinaryReader brDatos)
+        {
+            string sClave = brDatos.ReadString();
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(sClave), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                // A file saved before the password was encrypted holds it in plain text.
+                return sClave;
+            }
         }
 
         /// <summary>
