@@ -39,8 +39,7 @@ namespace SET
             aAtributos = new Atributo[200];
             bAbstracta = false;
             bEspecializacion = 0;
-            // -1 marks a class that is not an association class; setAsociacion cannot restore this
-            // value because it ignores negatives.
+            // -1 marks a class that is not an association class.
             iIDAsociacion = -1;
 
             dDibujado = new Dibujado();
@@ -186,9 +185,8 @@ namespace SET
         /// <param name="IDRelacion">Identificador de la clase de asociación, -1 si no es una clase de asociación</param>
         public void setAsociacion(int IDRelacion)
         {
-            // Negative values are ignored, so a class cannot be reset to "no association" through
-            // this setter.
-            if (IDRelacion >= 0)
+            // -1 resets the class to "no association"; other negative values are ignored.
+            if (IDRelacion >= -1)
             {
                 iIDAsociacion = IDRelacion;
             }

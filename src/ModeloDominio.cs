@@ -81,7 +81,8 @@ namespace SET
 			{
 				cClases[i]=cClases[i+1];
 				// ID stays equal to array index, so relations that pointed at the old index i+1
-				// are moved to i in the same step.
+				// are moved to i in the same step. A B end that is an n-ary relation (type 7)
+				// holds an n-ary index, not a class ID, and is left alone.
 				cClases[i].setID(i);
 				
 				//corrijo las relaciones que tienen el ID de la clase que se ha borrado
@@ -91,7 +92,7 @@ namespace SET
 					{
 						rRelaciones[j].setIDClaseA(i);
 					}
-					if(rRelaciones[j].getIDClaseB()==i+1)
+					if(rRelaciones[j].getTipoElementoB()!=7 && rRelaciones[j].getIDClaseB()==i+1)
 					{
 						rRelaciones[j].setIDClaseB(i);
 					}	       				
@@ -448,9 +449,10 @@ namespace SET
 			for(int i=0;i<iNumRelaciones;i++)
 			{
 				// Checks both directions, and whatever the relation type, so A–B and B–A count as
-				// the same relation.
-				if(rRelaciones[i].getIDClaseA()==IDClaseA && rRelaciones[i].getIDClaseB()==IDClaseB ||
-				   rRelaciones[i].getIDClaseA()==IDClaseB && rRelaciones[i].getIDClaseB()==IDClaseA)
+				// the same relation. Relations to n-ary relations (type 7) join no second class.
+				if(rRelaciones[i].getTipoElementoB()!=7 &&
+				   (rRelaciones[i].getIDClaseA()==IDClaseA && rRelaciones[i].getIDClaseB()==IDClaseB ||
+				   rRelaciones[i].getIDClaseA()==IDClaseB && rRelaciones[i].getIDClaseB()==IDClaseA))
 				{
 					return true;
 				}
@@ -565,8 +567,9 @@ namespace SET
 			
 			for(int i=0;i<iNumRelaciones;i++)
 			{
-				// A relation pointing to the class itself is counted once.
-				if(Relaciones[i].getIDClaseA()==IDClase || Relaciones[i].getIDClaseB()==IDClase)
+				// A relation pointing to the class itself is counted once. A B end that is an
+				// n-ary relation (type 7) holds an n-ary index, not a class ID.
+				if(Relaciones[i].getIDClaseA()==IDClase || (Relaciones[i].getTipoElementoB()!=7 && Relaciones[i].getIDClaseB()==IDClase))
 				{
 					iNum++;
 				}							
@@ -760,12 +763,13 @@ namespace SET
 				}
 				
 				// The A end and the B end are remapped separately, so a relation that joins the
-				// two swapped classes ends up with both ends exchanged.
-				if(Relaciones[i].getIDClaseB()==IDClase1)
+				// two swapped classes ends up with both ends exchanged. A B end that is an n-ary
+				// relation (type 7) holds an n-ary index and is not remapped.
+				if(Relaciones[i].getTipoElementoB()!=7 && Relaciones[i].getIDClaseB()==IDClase1)
 				{
 					Relaciones[i].setIDClaseB(IDClase2);
 				}
-				else if(Relaciones[i].getIDClaseB()==IDClase2)
+				else if(Relaciones[i].getTipoElementoB()!=7 && Relaciones[i].getIDClaseB()==IDClase2)
 				{
 					Relaciones[i].setIDClaseB(IDClase1);
 				}

@@ -77,11 +77,11 @@ namespace SET
 		
 		public void setLimitesAncho(int LimiteMin,int LimiteMax)
 		{
-			if(iMinAncho>=0)
+			if(LimiteMin>=0)
 			{
 				iMinAncho=LimiteMin;
 			}
-			if(iMaxAncho>0)
+			if(LimiteMax>0)
 			{
 				iMaxAncho=LimiteMax;
 			}
@@ -89,11 +89,11 @@ namespace SET
 		
 		public void setLimitesAlto(int LimiteMin,int LimiteMax)
 		{
-			if(iMinAlto>=0)
+			if(LimiteMin>=0)
 			{
 				iMinAlto=LimiteMin;
 			}
-			if(iMaxAlto>0)
+			if(LimiteMax>0)
 			{
 				iMaxAlto=LimiteMax;
 			}
