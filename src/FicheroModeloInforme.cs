@@ -109,18 +109,18 @@ namespace SET
 			}
 			catch(ExcepcionFormato e)
 			{
+				if (fs != null) fs.Close();
 				EscribirConsola("[Error] " + e.Message);
 				MessageBox.Show("No se ha podido abrir el fichero de modelo de informe: el formato no es compatible con la aplicación","Generar informe",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return false;
 			}
 			catch (Exception e)
 			{
+				if (fs != null) fs.Close();
 				EscribirConsola("[Error] " + e.Message);
 				MessageBox.Show("No se ha podido abrir el fichero de modelo de informe","Generar informe",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return false;
 			}
-			// This is reached only on success. On the error paths the stream stays open until it
-			// is collected.
 			fs.Close();
 
 			return true;
@@ -166,15 +166,21 @@ namespace SET
 				bw.Write(ciInforme.bCUDiagrama);
 				bw.Write(ciInforme.bCUDescripcion);
 				bw.Write(ciInforme.bCUDocumentacion);
+				// Closing also flushes the BinaryWriter buffer, so a write error there is caught
+				// too.
+				fs.Close();
 			}
 			catch(Exception e)
 			{
+				try
+				{
+					if (fs != null) fs.Close();
+				}
+				catch {}
 				EscribirConsola("[Error] " + e.Message);
 				MessageBox.Show("No se ha podido guardar el fichero de modelo de informe","Generar informe",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return false;
 			}
-			// Closing also flushes the BinaryWriter buffer. It is skipped if a write throws.
-			fs.Close();
 
 			return true;
 		}

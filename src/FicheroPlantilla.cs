@@ -245,6 +245,7 @@ namespace SET
             catch (ExcepcionFormato FormatoException)
             {
                 // Header, id or layout mismatches end here with the format message.
+                if (fs != null) fs.Close();
                 EscribirConsola.Invoke("[Error] " + FormatoException.Message);
                 System.Windows.Forms.MessageBox.Show("No se ha podido abrir la plantilla: el formato del fichero seleccionado no es compatible con la aplicación", "Abrir plantilla", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
@@ -253,6 +254,7 @@ namespace SET
             {
                 // Any other failure, including an early end of file or a missing file, gets a
                 // message that covers both disk and format causes.
+                if (fs != null) fs.Close();
                 EscribirConsola.Invoke("[Error] " + e.Message);
                 System.Windows.Forms.MessageBox.Show("No se ha podido abrir la plantilla: se ha producido un error leyendo desde el disco, o bien el formato del fichero seleccionado no es compatible con la aplicación", "Abrir plantilla", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
@@ -271,7 +273,6 @@ namespace SET
             pPlantilla.ActualizarModeloDominio(NuevoMD);
             pPlantilla.ActualizarModeloCasosUso(NuevoMCU);
 
-            // The stream is closed only on success; the error paths return without closing it.
             fs.Close();
 
             return true;
@@ -483,15 +484,17 @@ namespace SET
                 writer.Write(pPlantilla.getLienzoX());
                 writer.Write(pPlantilla.getLienzoY());
                 writer.Write(pPlantilla.getZoom());
-
+                // Closing flushes the last buffered data, so a write error there is caught too.
+                fs.Close();
             }
             catch (Exception ex)
             {
                 EscribirConsola.Invoke("[Error] " + ex.Message);
-                // Best-effort cleanup of the partial temp file; any error while deleting it is
-                // ignored.
+                // Best-effort cleanup of the partial temp file, closed first so it can be deleted;
+                // any error while closing or deleting it is ignored.
                 try
                 {
+                    if (fs != null) fs.Close();
                     if (System.IO.File.Exists(sNombreFichero + ".tmp")) System.IO.File.Delete(sNombreFichero + ".tmp");
                 }
                 catch
@@ -501,11 +504,19 @@ namespace SET
                 return false;
             }
 
-            // The temp stream must be closed before it can be moved over the target.
-            fs.Close();
-            // File.Move fails if the destination exists, so the old file is deleted first.
-            if (System.IO.File.Exists(sNombreFichero)) System.IO.File.Delete(sNombreFichero);
-            System.IO.File.Move(sNombreFichero + ".tmp", sNombreFichero);
+            // File.Replace swaps the temp file in and leaves the old file as it was if it fails;
+            // File.Move is for a target that does not exist yet.
+            try
+            {
+                if (System.IO.File.Exists(sNombreFichero)) System.IO.File.Replace(sNombreFichero + ".tmp", sNombreFichero, null);
+                else System.IO.File.Move(sNombreFichero + ".tmp", sNombreFichero);
+            }
+            catch (Exception ex)
+            {
+                EscribirConsola.Invoke("[Error] " + ex.Message);
+                System.Windows.Forms.MessageBox.Show("No se ha podido guardar la plantilla: se ha producido un error escribiendo en disco", "Generar plantilla", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return false;
+            }
             return true;
         }
 

@@ -273,12 +273,14 @@ namespace SET
 			}
 			catch (ExcepcionFormato e)
 			{
+				if (fs != null) fs.Close();
 				EscribirConsola("[Error] " + e.Message);
 				MessageBox.Show("No se ha podido abrir el proyecto: el formato del fichero seleccionado no es compatible con la aplicación","Abrir proyecto",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return false;
 			}
 			catch (Exception e)
 			{
+				if (fs != null) fs.Close();
 				EscribirConsola("[Error] " + e.Message);
 				MessageBox.Show("No se ha podido abrir el proyecto: se ha producido un error leyendo desde el disco, o bien el formato del fichero seleccionado no es compatible con la aplicación","Abrir proyecto",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return false;
@@ -293,7 +295,6 @@ namespace SET
 			pProyecto.setEnunciado(sEnunciado);
 			pProyecto.ActualizarModeloDominio(mdModeloDominio);
 			pProyecto.ActualizarModeloCasosUso(mcuModeloCasosUso);
-			// The stream is closed only on success. On error paths it stays open.
 			fs.Close();
 
 			return true;
@@ -488,6 +489,9 @@ namespace SET
 				bw.Write(pProyecto.getLienzoX());
 				bw.Write(pProyecto.getLienzoY());
 				bw.Write(pProyecto.getZoom());
+				// Closing flushes the writer, so a write error there is caught too. The tmp file
+				// must be closed before it can be renamed.
+				fs.Close();
 			}
 			catch (Exception e)
 			{				
@@ -502,21 +506,19 @@ namespace SET
 				MessageBox.Show("No se ha podido guardar el proyecto: se ha producido un error escribiendo en disco","Guardar proyecto",MessageBoxButtons.OK,MessageBoxIcon.Error);
 				return false;
 			}
-			// Closing flushes the writer. The tmp file must be closed before File.Move can rename
-			// it.
-			fs.Close();
-
-			// Primero eliminamos y después movemos el fichero, para evitar el error de que ya exista
+			// File.Replace swaps the tmp file in and leaves the old file as it was if it fails;
+			// File.Move is for a target that does not exist yet
 			try
 			{
-				// File.Move fails if the target exists, so the old file is deleted first. If the
-				// delete or the move fails, the error is swallowed and true is still returned. The
-				// project may then exist only as the .tmp file.
-				if (File.Exists(sNombreFichero)) File.Delete(sNombreFichero);
-
-				File.Move(sNombreFichero+".tmp",sNombreFichero);
+				if (File.Exists(sNombreFichero)) File.Replace(sNombreFichero+".tmp",sNombreFichero,null);
+				else File.Move(sNombreFichero+".tmp",sNombreFichero);
 			}
-			catch {}
+			catch (Exception e)
+			{
+				EscribirConsola("[Error] " + e.Message);
+				MessageBox.Show("No se ha podido guardar el proyecto: se ha producido un error escribiendo en disco","Guardar proyecto",MessageBoxButtons.OK,MessageBoxIcon.Error);
+				return false;
+			}
 			return true;
 		}
 	}

@@ -91,6 +91,8 @@ namespace SET
             }
             catch
             {
+                // The writer is closed so the file is not left locked.
+                try { if (xml != null) xml.Close() ; } catch { }
                 return false ;
             }
 
@@ -188,6 +190,8 @@ namespace SET
             }
             catch
             {
+                // The writer is closed so the file is not left locked.
+                try { if (xml != null) xml.Close() ; } catch { }
                 return false ;
             }
 
@@ -203,12 +207,13 @@ namespace SET
             RelacionClase pRelacion;
 
             int iIDGeneralizacion, iIDDependencia;
-            int iIDClasePadre;
+            int iIDClasePadre, iIDClaseProveedor;
             string sIDsGeneralizacion, sIDsDependencias;
 
             iIDGeneralizacion = -1;
             iIDDependencia    = -1;
             iIDClasePadre     = -1;
+            iIDClaseProveedor = -1;
             sIDsGeneralizacion = "";
             sIDsDependencias   = "";
 
@@ -260,7 +265,7 @@ namespace SET
                             if (pRelacion.getIDClaseA()==iIDClase)
                             {// Clase cliente:
                                 iIDDependencia     = a ;
-                                iIDClasePadre      = pRelacion.getIDClaseB() ;
+                                iIDClaseProveedor  = pRelacion.getIDClaseB() ;
 
                                 sIDsGeneralizacion+=" RLD."+a;
                             }
@@ -329,7 +334,7 @@ namespace SET
                     xml.WriteAttributeString("visibility","public") ;
 
                     xml.WriteAttributeString("client","CL."+iIDClase) ;
-                    xml.WriteAttributeString("supplier","CL."+iIDClasePadre) ;
+                    xml.WriteAttributeString("supplier","CL."+iIDClaseProveedor) ;
 
                 xml.WriteEndElement() ;
 
