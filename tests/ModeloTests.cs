@@ -145,7 +145,9 @@ namespace SET.Tests
             try
             {
                 Proyecto p = ProyectoEjemplo();
-                Assert.True((bool)Llamar(Fichero("FicheroProyecto", sFichero, p), "Guardar"));
+                // La segunda vez se guarda sobre el fichero que ya existe
+                for (int i = 0; i < 2; i++)
+                    Assert.True((bool)Llamar(Fichero("FicheroProyecto", sFichero, p), "Guardar"));
                 Proyecto q = new Proyecto();
                 Assert.True((bool)Llamar(Fichero("FicheroProyecto", sFichero, q), "Abrir"));
                 Assert.Equal(Volcado(p), Volcado(q));
@@ -165,7 +167,8 @@ namespace SET.Tests
                 t.setNombre("Biblioteca");
                 t.setEstadoModeloDominio(Plantilla.EstadoModelo.Elaborado);
                 t.setEstadoModeloCasosUso(Plantilla.EstadoModelo.Planteado);
-                Assert.True((bool)Llamar(Fichero("FicheroPlantilla", sFichero, t), "Guardar"));
+                for (int i = 0; i < 2; i++)
+                    Assert.True((bool)Llamar(Fichero("FicheroPlantilla", sFichero, t), "Guardar"));
                 Plantilla u = new Plantilla();
                 Assert.True((bool)Llamar(Fichero("FicheroPlantilla", sFichero, u), "Abrir"));
                 Assert.Equal(Volcado(t), Volcado(u));
@@ -183,7 +186,10 @@ namespace SET.Tests
             try
             {
                 Configuracion c = (Configuracion)Distintos(new Configuracion());
+                c.sRepositorioClave = "clave del repositorio";
                 Assert.True((bool)Llamar(Fichero("FicheroConfiguracion", c), "Guardar"));
+                // La contraseña no queda legible en el fichero
+                Assert.DoesNotContain(c.sRepositorioClave, Encoding.UTF8.GetString(File.ReadAllBytes(sCfg)));
                 object f = Fichero("FicheroConfiguracion");
                 Assert.True((bool)Llamar(f, "Abrir"));
                 Assert.Equal(Campos(c), Campos(Llamar(f, "getConfiguracion")));
@@ -193,6 +199,55 @@ namespace SET.Tests
                 if (bPrevio != null) File.WriteAllBytes(sCfg, bPrevio);
                 else File.Delete(sCfg);
             }
+        }
+
+        // Si el fichero terminado no puede ocupar su sitio (aquí hay una carpeta con ese nombre), guardar falla y lo dice
+        [Fact]
+        public void GuardarDondeNoSePuedeColocarElFicheroFalla()
+        {
+            string sCarpeta = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(sCarpeta);
+            Form frm = new Form();
+            frm.Show();
+            try
+            {
+                Proyecto p = ProyectoEjemplo();
+                object[] fFicheros = { Fichero("FicheroProyecto", sCarpeta, p), Fichero("FicheroPlantilla", sCarpeta, new Plantilla(p.Modelo_Dominio, p.Modelo_CasosUso)) };
+                foreach (object f in fFicheros)
+                {
+                    bool bGuardado = true;
+                    Button btn = new Button();
+                    frm.Controls.Add(btn);
+                    btn.Click += delegate { bGuardado = (bool)Llamar(f, "Guardar"); };
+                    Assert.Equal(1, Avisos.Pulsar(btn));
+                    Assert.False(bGuardado);
+                }
+            }
+            finally
+            {
+                frm.Dispose();
+                Directory.Delete(sCarpeta);
+                File.Delete(sCarpeta + ".tmp");
+            }
+        }
+
+        // Las relaciones con una n-aria guardan en B el índice de la n-aria, no una clase: eliminar o intercambiar clases no lo cambia
+        [Fact]
+        public void EliminarEIntercambiarClasesNoCambianElIndiceDeLaNaria()
+        {
+            ModeloDominio md = new Proyecto("P", "", "1", "", "", "").Modelo_Dominio;
+            foreach (string sClase in new[] { "A", "B", "C", "D" })
+                md.ClaseNueva(sClase, 0);
+            md.RelacionNariaNueva("RN_0", "");
+            int rn = md.RelacionNariaNueva("RN_1", "");
+            for (int i = 1; i < 4; i++)
+                md.RelacionNuevaConNaria(i, rn, "", "1", "*");
+            md.ClaseEliminar(0);
+            Assert.Equal(new[] { rn, rn, rn }, md.Relaciones.Take(3).Select(r => r.getIDClaseB()));
+            md.IntercambiarClases(0, 1);
+            Assert.Equal(new[] { rn, rn, rn }, md.Relaciones.Take(3).Select(r => r.getIDClaseB()));
+            // C (ahora 0) y B (ahora 1) sólo se unen a través de la n-aria
+            Assert.False(md.ExisteRelacion(0, 1));
         }
 
         [Fact]
