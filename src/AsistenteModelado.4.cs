@@ -167,9 +167,9 @@ namespace SET
 		private void Paso_1_2_Actualizar()
 		{
 			int n = pProyecto.Modelo_Dominio.getNumClases();
-			// The pair indexes can be left over from a larger class list, so they are reset to 0
-			// when they fall outside the current count.
-			if(i_1_2_ClaseA >= n)
+			// The pair indexes can be left over from a larger class list, or A can step back past
+			// the first class, so they are reset to 0 when they fall outside the current count.
+			if(i_1_2_ClaseA >= n || i_1_2_ClaseA < 0)
 			{
 				i_1_2_ClaseA = 0;
 			}
@@ -395,7 +395,7 @@ namespace SET
 				{
 					i_1_2_ClaseA--;
 				}
-				while(i_1_2_ClaseA < n && pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseA].getAsociacion() > -1);
+				while(i_1_2_ClaseA >= 0 && pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseA].getAsociacion() > -1);
 				i_1_2_ClaseB = n - 1;
 			}
 			i_1_2_Actual = 0;

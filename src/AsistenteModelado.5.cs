@@ -301,9 +301,15 @@ namespace SET
           cb_2_2_Actor2.Items.Add(pProyecto.Modelo_CasosUso.Actores[i].getNombre());
         }
       }
-      // Index 0 needs at least one actor in the current subsystem.
-      cb_2_2_Actor1.SelectedIndex = 0;
-      cb_2_2_Actor2.SelectedIndex = 0;
+      // Index 0 needs at least one actor in the current subsystem; with none there is no pair
+      // to relate.
+      if (cb_2_2_Actor1.Items.Count > 0)
+      {
+        cb_2_2_Actor1.SelectedIndex = 0;
+        cb_2_2_Actor2.SelectedIndex = 0;
+      }
+      else
+        btn_2_2_Establecer.Enabled = false;
     }
 
     private void Paso_2_2_Seleccion()
@@ -415,7 +421,7 @@ namespace SET
         pProyecto.Modelo_CasosUso.CasosUso[iIDCaso1].Apariencia.setPos(iCUPosX, iCUPosY);
         pProyecto.Modelo_CasosUso.CasosUso[iIDCaso1].Apariencia.setTam(150, 60);
         // obtener id del actor
-        iIDActor = pProyecto.Modelo_CasosUso.getActorID(cb_2_3_Actores.Text, iSubsistema);
+        iIDActor = cb_2_3_Actores.SelectedIndex;
         // conectar el actor con el caso de uso
         iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(5, iIDActor, 6, iIDCaso1, 0);
         Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
@@ -456,7 +462,7 @@ namespace SET
       // range 0 to 3.
       if (i_2_3_Actor==0)
         btn_2_3_AnteriorActor.Enabled = false;
-      else if (i_2_3_Actor==pProyecto.Modelo_CasosUso.getNumActores()-1)
+      if (i_2_3_Actor==pProyecto.Modelo_CasosUso.getNumActores()-1)
         btn_2_3_SiguienteActor.Enabled = false;
       btn_2_3_AnteriorCuestion.Enabled = true;
       btn_2_3_SiguienteCuestion.Enabled = true;
