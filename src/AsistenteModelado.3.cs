@@ -137,6 +137,7 @@ namespace SET
 		private string[] s_1_1_2_Ejemplos = { "Control de tráfico aéreo",
 											  "Sensor",
 											  "Cancelación de vuelo, Vuelo",
+											  "Piloto, Agente de ventas",
 											  "Tienda",
 											  "Compañía aérea"};
 		// Contenidos para la lista de asociaciones (paso 1.2)
@@ -298,7 +299,7 @@ namespace SET
 
 			// Rellenar el combo del paso 1.1.2 con las categorías
 			cb_1_1_2_Categoria.Items.Clear();
-			for (int i = 0; i < 5; i++)
+			for (int i = 0; i < CTE_1_1_2_NUMCATEGORIAS; i++)
 			{
 				cb_1_1_2_Categoria.Items.Add(s_1_1_2_Categorias[i]);
 			}

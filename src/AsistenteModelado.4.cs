@@ -52,7 +52,7 @@ namespace SET
 			{
 				btn_1_1_2_Anterior.Enabled = false;
 			}
-			else if(i_1_1_2_Actual == 4)
+			else if(i_1_1_2_Actual == CTE_1_1_2_NUMCATEGORIAS - 1)
 			{
 				btn_1_1_2_Siguiente.Enabled = false;
 			}

@@ -521,7 +521,7 @@ namespace SET
       // The name is normalised before the existence check, so an existing case is found even if
       // typed differently.
       tb_2_3_CasoUso.Text = Utiles.Formatear(tb_2_3_CasoUso.Text);
-      int iIDCaso, iIDActor = pProyecto.Modelo_CasosUso.getActorID(pProyecto.Modelo_CasosUso.Actores[i_2_3_Actor].getNombre());
+      int iIDCaso, iIDActor = i_2_3_Actor;
       // ver si el caso de uso está ya en el modelo, y en ese caso ofrecer añadir asociación... si no, crearlo
       if (pProyecto.Modelo_CasosUso.ExisteCasoUso(tb_2_3_CasoUso.Text))
       {

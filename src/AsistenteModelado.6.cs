@@ -62,9 +62,9 @@ namespace SET
                         if (pProyecto.Modelo_CasosUso.ExisteRelacion(5, k, 6, i) == true)
                         {
                             // Icon 3 marks an actor linked to a selected use case, and the move
-                            // step picks actors by this icon. The name lookup returns the first
-                            // matching row, so repeated actors all mark that single row.
-                            lv_2_5_Actores.FindItemWithText(pProyecto.Modelo_CasosUso.Actores[k].getNombre()).ImageIndex = 3;
+                            // step picks actors by this icon. The lookup matches the whole name and
+                            // returns the first matching row, so repeated actors all mark that row.
+                            lv_2_5_Actores.FindItemWithText(pProyecto.Modelo_CasosUso.Actores[k].getNombre(), false, 0, false).ImageIndex = 3;
                         }
                     }
                 }

@@ -32,9 +32,9 @@ namespace SET
 		/// </summary>
 		private const int CTE_1_1_1_NUMCATEGORIAS= 12;
 		/// <summary>
-		/// Number of categories in step 1.1.2. A zero-based cursor over them runs from 0 to 4.
+		/// Number of categories in step 1.1.2. A zero-based cursor over them runs from 0 to 5.
 		/// </summary>
-		private const int CTE_1_1_2_NUMCATEGORIAS= 5;
+		private const int CTE_1_1_2_NUMCATEGORIAS= 6;
 		/// <summary>
 		/// Number of association kinds in step 1.2. A zero-based cursor such as i_1_2_Actual runs
 		/// from 0 to 15.

@@ -37,6 +37,24 @@ namespace SET.Tests
 			return p;
 		}
 
+		// Con el método de Coad y Yourdon se recorren las seis categorías, cada una con su ejemplo
+		[Fact]
+		public void CategoriasCandidatasLlegaALaUltima()
+		{
+			frmPrincipal frm = new frmPrincipal();
+			AsistenteModelado a = Abrir(frm, new Proyecto("P", "", "1", "", "", ""), true, 2);
+			Campo<RadioButton>(a, "rb_1_1_MetodoB").Checked = true;
+			Campo<Button>(a, "btnSiguiente").PerformClick();
+			Button btn = Campo<Button>(a, "btn_1_1_2_Siguiente");
+			while (btn.Enabled)
+			{
+				btn.PerformClick();
+			}
+			Assert.Equal("Unidades organizativas", Campo<ComboBox>(a, "cb_1_1_2_Categoria").Text);
+			Assert.Equal("Compañía aérea", Campo<Label>(a, "lbl_1_1_2_Ejemplos").Text);
+			frm.Dispose();
+		}
+
 		// Volver a la pareja anterior cuando las clases de delante son clases asociación
 		[Fact]
 		public void ParejaAnteriorSaltaClasesAsociacion()
@@ -76,6 +94,21 @@ namespace SET.Tests
 			frm.Dispose();
 		}
 
+		// El caso de uso nuevo se asocia al actor elegido, no al primero con su nombre
+		[Fact]
+		public void CasoUsoNuevoSeAsociaAlActorElegido()
+		{
+			Proyecto p = CasosUso("Cliente", "Cliente@1");
+			frmPrincipal frm = new frmPrincipal();
+			AsistenteModelado a = Abrir(frm, p, false, 21);
+			Campo<ComboBox>(a, "cb_2_3_Actor").SelectedIndex = 1;
+			Campo<CheckBox>(a, "cb_2_3_Documentacion").Checked = false;
+			Campo<TextBox>(a, "tb_2_3_CasoUso").Text = "Comprar";
+			Campo<Button>(a, "btn_2_3_NuevoCasoUso").PerformClick();
+			Assert.Equal(1, p.Modelo_CasosUso.Relaciones[0].getIDElementoA());
+			frm.Dispose();
+		}
+
 		// "Gestionar X" se asocia al actor elegido aunque esté en otro subsistema
 		[Fact]
 		public void GestionSeAsociaAlActorDeOtroSubsistema()
@@ -88,6 +121,23 @@ namespace SET.Tests
 			Campo<TextBox>(a, "tb_2_3_Gestionar").Text = "Pedidos";
 			Campo<Button>(a, "btn_2_3_Gestion").PerformClick();
 			Assert.Equal(1, p.Modelo_CasosUso.Relaciones[0].getIDElementoA());
+			frm.Dispose();
+		}
+
+		// Al mover un caso de uso a un subsistema va con él su actor, no otro cuyo nombre empieza igual
+		[Fact]
+		public void MoverLlevaElActorDelCasoUso()
+		{
+			Proyecto p = CasosUso("Cliente", "Cli");
+			ModeloCasosUso m = p.Modelo_CasosUso;
+			m.RelacionNueva(Global.TIPO_ACTOR, 1, Global.TIPO_CASOUSO, m.CasoUsoNuevo("Comprar", 0), 0);
+			frmPrincipal frm = new frmPrincipal();
+			AsistenteModelado a = Abrir(frm, p, false, 25);
+			Campo<ListView>(a, "lv_2_5_CasosUso").Items[0].Selected = true;
+			Campo<ComboBox>(a, "cb_2_5_Subsistema").Text = "Compras";
+			Campo<Button>(a, "btn_2_5_Mover").PerformClick();
+			Assert.Equal(0, m.Actores[0].getPaquete());
+			Assert.Equal(2, m.Actores[1].getPaquete());
 			frm.Dispose();
 		}
 	}
