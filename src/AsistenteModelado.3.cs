@@ -1035,6 +1035,10 @@ namespace SET
 			// navigation buttons. The y values of 420 and 421 assume that layout.
 			dc.DrawLine(pOscuro, 0, 420, Width, 420);
 			dc.DrawLine(pClaro, 0, 421, Width, 421);
+			pClaro.Dispose();
+			pOscuro.Dispose();
+			bClaro.Dispose();
+			bOscuro.Dispose();
 		}
 		#endregion
 
@@ -1072,8 +1076,11 @@ namespace SET
 													  pProyecto.getLienzoY(), GraphicsUnit.Pixel);
 
 			dc.Dispose();
+			bImagen.Dispose();
 
-			// Cargar la imagen en pictureBox
+			// Cargar la imagen en pictureBox, liberando la anterior
+			if (pb_1_ModeloDominio.Image != null)
+				pb_1_ModeloDominio.Image.Dispose();
 			pb_1_ModeloDominio.Image = bImagenA;
 		}
 

@@ -39,7 +39,7 @@ namespace SET
 			{
 				btn_1_1_2_Quitar.Enabled = false;
 			}
-			tb_1_1_1_Clase.Focus();
+			tb_1_1_2_Clase.Focus();
 		}
 
 		private void Paso_1_1_2_a_Actualizar()
@@ -542,8 +542,8 @@ namespace SET
 				// The new class is the source and the superclass the target of a type-3 relation,
 				// which this wizard uses for generalization.
 				int reID = pProyecto.Modelo_Dominio.RelacionNueva(clSub, clS, 3);
-				ActualizacionVistas.Invoke();
 				Diagrama.CalcularLineaRelacion(pProyecto, reID);
+				ActualizacionVistas.Invoke();
 				// The combos are rebuilt so the class just created can be picked.
 				Paso_1_4_b_Actualizar();
 			}

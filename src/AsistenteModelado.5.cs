@@ -206,6 +206,10 @@ namespace SET
       // The whole source image, from (0,0) at 735 x 1039, maps onto the full 210 x 297 target.
       gc.DrawImage(iCA, new Rectangle(0,0,210, 297), 0, 0, 735, (int)(1039.7), GraphicsUnit.Pixel);
       gc.Dispose();
+      iCA.Dispose();
+      // la miniatura anterior se libera al mostrar la nueva
+      if (pb_2_ModeloCasosUso.Image != null)
+        pb_2_ModeloCasosUso.Image.Dispose();
       pb_2_ModeloCasosUso.Image = iprBd;
     }
 
