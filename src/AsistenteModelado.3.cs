@@ -137,6 +137,7 @@ namespace SET
 		private string[] s_1_1_2_Ejemplos = { "Control de tráfico aéreo",
 											  "Sensor",
 											  "Cancelación de vuelo, Vuelo",
+											  "Piloto, Agente de ventas",
 											  "Tienda",
 											  "Compañía aérea"};
 		// Contenidos para la lista de asociaciones (paso 1.2)
@@ -298,7 +299,7 @@ namespace SET
 
 			// Rellenar el combo del paso 1.1.2 con las categorías
 			cb_1_1_2_Categoria.Items.Clear();
-			for (int i = 0; i < 5; i++)
+			for (int i = 0; i < CTE_1_1_2_NUMCATEGORIAS; i++)
 			{
 				cb_1_1_2_Categoria.Items.Add(s_1_1_2_Categorias[i]);
 			}
@@ -1034,6 +1035,10 @@ namespace SET
 			// navigation buttons. The y values of 420 and 421 assume that layout.
 			dc.DrawLine(pOscuro, 0, 420, Width, 420);
 			dc.DrawLine(pClaro, 0, 421, Width, 421);
+			pClaro.Dispose();
+			pOscuro.Dispose();
+			bClaro.Dispose();
+			bOscuro.Dispose();
 		}
 		#endregion
 
@@ -1071,8 +1076,11 @@ namespace SET
 													  pProyecto.getLienzoY(), GraphicsUnit.Pixel);
 
 			dc.Dispose();
+			bImagen.Dispose();
 
-			// Cargar la imagen en pictureBox
+			// Cargar la imagen en pictureBox, liberando la anterior
+			if (pb_1_ModeloDominio.Image != null)
+				pb_1_ModeloDominio.Image.Dispose();
 			pb_1_ModeloDominio.Image = bImagenA;
 		}
 

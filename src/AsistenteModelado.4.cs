@@ -39,7 +39,7 @@ namespace SET
 			{
 				btn_1_1_2_Quitar.Enabled = false;
 			}
-			tb_1_1_1_Clase.Focus();
+			tb_1_1_2_Clase.Focus();
 		}
 
 		private void Paso_1_1_2_a_Actualizar()
@@ -52,7 +52,7 @@ namespace SET
 			{
 				btn_1_1_2_Anterior.Enabled = false;
 			}
-			else if(i_1_1_2_Actual == 4)
+			else if(i_1_1_2_Actual == CTE_1_1_2_NUMCATEGORIAS - 1)
 			{
 				btn_1_1_2_Siguiente.Enabled = false;
 			}
@@ -167,9 +167,9 @@ namespace SET
 		private void Paso_1_2_Actualizar()
 		{
 			int n = pProyecto.Modelo_Dominio.getNumClases();
-			// The pair indexes can be left over from a larger class list, so they are reset to 0
-			// when they fall outside the current count.
-			if(i_1_2_ClaseA >= n)
+			// The pair indexes can be left over from a larger class list, or A can step back past
+			// the first class, so they are reset to 0 when they fall outside the current count.
+			if(i_1_2_ClaseA >= n || i_1_2_ClaseA < 0)
 			{
 				i_1_2_ClaseA = 0;
 			}
@@ -395,7 +395,7 @@ namespace SET
 				{
 					i_1_2_ClaseA--;
 				}
-				while(i_1_2_ClaseA < n && pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseA].getAsociacion() > -1);
+				while(i_1_2_ClaseA >= 0 && pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseA].getAsociacion() > -1);
 				i_1_2_ClaseB = n - 1;
 			}
 			i_1_2_Actual = 0;
@@ -542,8 +542,8 @@ namespace SET
 				// The new class is the source and the superclass the target of a type-3 relation,
 				// which this wizard uses for generalization.
 				int reID = pProyecto.Modelo_Dominio.RelacionNueva(clSub, clS, 3);
-				ActualizacionVistas.Invoke();
 				Diagrama.CalcularLineaRelacion(pProyecto, reID);
+				ActualizacionVistas.Invoke();
 				// The combos are rebuilt so the class just created can be picked.
 				Paso_1_4_b_Actualizar();
 			}

@@ -206,6 +206,10 @@ namespace SET
       // The whole source image, from (0,0) at 735 x 1039, maps onto the full 210 x 297 target.
       gc.DrawImage(iCA, new Rectangle(0,0,210, 297), 0, 0, 735, (int)(1039.7), GraphicsUnit.Pixel);
       gc.Dispose();
+      iCA.Dispose();
+      // la miniatura anterior se libera al mostrar la nueva
+      if (pb_2_ModeloCasosUso.Image != null)
+        pb_2_ModeloCasosUso.Image.Dispose();
       pb_2_ModeloCasosUso.Image = iprBd;
     }
 
@@ -301,9 +305,15 @@ namespace SET
           cb_2_2_Actor2.Items.Add(pProyecto.Modelo_CasosUso.Actores[i].getNombre());
         }
       }
-      // Index 0 needs at least one actor in the current subsystem.
-      cb_2_2_Actor1.SelectedIndex = 0;
-      cb_2_2_Actor2.SelectedIndex = 0;
+      // Index 0 needs at least one actor in the current subsystem; with none there is no pair
+      // to relate.
+      if (cb_2_2_Actor1.Items.Count > 0)
+      {
+        cb_2_2_Actor1.SelectedIndex = 0;
+        cb_2_2_Actor2.SelectedIndex = 0;
+      }
+      else
+        btn_2_2_Establecer.Enabled = false;
     }
 
     private void Paso_2_2_Seleccion()
@@ -415,7 +425,7 @@ namespace SET
         pProyecto.Modelo_CasosUso.CasosUso[iIDCaso1].Apariencia.setPos(iCUPosX, iCUPosY);
         pProyecto.Modelo_CasosUso.CasosUso[iIDCaso1].Apariencia.setTam(150, 60);
         // obtener id del actor
-        iIDActor = pProyecto.Modelo_CasosUso.getActorID(cb_2_3_Actores.Text, iSubsistema);
+        iIDActor = cb_2_3_Actores.SelectedIndex;
         // conectar el actor con el caso de uso
         iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(5, iIDActor, 6, iIDCaso1, 0);
         Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
@@ -456,7 +466,7 @@ namespace SET
       // range 0 to 3.
       if (i_2_3_Actor==0)
         btn_2_3_AnteriorActor.Enabled = false;
-      else if (i_2_3_Actor==pProyecto.Modelo_CasosUso.getNumActores()-1)
+      if (i_2_3_Actor==pProyecto.Modelo_CasosUso.getNumActores()-1)
         btn_2_3_SiguienteActor.Enabled = false;
       btn_2_3_AnteriorCuestion.Enabled = true;
       btn_2_3_SiguienteCuestion.Enabled = true;
@@ -515,7 +525,7 @@ namespace SET
       // The name is normalised before the existence check, so an existing case is found even if
       // typed differently.
       tb_2_3_CasoUso.Text = Utiles.Formatear(tb_2_3_CasoUso.Text);
-      int iIDCaso, iIDActor = pProyecto.Modelo_CasosUso.getActorID(pProyecto.Modelo_CasosUso.Actores[i_2_3_Actor].getNombre());
+      int iIDCaso, iIDActor = i_2_3_Actor;
       // ver si el caso de uso está ya en el modelo, y en ese caso ofrecer añadir asociación... si no, crearlo
       if (pProyecto.Modelo_CasosUso.ExisteCasoUso(tb_2_3_CasoUso.Text))
       {
