@@ -97,13 +97,16 @@ namespace SET
 			
 			while(!bSalirDelBucle)
 			{
-				// iNumPasos is raised before the search, so the early return below leaves it one
-				// past the steps actually parsed.
+				// iNumPasos is raised before the search, so the early return below takes it back to
+				// the steps actually parsed.
 				iNumPasos++;
 				
 				iPosInicio=rtbDoc.Find(iNumPasos.ToString()+".");
 				if(iPosInicio==-1)
+				{
+					iNumPasos--;
 					return;
+				}
 				iPosFin=rtbDoc.Find((iNumPasos+1).ToString()+".");
 				if(iPosFin==-1)
 				{
@@ -114,14 +117,19 @@ namespace SET
 				sStrPaso=rtbDoc.Text.Substring(iPosInicio,iPosFin-iPosInicio-1);
 				// Skips the step's own "N. " however many digits N has.
 				sStrPaso=sStrPaso.Substring(sStrPaso.IndexOf(".")+2);
-				if(sStrPaso[sStrPaso.Length-1]=='\n')
+				if(sStrPaso.Length>0 && sStrPaso[sStrPaso.Length-1]=='\n')
 					sStrPaso=sStrPaso.Substring(0,sStrPaso.Length-1);
 
 				pPasos[iNumPasos-1].sDescripcion=sStrPaso;
 				
-				// The type is taken from the leading keyword, so an action whose text starts with
-				// "Si " reloads as a condition.
-				if(sStrPaso.IndexOf("Si ")==0)
+				// The type is taken from the leading keyword; only conditions and loops hold the
+				// newline that joins their two parts, so an action whose text starts with "Si "
+				// stays an action.
+				if(sStrPaso.IndexOf("\n      -> ")==-1)
+				{
+					pPasos[iNumPasos-1].tpTipo=TipoPaso.Accion;
+				}
+				else if(sStrPaso.IndexOf("Si ")==0)
 				{
 					pPasos[iNumPasos-1].tpTipo=TipoPaso.Condicion;
 				}
@@ -204,7 +212,10 @@ namespace SET
 				btnAccion.Enabled=false;
 			}
 				
-			SeleccionTipo();
+			// Edit and delete have just shown the chosen step, which SeleccionTipo would overwrite
+			// with the placeholder text.
+			if(!rbEditar.Checked && !rbSuprimir.Checked)
+				SeleccionTipo();
 		}
 
 		void SeleccionTipo()
@@ -424,12 +435,12 @@ namespace SET
 				rtbDoc.Text+="\n";
 			}
 			
-			// Keywords and quotes are swapped for & and % markers in the plain text so they can be
-			// found and formatted one at a time below.
+			// Keywords and quotes are swapped for & and \u0001 markers in the plain text so they can
+			// be found and formatted one at a time below; a typed % is not taken for a quote.
 			rtbDoc.Text=rtbDoc.Text.Replace(" Si ","&Si&");
 			rtbDoc.Text=rtbDoc.Text.Replace(" Mientras ","&Mientras&");
 			rtbDoc.Text=rtbDoc.Text.Replace(" Para cada ","&Para cada&");
-			rtbDoc.Text=rtbDoc.Text.Replace("'","%");
+			rtbDoc.Text=rtbDoc.Text.Replace("'","\u0001");
 			
 			for(i=0;i<iNumPasos;i++)
 			{
@@ -447,18 +458,18 @@ namespace SET
 			do
 			{
 				bContinuar=false;
-				iPosCar=rtbDoc.Find("%");
+				iPosCar=rtbDoc.Find("\u0001");
 				if(iPosCar>-1)
 				{
 					bContinuar=true;
 					
 					rtbDoc.SelectionStart=iPosCar;
 					rtbDoc.SelectionLength=1;
-					// The opening % is turned back into a quote before searching for the closing
-					// one, so the next Find skips it.
+					// The opening marker is turned back into a quote before searching for the
+					// closing one, so the next Find skips it.
 					rtbDoc.SelectedText="'";
 					
-					int iPosFin=rtbDoc.Find("%");
+					int iPosFin=rtbDoc.Find("\u0001");
 					if(iPosFin==-1)
 					{
 						rtbDoc.SelectionLength=0;
@@ -470,7 +481,7 @@ namespace SET
 						
 					rtbDoc.SelectionFont=fuPalabraClave;
 					rtbDoc.SelectionColor=coTexto;
-					// Replaces only the closing % and keeps bold on the quoted text between.
+					// Replaces only the closing marker and keeps bold on the quoted text between.
 					rtbDoc.SelectedText=rtbDoc.SelectedText.Substring(0,rtbDoc.SelectedText.Length-1)+"'";
 				}
 				iPosPal=rtbDoc.Find("&Si&");

@@ -52,5 +52,39 @@ namespace SET.Tests
             Assert.Equal("Paso 11", Campo<TextBox>(d, "tbPaso1").Text);
             d.Dispose();
         }
+    
+
+        // Al pasar a editar, el primer paso, una condición, se muestra en las dos cajas
+        [Fact]
+        public void EditarMuestraLaCondicionDelPrimerPaso()
+        {
+            ModeloCasosUso m = new ModeloCasosUso();
+            DialogoCUDocumentacion d = new DialogoCUDocumentacion(m, m.CasoUsoNuevo("Comprar", 0));
+            d.Show();
+            Campo<RadioButton>(d, "rbCondicion").Checked = true;
+            Campo<TextBox>(d, "tbPaso1").Text = "Si hay stock";
+            Campo<TextBox>(d, "tbPaso2").Text = "Reservar";
+            Campo<Button>(d, "btnAccion").PerformClick();
+            Campo<RadioButton>(d, "rbEditar").Checked = true;
+            Assert.Equal("Si hay stock", Campo<TextBox>(d, "tbPaso1").Text);
+            Assert.Equal("Reservar", Campo<TextBox>(d, "tbPaso2").Text);
+            d.Dispose();
+        }
+
+        // Una acción que empieza por "Si " y un último paso vacío se vuelven a abrir como se escribieron
+        [Fact]
+        public void AccionConSiYPasoVacioSeRecargan()
+        {
+            ModeloCasosUso m = new ModeloCasosUso();
+            int iC = m.CasoUsoNuevo("Comprar", 0);
+            m.CasosUso[iC].setDocumentacion(@"{\rtf1\ansi \par 1. Si quiere, el cliente paga\par \par 2. \par }");
+
+            DialogoCUDocumentacion d = new DialogoCUDocumentacion(m, iC);
+            d.Show();
+            Campo<RadioButton>(d, "rbEditar").Checked = true;
+            Assert.True(Campo<RadioButton>(d, "rbAccion").Checked);
+            Assert.Equal("Si quiere, el cliente paga", Campo<TextBox>(d, "tbPaso1").Text);
+            d.Dispose();
+        }
     }
 }
