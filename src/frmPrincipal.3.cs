@@ -752,7 +752,7 @@ namespace SET
         /// </summary>
         private void Dominio_NuevoAtributo()
         {
-            if ((Global.iTipoSeleccionado == 0) || (Global.iTipoSeleccionado == 1) || (Global.iTipoSeleccionado == 4))
+            if ((Global.iTipoSeleccionado != 2) && (Global.iTipoSeleccionado != 3))
             {
                 MessageBox.Show("Para crear un atributo debe haber sido seleccionada una clase", "Nuevo atributo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

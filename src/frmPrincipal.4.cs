@@ -129,6 +129,20 @@ namespace SET {
 						if(Resultado == System.Windows.Forms.DialogResult.No){
 							return;
 						}
+						// A class linked to a relation as its association class takes that
+						// relation with it; this is asked before any of its relations is deleted.
+						iRID = pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].getAsociacion();
+						if(iRID > -1){
+							sR = "La clase '"+pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].getNombre()+"' es una clase asociación. Si se elimina " +
+									 "la clase se eliminará también la relación. ¿Proceder con la eliminación?";
+							Resultado = System.Windows.Forms.MessageBox.Show(sR,
+											"Eliminar elemento",
+											System.Windows.Forms.MessageBoxButtons.YesNo,
+											System.Windows.Forms.MessageBoxIcon.Warning);
+							if(Resultado == System.Windows.Forms.DialogResult.No){
+								return;
+							}
+						}
 						R = pProyecto.Modelo_Dominio.getClaseNumRelaciones(Global.iIDSeleccionado);
 						if(R > 0){
 							sR = "La clase '"+pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].getNombre()+"' está implicada en ";
@@ -164,19 +178,9 @@ namespace SET {
 								}
 							}
 						}
-						// A class linked to a relation as its association class takes that
-						// relation with it.
+						// Read again: deleting the relations above may have moved its index.
 						iRID = pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].getAsociacion();
 						if(iRID > -1){
-							sR = "La clase '"+pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].getNombre()+"' es una clase asociación. Si se elimina " +
-									 "la clase se eliminará también la relación. ¿Proceder con la eliminación?";
-							Resultado = System.Windows.Forms.MessageBox.Show(sR,
-											"Eliminar elemento",
-											System.Windows.Forms.MessageBoxButtons.YesNo,
-											System.Windows.Forms.MessageBoxIcon.Warning);
-							if(Resultado == System.Windows.Forms.DialogResult.No){
-								return;
-							}
 							pProyecto.Modelo_Dominio.RelacionEliminar(iRID);
 						}
 						// Logged before deleting because the name is read through the index.

@@ -137,6 +137,7 @@ namespace SET
                         {
                             MessageBox.Show("Ya existe el atributo '" + oValorNuevo + "'. No puede haber dos atributos con el mismo nombre", "Nombre duplicado", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             ActualizarPropiedades();
+                            return;
                         }
                         pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].AtributoCambiarNombre(iAtributo, (string)oValorNuevo);
                     }
@@ -269,6 +270,15 @@ namespace SET
                     }
                     break;
                 case 3: // atributo
+                    // As on the class sheet, a name another attribute of the class already has is
+                    // refused; a change of case of its own name is not.
+                    if (sPropiedad == "Nombre" && sValorAnterior.ToLower() != sValorNuevo.ToLower() &&
+                        pProyecto.Modelo_Dominio.Clases[(int)tnSeleccionado.Parent.Tag].ExisteAtributo(sValorNuevo))
+                    {
+                        MessageBox.Show("Ya existe el atributo '" + oValorNuevo + "'. No puede haber dos atributos con el mismo nombre", "Nombre duplicado", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        ActualizarPropiedades();
+                        return;
+                    }
                     // Guardar datos de PropGrid
                     pcAtributo.GuardarDatos(pProyecto.Modelo_Dominio.Clases[(int)tnSeleccionado.Parent.Tag].Atributos[Global.iIDSeleccionado]);
 
