@@ -582,6 +582,9 @@ namespace SET
         {
             pDiagrama.Size = new Size((int)((float)pProyecto.getLienzoX() * Diagrama.getZoom()),
                 (int)((float)pProyecto.getLienzoY() * Diagrama.getZoom()));
+            // The use case canvas is shown turned, as in DiagramaZoom.
+            if (Global.iModeloActual == 1)
+                pDiagrama.Size = new Size(pDiagrama.Height, pDiagrama.Width);
         }
         private void CerrarVistaDiagrama()
         {

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using static SET.Tests.Campos;
@@ -85,6 +87,40 @@ namespace SET.Tests
             Assert.True(Campo<RadioButton>(d, "rbAccion").Checked);
             Assert.Equal("Si quiere, el cliente paga", Campo<TextBox>(d, "tbPaso1").Text);
             d.Dispose();
+        }
+
+        // Cambiar el lienzo con el modelo de casos de uso a la vista lo deja girado, como el zoom
+        [Fact]
+        public void LienzoEnCasosUsoSeMuestraGirado()
+        {
+            frmPrincipal frm = new frmPrincipal();
+            frm.Show();
+            typeof(frmPrincipal).GetField("pProyecto", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, new Proyecto("P", "", "1", "", "", ""));
+            Llamar(frm, "SeleccionarModelo", 1, false);
+            Llamar(frm, "DiagramaZoom", 100);
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!(f is DialogoLienzo)) continue;
+                    Campo<NumericUpDown>(f, "nudAncho").Value = 1000;
+                    Campo<NumericUpDown>(f, "nudAlto").Value = 700;
+                    Campo<Button>(f, "btnAceptar").PerformClick();
+                    return;
+                }
+            };
+            t.Start();
+            Llamar(frm, "DiagramaLienzo");
+            t.Dispose();
+            Assert.Equal(new Size(700, 1000), Campo<Panel>(frm, "pDiagrama").Size);
+            frm.Dispose();
+        }
+
+        private static object Llamar(frmPrincipal frm, string sMetodo, params object[] oArgs)
+        {
+            return typeof(frmPrincipal).GetMethod(sMetodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, oArgs);
         }
     }
 }
