@@ -477,7 +477,14 @@ namespace SET
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.DrawImage(image, new Rectangle(0, 0, 0x7e, 0xb2), 0, 0, 0x2df, 0x40f, GraphicsUnit.Pixel);
             g.Dispose();
+            image.Dispose();
+            // The preview it replaces is released once the box shows the new one.
+            image = this.pbCasosUso.Image;
             this.pbCasosUso.Image = image3;
+            if (image != null)
+            {
+                image.Dispose();
+            }
         }
 
         /// <summary>
@@ -495,6 +502,7 @@ namespace SET
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
             g.DrawImage(image, new Rectangle(0, 0, 0xb2, 0x7e), 0, 0, this.pProyecto.getLienzoX(), this.pProyecto.getLienzoY(), GraphicsUnit.Pixel);
             g.Dispose();
+            image.Dispose();
             this.pbDominio.Image = image3;
         }
 

@@ -646,6 +646,7 @@ namespace SET
 			if(dNuevo.ShowDialog() != DialogResult.OK)
 			{
 				// Si se cancela, no hay proyecto
+				dNuevo.Dispose();
 				return;
 			}
 			
@@ -668,6 +669,7 @@ namespace SET
 					pProyecto.ActualizarModeloCasosUso(dSeleccionarPlantilla.getPlantilla().Modelo_CasosUso);
 					pProyecto.setLienzo(dSeleccionarPlantilla.getPlantilla().getLienzoX(), dSeleccionarPlantilla.getPlantilla().getLienzoY());
 				}
+				dSeleccionarPlantilla.Dispose();
 			}
 
 			dNuevo.Dispose();
@@ -918,6 +920,7 @@ namespace SET
 					pDiagrama.Refresh();
 				}
 			}
+			dbPreferencias.Dispose();
 		}
 
 		/// <summary>
@@ -960,6 +963,7 @@ namespace SET
 			DialogoPropiedades dPropiedades = new DialogoPropiedades(pProyecto);
 			if(dPropiedades.ShowDialog() != DialogResult.OK)
 			{
+				dPropiedades.Dispose();
 				return;
 			}
 

@@ -608,6 +608,7 @@ namespace SET {
 				RelacionCasoUso NuevaRelacion;
 				// Returns -1 when the dialog closes without creating a relation.
 				iIDNuevo = MRCU.getRelacionCreada();
+				MRCU.Dispose();
 				// Reflejar en su caso en el TreeView y la aparencia
 				if(iIDNuevo > -1){
 					NuevaRelacion = pProyecto.Modelo_CasosUso.Relaciones[iIDNuevo];

@@ -560,7 +560,8 @@ namespace SET
 			if (Global.sProyectoFichero != "") {
 				sFichero = Global.sProyectoFichero.Substring(Global.sProyectoFichero.LastIndexOf('\\') + 1);
 				// Drops the folder and the last extension: "C:\a\p.set" becomes "p".
-				sFichero = sFichero.Substring(0, sFichero.LastIndexOf('.'));
+				if (sFichero.LastIndexOf('.') > -1)
+					sFichero = sFichero.Substring(0, sFichero.LastIndexOf('.'));
 			}
 			
 			// Crear el diálogo para guardar el fichero
