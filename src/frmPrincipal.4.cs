@@ -69,7 +69,7 @@ namespace SET {
 											// been removed.
 											for(r=0;r<R;r++){
 												for(iRID=0;iRID<pProyecto.Modelo_Dominio.getNumRelaciones();iRID++){
-													if(pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseA()==iID || pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseB()==iID){
+													if(pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseA()==iID || (pProyecto.Modelo_Dominio.Relaciones[iRID].getTipoElementoB()==Global.TIPO_CLASE && pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseB()==iID)){
 														pProyecto.Modelo_Dominio.RelacionEliminar(iRID);
 														break;
 													}
@@ -163,7 +163,7 @@ namespace SET {
 							// times.
 							for(r=0;r<R;r++){
 								for(iRID=0;iRID<pProyecto.Modelo_Dominio.getNumRelaciones();iRID++){
-									if(pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseA()==Global.iIDSeleccionado || pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseB()==Global.iIDSeleccionado){
+									if(pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseA()==Global.iIDSeleccionado || (pProyecto.Modelo_Dominio.Relaciones[iRID].getTipoElementoB()==Global.TIPO_CLASE && pProyecto.Modelo_Dominio.Relaciones[iRID].getIDClaseB()==Global.iIDSeleccionado)){
 										// Como al eliminar la relación, su clase asociación se elimina con ella
 										for(int Cl=0;Cl<pProyecto.Modelo_Dominio.getNumClases();Cl++){
 											if(pProyecto.Modelo_Dominio.Clases[Cl].getAsociacion()==iRID){

@@ -20,9 +20,7 @@ namespace SET.Tests
             frmPrincipal frm = Abrir(p);
             Llamar(frm, "Seleccionar", 2, 0);
             // Las confirmaciones se cierran solas (Avisos); cerrar un cuadro Sí/No no es "No"
-            Button btn = new Button();
-            frm.Controls.Add(btn);
-            btn.Click += delegate { Llamar(frm, "Dominio_EliminarElemento"); };
+            Button btn = Boton(frm, "Dominio_EliminarElemento");
             Avisos.Pulsar(btn);
             Assert.Equal(2, md.getNumClases());
             Assert.Equal("B", md.Clases[0].getNombre());
@@ -45,6 +43,15 @@ namespace SET.Tests
             md.IntercambiarClases(0, 1);
             Assert.Equal("A", md.Clases[pi.getIDClase(0)].getNombre());
             Assert.Equal("C", md.Clases[pi.getIDClase(1)].getNombre());
+        }
+
+        // Botón de la ventana que llama a sMetodo, para pulsarlo mientras los avisos se cierran solos
+        private static Button Boton(frmPrincipal frm, string sMetodo)
+        {
+            Button btn = new Button();
+            frm.Controls.Add(btn);
+            btn.Click += delegate { Llamar(frm, sMetodo); };
+            return btn;
         }
 
         // A, B y C; A_B es la clase asociación de A-B y C se relaciona con la clase iOtra
@@ -90,6 +97,27 @@ namespace SET.Tests
             t.Dispose();
         }
 
+        // Eliminar la clase 0 quita su relación y no las patas de la n-aria 0, cuyo extremo B también vale 0
+        [Fact]
+        public void EliminarClaseNoEliminaLasPatasDeLaNariaDeSuMismoNumero()
+        {
+            Proyecto p = new Proyecto("P", "", "1", "", "", "");
+            ModeloDominio md = p.Modelo_Dominio;
+            int n = md.RelacionNariaNueva("N", "");
+            md.ClaseNueva("A", 0);
+            for (int i = 1; i <= 3; i++)
+                md.RelacionNuevaConNaria(md.ClaseNueva("C" + i, 0), n);
+            md.RelacionNueva(0, 1, CTE.RL_ASOCIACION, "", "1", "*");
+            frmPrincipal frm = Abrir(p);
+            Llamar(frm, "Seleccionar", 2, 0);
+            Button btn = Boton(frm, "Dominio_EliminarElemento");
+            Avisos.Pulsar(btn);
+            Assert.Equal(3, md.getNumRelaciones());
+            for (int i = 0; i < 3; i++)
+                Assert.Equal(CTE.EM_RELACIONNARIA, md.Relaciones[i].getTipoElementoB());
+            frm.Dispose();
+        }
+
         // Contestar No a que la clase es una clase asociación deja también sus relaciones
         [Fact]
         public void EliminarClaseAsociacionCanceladaConservaSusRelaciones()
@@ -98,9 +126,7 @@ namespace SET.Tests
             ModeloDominio md = p.Modelo_Dominio;
             frmPrincipal frm = Abrir(p);
             Llamar(frm, "Seleccionar", 2, 3);
-            Button btn = new Button();
-            frm.Controls.Add(btn);
-            btn.Click += delegate { Llamar(frm, "Dominio_EliminarElemento"); };
+            Button btn = Boton(frm, "Dominio_EliminarElemento");
             PulsarNo(btn, "es una clase asociación");
             Assert.Equal(4, md.getNumClases());
             Assert.Equal(2, md.getNumRelaciones());
@@ -119,9 +145,7 @@ namespace SET.Tests
             frmPrincipal frm = Abrir(p);
             Global.iIDClase = 0;
             Llamar(frm, "Seleccionar", CTE.EM_RELACIONNARIA, n);
-            Button btn = new Button();
-            frm.Controls.Add(btn);
-            btn.Click += delegate { Llamar(frm, "Dominio_NuevoAtributo"); };
+            Button btn = Boton(frm, "Dominio_NuevoAtributo");
             Assert.Equal(1, Avisos.Pulsar(btn));
             Assert.Equal(0, md.Clases[0].getNumAtributos());
             frm.Dispose();
