@@ -238,8 +238,13 @@ namespace SET
 			for(int i=0;i<iNumClases;i++)
 			{
 				// Relation indices stored in the classes' asociación field are decremented when
-				// they are above the removed index.
-				if(cClases[i].getAsociacion()>ID)
+				// they are above the removed index; a class linked to the removed relation itself
+				// is no longer an association class.
+				if(cClases[i].getAsociacion()==ID)
+				{
+					cClases[i].setAsociacion(-1);
+				}
+				else if(cClases[i].getAsociacion()>ID)
 				{
 					cClases[i].setAsociacion(cClases[i].getAsociacion()-1);
 				}

@@ -250,6 +250,22 @@ namespace SET.Tests
             Assert.False(md.ExisteRelacion(0, 1));
         }
 
+        // Eliminar la relación de una clase asociación (al eliminar el paquete de sus clases) la deja como clase normal,
+        // no enlazada con la relación que ocupa su sitio
+        [Fact]
+        public void EliminarLaRelacionDeUnaClaseAsociacionLaDesliga()
+        {
+            ModeloDominio md = new Proyecto("P", "", "1", "", "", "").Modelo_Dominio;
+            md.ClaseNueva("A", 0);
+            md.ClaseNueva("B", 0);
+            int r = md.RelacionNueva(0, 1, CTE.RL_CLASEASOCIACION, "", "1", "*");
+            md.RelacionNueva(1, 0, CTE.RL_ASOCIACION, "", "1", "*");
+            int c = md.ClaseNueva("A_B", 0);
+            md.Clases[c].setAsociacion(r);
+            md.RelacionEliminar(r);
+            Assert.Equal(-1, md.Clases[c].getAsociacion());
+        }
+
         [Fact]
         public void ModeloInformeGuardadoYAbiertoDaElMismoContenido()
         {
