@@ -62,12 +62,8 @@ namespace SET
 				dc.DrawString (sTmp2, fFuente, Brushes.Black, iMargen, iPosY);
 				iPosY = iPosY + fFuente.Height;
 			}
-			if(iLineas > 1)
-			{
-				// After the loop, the first word of sTexto is still pending in sTmp1, so it is
-				// dropped here before the remainder is drawn.
-				sTexto = sTexto.Substring (sTexto.IndexOf (' ') + 1);
-			}
+			// After the loop, sTexto still starts with the pending word in sTmp1, so it is drawn
+			// whole as the last line.
 			dc.DrawString (sTexto, fFuente, Brushes.Black, iMargen, iPosY);
 			iCursor = iPosY + fFuente.Height;
 		}
@@ -124,7 +120,6 @@ namespace SET
 			}
 			if(iLineas > 1)
 			{
-				sTexto = sTexto.Substring (sTexto.IndexOf (' ') + 1);
 				iTextoAncho = (int)dc.MeasureString (sTexto, fFuente).Width;
 			}
 
