@@ -164,9 +164,9 @@ namespace SET
 					sTmp3 = sTmp3.Trim();
 					i = 0;
 					// Extra spaces are added one gap at a time, moving left to right and starting
-					// again from the left, until the line reaches iAncho. If the line has no space
-					// at all, this loop does not end.
-					while(dc.MeasureString (sTmp3, fFuente).Width < iAncho)
+					// again from the left, until the line reaches iAncho. A line with no space is
+					// left as it is.
+					while(sTmp3.IndexOf (' ') > -1 && dc.MeasureString (sTmp3, fFuente).Width < iAncho)
 					{
 						while(i < sTmp3.Length && sTmp3[i] != ' ')
 						{
@@ -258,7 +258,7 @@ namespace SET
 				}while(iTotal < iAncho && sTexto != "");
 
 				i = 0;
-				while(dc.MeasureString (sTmp2, fTexto).Width < iAncho - iTextoAncho)
+				while(sTmp2.Trim() != "" && dc.MeasureString (sTmp2, fTexto).Width < iAncho - iTextoAncho)
 				{
 					while(i < sTmp2.Length && sTmp2[i] != ' ')
 					{

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace SET.Tests
@@ -52,6 +53,21 @@ namespace SET.Tests
             {
                 Pagina(bmp, 200).TextoCentrado(sTexto, fLetra, 0);
                 Assert.Equal(16, Palabras(bmp));
+            }
+        }
+
+        // Un renglón sin espacios que ensanchar: una palabra sola, o ninguna tras el título
+        [Fact]
+        public async Task TextoJustificadoConRenglonSinEspaciosTermina()
+        {
+            using (Bitmap bmp = new Bitmap(400, 200))
+            {
+                Impresion imp = Pagina(bmp, 200);
+                Task<string> t = Task.Run(() => imp.TextoJustificado("Administración Implementación", fLetra, 0, 0));
+                Assert.Same(t, await Task.WhenAny(t, Task.Delay(10000)));
+                Assert.Equal("", await t);
+                Task tTitulo = Task.Run(() => imp.TextoJustificadoConTitulo("Administración", "Implementación corta", fLetra, fLetra, 0, 0, 0));
+                Assert.Same(tTitulo, await Task.WhenAny(tTitulo, Task.Delay(10000)));
             }
         }
     }
