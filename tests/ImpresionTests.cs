@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Threading.Tasks;
+using System.Threading;
 using Xunit;
 
 namespace SET.Tests
@@ -56,18 +56,26 @@ namespace SET.Tests
             }
         }
 
+        // Si fAccion termina en 10 s; en un hilo aparte, para que un bucle sin fin no cuelgue las pruebas
+        private static bool Termina(Action fAccion)
+        {
+            Thread th = new Thread(() => fAccion());
+            th.IsBackground = true;
+            th.Start();
+            return th.Join(10000);
+        }
+
         // Un renglón sin espacios que ensanchar: una palabra sola, o ninguna tras el título
         [Fact]
-        public async Task TextoJustificadoConRenglonSinEspaciosTermina()
+        public void TextoJustificadoConRenglonSinEspaciosTermina()
         {
             using (Bitmap bmp = new Bitmap(400, 200))
             {
                 Impresion imp = Pagina(bmp, 200);
-                Task<string> t = Task.Run(() => imp.TextoJustificado("Administración Implementación", fLetra, 0, 0));
-                Assert.Same(t, await Task.WhenAny(t, Task.Delay(10000)));
-                Assert.Equal("", await t);
-                Task tTitulo = Task.Run(() => imp.TextoJustificadoConTitulo("Administración", "Implementación corta", fLetra, fLetra, 0, 0, 0));
-                Assert.Same(tTitulo, await Task.WhenAny(tTitulo, Task.Delay(10000)));
+                string sResto = null;
+                Assert.True(Termina(() => sResto = imp.TextoJustificado("Administración Implementación", fLetra, 0, 0)));
+                Assert.Equal("", sResto);
+                Assert.True(Termina(() => imp.TextoJustificadoConTitulo("Administración", "Implementación corta", fLetra, fLetra, 0, 0, 0)));
             }
         }
     }
