@@ -326,8 +326,17 @@ namespace SET
                         iCursor = imp.getCursor();
                         break;
                     case BQ_CAMPO:
-                        imp.TextoJustificadoConTitulo(b.sTitulo, b.sTexto, fTitulo, fTexto, 0, b.iMargen, iCursor);
+                        // Lo que no cabe sigue en la página siguiente como un BQ_TEXTO, sin el título
+                        if (sPendiente != null)
+                            goto case BQ_TEXTO;
+                        sResto = imp.TextoJustificadoConTitulo(b.sTitulo, b.sTexto, fTitulo, fTexto, 0, b.iMargen, iCursor);
                         iCursor = imp.getCursor() + fTexto.Height;
+                        if (sResto != "")
+                        {
+                            sPendiente = sResto;
+                            e.HasMorePages = true;
+                            return;
+                        }
                         break;
                     case BQ_TEXTO:
                         // TextoJustificado no cuenta el último renglón y devuelve lo que no cabe

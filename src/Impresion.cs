@@ -217,7 +217,7 @@ namespace SET
 
 
 
-		public void TextoJustificadoConTitulo (string sTitulo, string sTexto, Font fTitulo, Font fTexto, int iMargenTitulo, int iMargenGeneral, int iPosY)
+		public string TextoJustificadoConTitulo (string sTitulo, string sTexto, Font fTitulo, Font fTexto, int iMargenTitulo, int iMargenGeneral, int iPosY)
 		{
 			// The title always ends with a period, and the body starts right after it on the same
 			// line.
@@ -284,10 +284,12 @@ namespace SET
 			iAncho = iMargenGeneral + iTextoAncho;
 			dc.DrawString (sTmp2, fTexto, Brushes.Black, iAncho, iPosY);
 			// The cursor moves down by the title font height. When there is more than one line,
-			// the rest of the body continues at that position through TextoJustificado.
+			// the rest of the body continues at that position through TextoJustificado, and what
+			// does not fit above the page limit is returned, as TextoJustificado does.
 			iCursor = iPosY + fTitulo.Height;
 			if(iLineas > 1)
-				this.TextoJustificado(sTexto, fTexto, iMargenGeneral, iCursor);
+				return this.TextoJustificado(sTexto, fTexto, iMargenGeneral, iCursor);
+			return "";
 		}
 
 

@@ -78,5 +78,18 @@ namespace SET.Tests
                 Assert.True(Termina(() => imp.TextoJustificadoConTitulo("Administración", "Implementación corta", fLetra, fLetra, 0, 0, 0)));
             }
         }
+
+        [Fact]
+        public void TextoConTituloDevuelveLoQueNoCabeEnLaPagina()
+        {
+            using (Bitmap bmp = new Bitmap(400, 1100))
+            {
+                string sTexto = "uno dos tres cuatro cinco seis siete ocho nueve diez once doce trece catorce";
+                string sResto = Pagina(bmp, 400).TextoJustificadoConTitulo("Autores", sTexto, fLetra, fLetra, 0, 0, 1000);
+                Assert.NotEqual("", sResto);
+                Assert.NotEqual(sTexto, sResto);
+                Assert.EndsWith(sResto, sTexto);
+            }
+        }
     }
 }
