@@ -69,6 +69,8 @@ namespace SET
                 dc.DrawImage(imgBuffer,
                     new Rectangle(dPaquete.getPosX() + 1, dPaquete.getPosY() + 1, dPaquete.getTamX() - 1, dPaquete.getTamY() - 1),
                     0, 0, dPaquete.getTamX() - 1, dPaquete.getTamY() - 1, GraphicsUnit.Pixel);
+                dcBuffer.Dispose();
+                imgBuffer.Dispose();
             }
             else
             {

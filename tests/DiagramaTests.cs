@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using Xunit;
 
@@ -66,6 +67,33 @@ namespace SET.Tests
                 Dibujado c = p.Modelo_CasosUso.CasosUso[0].Apariencia;
                 Assert.Equal(Global.cConfig.cCUCasoUsoRelleno.ToArgb(),
                     bmp.GetPixel(181 + c.getPosX() + 10, 161 + c.getPosY() + c.getTamY() / 2).ToArgb());
+            }
+        }
+
+        // Cada repintado del diagrama de casos de uso hace un bitmap del interior del subsistema (360 x 700)
+        [Fact]
+        public void RepintarCasosUsoNoAcumulaMemoria()
+        {
+            Type t = typeof(Proyecto).Assembly.GetType("SET.FicheroConfiguracion");
+            Global.cConfig = (Configuracion)t.GetMethod("getConfiguracion").Invoke(Activator.CreateInstance(t), null);
+            Diagrama.setZoom(1f);
+            Global.iIDPaquete = 0;
+            Global.iModeloActual = CTE.MODELO_CU;
+            Proyecto p = ModeloTests.ProyectoEjemplo();
+            using (Bitmap bmp = new Bitmap(1200, 1100))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                Diagrama.Dibujar(g, true, p);
+                Process pr = Process.GetCurrentProcess();
+                long lAntes = pr.PrivateMemorySize64;
+                for (int i = 0; i < 300; i++)
+                {
+                    g.ResetTransform();
+                    Diagrama.Dibujar(g, true, p);
+                }
+                pr.Refresh();
+                // Sin liberar los bitmaps pasan de 500 MB
+                Assert.InRange(pr.PrivateMemorySize64 - lAntes, long.MinValue, 100L << 20);
             }
         }
     }
