@@ -240,6 +240,7 @@ namespace SET
                 dc.DrawString(S, fTexto, bTexto, pNomAtributo);
                 pNomAtributo.Y += fTexto.Height;
             }
+            fTituloItalica.Dispose();
         }
 
 
@@ -844,8 +845,7 @@ namespace SET
             Pen pLinea;
             Brush bTexto;
 
-            // The subsystem title uses a bold copy of the configured font; that copy is not
-            // disposed.
+            // The subsystem title uses a bold copy of the configured font, disposed once drawn.
             Font fTextoSub = new Font(Global.cConfig.fCUSubsistema.FontFamily, Global.cConfig.fCUSubsistema.Size, FontStyle.Bold);
             AsignarUtensilios(new Pen(Global.cConfig.cCUPaqueteNormal, 1),
                 new Pen(Global.cConfig.cCUPaqueteSeleccion, 2),
@@ -872,6 +872,7 @@ namespace SET
             iCentroX = cPaquete.Apariencia.getPosX() + cPaquete.Apariencia.getTamX() / 2;
             iCentroX -= (int)dc.MeasureString(cPaquete.getNombre(), fTextoSub).Width / 2;
             dc.DrawString(cPaquete.getNombre(), fTextoSub, bTexto, iCentroX, iCentroY);
+            fTextoSub.Dispose();
             LiberarUtensilios();
         }
         public static void DibujarCasosUso_Actores(Graphics dc, Proyecto pProyecto, int iPaquete)
@@ -1035,7 +1036,7 @@ namespace SET
             if (bTieneExtend)
             {
                 dc.DrawLine(pLinea, pPos.X, pPos.Y + szTam.Height / 2, pPos.X + szTam.Width, pPos.Y + szTam.Height / 2);
-                // Extension points use a font one point smaller; it is not disposed.
+                // Extension points use a font one point smaller, disposed once drawn.
                 fTexto2 = new Font(fTexto.FontFamily, fTexto.Size - 1);
                 iPosX = pPos.X + szTam.Width / 2;
                 iPosX -= (int)(dc.MeasureString("Puntos extensión", fTexto2).Width / 2);
@@ -1066,6 +1067,7 @@ namespace SET
                 iPosX -= (int)(dc.MeasureString(S, fTexto2).Width / 2);
                 iPosY += (int)dc.MeasureString(" ", fTexto2).Height;
                 dc.DrawString(S, fTexto2, bTexto, iPosX, iPosY);
+                fTexto2.Dispose();
             }
         }
         /// <summary>

@@ -337,9 +337,11 @@ namespace SET
 			gr.DrawImage(original, new Rectangle (0, 0, iAncho, iAlto), 0, 0, original.Width, original.Height, GraphicsUnit.Pixel);
 
 			gr.Dispose();
+			original.Dispose();
 			int iImagenX = (e.MarginBounds.Width - iAncho) / 2;
 
 			dc.DrawImage (miniatura, iImagenX, iPosY);
+			miniatura.Dispose();
 			iCursor += iAlto;
 		}
 
