@@ -62,12 +62,8 @@ namespace SET
 				dc.DrawString (sTmp2, fFuente, Brushes.Black, iMargen, iPosY);
 				iPosY = iPosY + fFuente.Height;
 			}
-			if(iLineas > 1)
-			{
-				// After the loop, the first word of sTexto is still pending in sTmp1, so it is
-				// dropped here before the remainder is drawn.
-				sTexto = sTexto.Substring (sTexto.IndexOf (' ') + 1);
-			}
+			// After the loop, sTexto still starts with the pending word in sTmp1, so it is drawn
+			// whole as the last line.
 			dc.DrawString (sTexto, fFuente, Brushes.Black, iMargen, iPosY);
 			iCursor = iPosY + fFuente.Height;
 		}
@@ -124,7 +120,6 @@ namespace SET
 			}
 			if(iLineas > 1)
 			{
-				sTexto = sTexto.Substring (sTexto.IndexOf (' ') + 1);
 				iTextoAncho = (int)dc.MeasureString (sTexto, fFuente).Width;
 			}
 
@@ -169,9 +164,9 @@ namespace SET
 					sTmp3 = sTmp3.Trim();
 					i = 0;
 					// Extra spaces are added one gap at a time, moving left to right and starting
-					// again from the left, until the line reaches iAncho. If the line has no space
-					// at all, this loop does not end.
-					while(dc.MeasureString (sTmp3, fFuente).Width < iAncho)
+					// again from the left, until the line reaches iAncho. A line with no space is
+					// left as it is.
+					while(sTmp3.IndexOf (' ') > -1 && dc.MeasureString (sTmp3, fFuente).Width < iAncho)
 					{
 						while(i < sTmp3.Length && sTmp3[i] != ' ')
 						{
@@ -222,7 +217,7 @@ namespace SET
 
 
 
-		public void TextoJustificadoConTitulo (string sTitulo, string sTexto, Font fTitulo, Font fTexto, int iMargenTitulo, int iMargenGeneral, int iPosY)
+		public string TextoJustificadoConTitulo (string sTitulo, string sTexto, Font fTitulo, Font fTexto, int iMargenTitulo, int iMargenGeneral, int iPosY)
 		{
 			// The title always ends with a period, and the body starts right after it on the same
 			// line.
@@ -263,7 +258,7 @@ namespace SET
 				}while(iTotal < iAncho && sTexto != "");
 
 				i = 0;
-				while(dc.MeasureString (sTmp2, fTexto).Width < iAncho - iTextoAncho)
+				while(sTmp2.Trim() != "" && dc.MeasureString (sTmp2, fTexto).Width < iAncho - iTextoAncho)
 				{
 					while(i < sTmp2.Length && sTmp2[i] != ' ')
 					{
@@ -289,10 +284,12 @@ namespace SET
 			iAncho = iMargenGeneral + iTextoAncho;
 			dc.DrawString (sTmp2, fTexto, Brushes.Black, iAncho, iPosY);
 			// The cursor moves down by the title font height. When there is more than one line,
-			// the rest of the body continues at that position through TextoJustificado.
+			// the rest of the body continues at that position through TextoJustificado, and what
+			// does not fit above the page limit is returned, as TextoJustificado does.
 			iCursor = iPosY + fTitulo.Height;
 			if(iLineas > 1)
-				this.TextoJustificado(sTexto, fTexto, iMargenGeneral, iCursor);
+				return this.TextoJustificado(sTexto, fTexto, iMargenGeneral, iCursor);
+			return "";
 		}
 
 
@@ -340,9 +337,11 @@ namespace SET
 			gr.DrawImage(original, new Rectangle (0, 0, iAncho, iAlto), 0, 0, original.Width, original.Height, GraphicsUnit.Pixel);
 
 			gr.Dispose();
+			original.Dispose();
 			int iImagenX = (e.MarginBounds.Width - iAncho) / 2;
 
 			dc.DrawImage (miniatura, iImagenX, iPosY);
+			miniatura.Dispose();
 			iCursor += iAlto;
 		}
 
