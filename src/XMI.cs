@@ -240,7 +240,7 @@ namespace SET
                     // other kind of relation is dealt with by ModeloRelacionDominio.
                     if (pRelacion.getIDClaseA()==iIDClase || pRelacion.getIDClaseB()==iIDClase)
                     {
-                        if (pRelacion.getTipo()==3)
+                        if (pRelacion.getTipo()==CTE.RL_GENERALIZACION)
                         {// Relación de generalización:
                             // The A end is taken as the child and the B end as the parent. The id
                             // of the last matching relation wins, so with several parents only the
@@ -260,7 +260,7 @@ namespace SET
                             }
                         }
                         else
-                        if (pRelacion.getTipo()==5)
+                        if (pRelacion.getTipo()==CTE.RL_DEPENDENCIA)
                         {// Relación de realización (equivalente a generalización en UML):
                             if (pRelacion.getIDClaseA()==iIDClase)
                             {// Clase cliente:
@@ -394,7 +394,7 @@ namespace SET
 
             // Si se trata de una relación de generalización o realización, ignoramos
             // la relación: se trata en UML como una propiedad de la clase.
-            if ( pRelacion.getTipo()==3 || pRelacion.getTipo()==5 )
+            if ( pRelacion.getTipo()==CTE.RL_GENERALIZACION || pRelacion.getTipo()==CTE.RL_DEPENDENCIA )
                 return ;
 
             // Buscar posible clase asociación.
@@ -402,7 +402,7 @@ namespace SET
             // Only type 4 relations are checked for an association class. The first class whose
             // getAsociacion() equals this relation's index is used, and any later match is
             // ignored.
-            if ( pRelacion.getTipo()==4 )
+            if ( pRelacion.getTipo()==CTE.RL_CLASEASOCIACION )
                 for (int a=0;a<pProyecto.Modelo_Dominio.getNumClases();a++)
                     if (pProyecto.Modelo_Dominio.Clases[a].getAsociacion() == iIDRelacion)
                     {
@@ -423,10 +423,10 @@ namespace SET
                     // "composite", and any other type gives "none". The B end is always "none".
                     switch (pRelacion.getTipo())
                     {
-                        case 1:
+                        case CTE.RL_AGREGACION:
                             sTipo="aggregate" ;
                             break;
-                        case 2:
+                        case CTE.RL_COMPOSICION:
                             sTipo="composite" ;
                             break;
                         default:
@@ -467,7 +467,7 @@ namespace SET
 
                         // Navigability is taken from getUnidireccional() only for type 0
                         // relations. Every other end is written as not navigable.
-                        if (pRelacion.getTipo() == 0)
+                        if (pRelacion.getTipo() == CTE.RL_ASOCIACION)
                             xml.WriteAttributeString("isNavigable",pRelacion.getUnidireccional() ? "true" : "false") ;
                         else
                             xml.WriteAttributeString("isNavigable","false") ;
@@ -557,11 +557,11 @@ namespace SET
 
                 // Element type 5 marks an actor end. An index match alone is not enough, because
                 // actors and use cases are numbered separately.
-                if ((pRelacion.getTipoElementoA() == 5 && pRelacion.getIDElementoA() == iIDActor) || (pRelacion.getTipoElementoB() == 5 && pRelacion.getIDElementoB() == iIDActor))
+                if ((pRelacion.getTipoElementoA() == CTE.EM_ACTOR && pRelacion.getIDElementoA() == iIDActor) || (pRelacion.getTipoElementoB() == CTE.EM_ACTOR && pRelacion.getIDElementoB() == iIDActor))
                 {
-                    if (pRelacion.getTipo() == 3)
+                    if (pRelacion.getTipo() == CTE.RL_GENERALIZACION)
                     {// Relación de generalización:
-                        if (pRelacion.getTipoElementoA() == 5 && pRelacion.getIDElementoA() == iIDActor)
+                        if (pRelacion.getTipoElementoA() == CTE.EM_ACTOR && pRelacion.getIDElementoA() == iIDActor)
                         {// Clase cliente:
                             // As with classes, the last generalization found sets the single
                             // nested Generalization element, while all of them are listed in the
@@ -571,7 +571,7 @@ namespace SET
 
                             sIDsGeneralizacion += " RLG." + a;
                         }
-                        else if (pRelacion.getTipoElementoB() == 5 && pRelacion.getIDElementoB() == iIDActor)
+                        else if (pRelacion.getTipoElementoB() == CTE.EM_ACTOR && pRelacion.getIDElementoB() == iIDActor)
                         {// Clase proveedor:
                             sIDsEspecializacion += " RLG." + a;
                         }
@@ -647,18 +647,18 @@ namespace SET
 
                 // Element type 6 marks a use case end, and the index must be checked together with
                 // the type.
-                if ((pRelacion.getTipoElementoA() == 6 && pRelacion.getIDElementoA() == iIDCasoUso) || (pRelacion.getTipoElementoB() == 6 && pRelacion.getIDElementoB() == iIDCasoUso))
+                if ((pRelacion.getTipoElementoA() == CTE.EM_CASOUSO && pRelacion.getIDElementoA() == iIDCasoUso) || (pRelacion.getTipoElementoB() == CTE.EM_CASOUSO && pRelacion.getIDElementoB() == iIDCasoUso))
                 {
-                    if (pRelacion.getTipo() == 3)
+                    if (pRelacion.getTipo() == CTE.RL_GENERALIZACION)
                     {// Relación de generalización:
-                        if (pRelacion.getTipoElementoA() == 6 && pRelacion.getIDElementoA() == iIDCasoUso)
+                        if (pRelacion.getTipoElementoA() == CTE.EM_CASOUSO && pRelacion.getIDElementoA() == iIDCasoUso)
                         {// Clase cliente:
                             iIDGeneralizacion = a;
                             iIDCasoUsoPadre = pRelacion.getIDElementoB();
 
                             sIDsGeneralizacion += " RLG." + a;
                         }
-                        else if (pRelacion.getTipoElementoB() == 6 && pRelacion.getIDElementoB() == iIDCasoUso)
+                        else if (pRelacion.getTipoElementoB() == CTE.EM_CASOUSO && pRelacion.getIDElementoB() == iIDCasoUso)
                         {// Clase proveedor:
                             sIDsEspecializacion += " RLG." + a;
                         }
@@ -711,12 +711,12 @@ namespace SET
 
             // Si se trata de una relación de generalización, ignoramos
             // la relación: se trata en UML como una propiedad del caso de uso.
-            if ( pRelacion.getTipo()==3 )
+            if ( pRelacion.getTipo()==CTE.RL_GENERALIZACION )
                 return ;
 
             // A relation is written only when both of its ends belong to this subsystem. An end
             // whose type is not 5 is treated as a use case.
-            if (pRelacion.getTipoElementoA() == 5)
+            if (pRelacion.getTipoElementoA() == CTE.EM_ACTOR)
                 if (pProyecto.Modelo_CasosUso.Actores[pRelacion.getIDElementoA()].getPaquete() != iIDSubsistema)
                     return;
                 else
@@ -727,7 +727,7 @@ namespace SET
                 else
                     sIDElementoClienteXMI = "CU."+pRelacion.getIDElementoA().ToString() ;
 
-            if (pRelacion.getTipoElementoB() == 5)
+            if (pRelacion.getTipoElementoB() == CTE.EM_ACTOR)
                 if (pProyecto.Modelo_CasosUso.Actores[pRelacion.getIDElementoB()].getPaquete() != iIDSubsistema)
                     return;
                 else
@@ -758,7 +758,7 @@ namespace SET
             xml.WriteAttributeString("visibility", "public");
             // Types 1 and 2 mark the B end as navigable. Every other relation type gives an
             // association that is not navigable on either end.
-            xml.WriteAttributeString("isNavigable", pRelacion.getTipo() == 1 || pRelacion.getTipo()==2 ? "true" : "false");
+            xml.WriteAttributeString("isNavigable", pRelacion.getTipo() == CTE.RL_INCLUSION || pRelacion.getTipo()==CTE.RL_EXTENSION ? "true" : "false");
 
             xml.WriteAttributeString("type", sIDElementoSuministradorXMI );
 
@@ -770,12 +770,12 @@ namespace SET
 
             // Include (1) and extend (2) are expressed as a stereotype attached to the association
             // through extendedElement. Both use the ".INCLUDE" id suffix.
-            if (pRelacion.getTipo() == 1 || pRelacion.getTipo()==2)
+            if (pRelacion.getTipo() == CTE.RL_INCLUSION || pRelacion.getTipo()==CTE.RL_EXTENSION)
             {
                 xml.WriteStartElement("UML:Stereotype");
                     xml.WriteAttributeString("xmi.id", "RLA." + iIDRelacion + ".INCLUDE");
                     // Type 1 is named "include" and type 2 is named "extend".
-                    xml.WriteAttributeString("name", pRelacion.getTipo() == 1 ? "include" : "extend");
+                    xml.WriteAttributeString("name", pRelacion.getTipo() == CTE.RL_INCLUSION ? "include" : "extend");
                     xml.WriteAttributeString("visibility", "public");
                     xml.WriteAttributeString("baseClass", "Association");
                     xml.WriteAttributeString("extendedElement", "RLA." + iIDRelacion);
@@ -790,31 +790,31 @@ namespace SET
             // The ids "AT.0" to "AT.4" must match the values returned by Atributo.getTipo().
             // Reordering these blocks changes the type that every attribute refers to.
             xml.WriteStartElement("UML:DataType");
-            xml.WriteAttributeString("xmi.id", "AT." + 0);
+            xml.WriteAttributeString("xmi.id", "AT." + CTE.AT_STRING);
             xml.WriteAttributeString("name", "String");
             xml.WriteAttributeString("visibility", "public");
             xml.WriteEndElement();
 
             xml.WriteStartElement("UML:DataType");
-            xml.WriteAttributeString("xmi.id", "AT." + 1);
+            xml.WriteAttributeString("xmi.id", "AT." + CTE.AT_INTEGER);
             xml.WriteAttributeString("name", "Integer");
             xml.WriteAttributeString("visibility", "public");
             xml.WriteEndElement();
 
             xml.WriteStartElement("UML:DataType");
-            xml.WriteAttributeString("xmi.id", "AT." + 2);
+            xml.WriteAttributeString("xmi.id", "AT." + CTE.AT_FLOAT);
             xml.WriteAttributeString("name", "Double");
             xml.WriteAttributeString("visibility", "public");
             xml.WriteEndElement();
 
             xml.WriteStartElement("UML:DataType");
-            xml.WriteAttributeString("xmi.id", "AT." + 3);
+            xml.WriteAttributeString("xmi.id", "AT." + CTE.AT_DATE);
             xml.WriteAttributeString("name", "Date");
             xml.WriteAttributeString("visibility", "public");
             xml.WriteEndElement();
 
             xml.WriteStartElement("UML:DataType");
-            xml.WriteAttributeString("xmi.id", "AT." + 4);
+            xml.WriteAttributeString("xmi.id", "AT." + CTE.AT_BOOLEAN);
             xml.WriteAttributeString("name", "Boolean");
             xml.WriteAttributeString("visibility", "public");
             xml.WriteEndElement();
