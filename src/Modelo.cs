@@ -22,7 +22,7 @@ namespace SET
 		public Modelo()
 		{
 			//inicializo los paquetes
-			pPaquetes=new Paquete[200];
+			pPaquetes=new Paquete[CTE.MAX];
 			pPaquetes[0]=new Paquete(0,"General");
 			iNumPaquetes=1;
 		}
@@ -33,7 +33,7 @@ namespace SET
 		public int PaqueteNuevo(string Nombre)
 		{		
 			//si se llego al maximo, error
-			if(iNumPaquetes==200)
+			if(iNumPaquetes==CTE.MAX)
 			{
 				// -1 means the 200 slots are full; callers must check for it.
 				return -1;

@@ -27,12 +27,12 @@ namespace SET
 		public ModeloDominio():base()
 		{
 			//inicializo las estructuras de datos
-			cClases=new Clase[200];			
+			cClases=new Clase[CTE.MAX];			
 			// Each kind of element has a fixed capacity of 200; the create methods return -1 once
 			// it is full.
-			rRelaciones=new RelacionClase[200];
-			rRelacionesNarias=new RelacionClaseNaria[200];
-			pPuntos=new PuntoInteres[200];
+			rRelaciones=new RelacionClase[CTE.MAX];
+			rRelacionesNarias=new RelacionClaseNaria[CTE.MAX];
+			pPuntos=new PuntoInteres[CTE.MAX];
 			
 			iNumClases=0;
 			iNumRelaciones=0;
@@ -46,7 +46,7 @@ namespace SET
 		public int ClaseNueva(string Nombre,int IDPaquete)
 		{
 			// The package ID must refer to an existing package.
-			if(IDPaquete<0 || IDPaquete>=iNumPaquetes || iNumClases==200)
+			if(IDPaquete<0 || IDPaquete>=iNumPaquetes || iNumClases==CTE.MAX)
 			{
 				return -1;
 			}
@@ -92,7 +92,7 @@ namespace SET
 					{
 						rRelaciones[j].setIDClaseA(i);
 					}
-					if(rRelaciones[j].getTipoElementoB()!=7 && rRelaciones[j].getIDClaseB()==i+1)
+					if(rRelaciones[j].getTipoElementoB()!=CTE.EM_RELACIONNARIA && rRelaciones[j].getIDClaseB()==i+1)
 					{
 						rRelaciones[j].setIDClaseB(i);
 					}	       				
@@ -128,7 +128,7 @@ namespace SET
 		/// </summary>
 		public int RelacionNueva(int IDClaseA,int IDClaseB,int Tipo)
 		{
-			if(iNumRelaciones==200)
+			if(iNumRelaciones==CTE.MAX)
 			{
 				return -1;
 			}
@@ -145,7 +145,7 @@ namespace SET
 		
 		public int RelacionNueva(int IDClaseA,int IDClaseB,int Tipo,string Descripcion,string MultiplicidadA,string MultiplicidadB)
 		{
-			if(iNumRelaciones==200)
+			if(iNumRelaciones==CTE.MAX)
 			{
 				return -1;
 			}
@@ -165,14 +165,14 @@ namespace SET
 		/// </summary>
 		public int RelacionNuevaConNaria(int IDClase,int IDRelacionNaria)
 		{
-			if(iNumRelaciones==200)
+			if(iNumRelaciones==CTE.MAX)
 			{
 				return -1;
 			}
 			else
 			{
 				//guardo los datos en el final de la matriz
-				rRelaciones[iNumRelaciones]= new RelacionClase(iNumRelaciones,IDClase,IDRelacionNaria,7,0);			
+				rRelaciones[iNumRelaciones]= new RelacionClase(iNumRelaciones,IDClase,IDRelacionNaria,CTE.EM_RELACIONNARIA,CTE.RL_ASOCIACION);			
 				// Registers the new relation's index with the n-ary relation; it must be done
 				// before iNumRelaciones grows, because that index is the new relation's ID.
 				rRelacionesNarias[IDRelacionNaria].EstablecerRelacion(iNumRelaciones);
@@ -185,14 +185,14 @@ namespace SET
 		
 		public int RelacionNuevaConNaria(int IDClase,int IDRelacionNaria,string Descripcion,string MultiplicidadA,string MultiplicidadB)
 		{
-			if(iNumRelaciones==200)
+			if(iNumRelaciones==CTE.MAX)
 			{
 				return -1;
 			}
 			else
 			{
 				//guardo los datos en el final de la matriz
-				rRelaciones[iNumRelaciones]= new RelacionClase(iNumRelaciones,IDClase,IDRelacionNaria,7,0,Descripcion,MultiplicidadA,MultiplicidadB);			
+				rRelaciones[iNumRelaciones]= new RelacionClase(iNumRelaciones,IDClase,IDRelacionNaria,CTE.EM_RELACIONNARIA,CTE.RL_ASOCIACION,Descripcion,MultiplicidadA,MultiplicidadB);			
 				rRelacionesNarias[IDRelacionNaria].EstablecerRelacion(iNumRelaciones);
 				
 				//aumento el numero de relaciones
@@ -212,7 +212,7 @@ namespace SET
 			}
 			
 			//si la relacion es de herencia y tiene subset, ha de actualizar tambien la clase hija
-			if(rRelaciones[ID].getTipo()==3)
+			if(rRelaciones[ID].getTipo()==CTE.RL_GENERALIZACION)
 			{
 				int iIDClase=rRelaciones[ID].getIDClaseB();
 				if(getNumClasesDerivadas(iIDClase)<3)//si tiene menos de tres sub-clases
@@ -256,7 +256,7 @@ namespace SET
 		/// </summary>
 		public int RelacionNariaNueva()
 		{
-			if(iNumRelacionesNarias==200)
+			if(iNumRelacionesNarias==CTE.MAX)
 			{
 				return -1;
 			}
@@ -273,7 +273,7 @@ namespace SET
 		
 		public int RelacionNariaNueva(string Nombre,string Descripcion)
 		{
-			if(iNumRelacionesNarias==200)
+			if(iNumRelacionesNarias==CTE.MAX)
 			{
 				return -1;
 			}
@@ -352,7 +352,7 @@ namespace SET
 			{
 				// Only relations whose B end is an n-ary relation (type 7) hold an n-ary index in
 				// IDClaseB; the others hold class IDs and must not be touched.
-				if(rRelaciones[i].getTipoElementoB()==7) //si estoy tratando con relaciones de clase con rel. narias
+				if(rRelaciones[i].getTipoElementoB()==CTE.EM_RELACIONNARIA) //si estoy tratando con relaciones de clase con rel. narias
 				{
 					if(rRelaciones[i].getIDClaseB()>ID) 
 					{
@@ -387,7 +387,7 @@ namespace SET
 			//busco todas las relaciones asociadas a esta clase de rel.narias y se las aplico			
 			for(int i=0;i<iNumRelaciones;i++)
 			{				
-				if(rRelaciones[i].getTipoElementoB()==7 && rRelaciones[i].getIDClaseB()==ID) 
+				if(rRelaciones[i].getTipoElementoB()==CTE.EM_RELACIONNARIA && rRelaciones[i].getIDClaseB()==ID) 
 				{
 					rRelacionesNarias[ID].EstablecerRelacion(i);					
 				}
@@ -399,7 +399,7 @@ namespace SET
 		/// </summary>
 		public int PuntoInteresNuevo(string Nombre,string Descripcion)
 		{
-			if(iNumPuntos==200)
+			if(iNumPuntos==CTE.MAX)
 			{
 				return -1;
 			}
@@ -455,7 +455,7 @@ namespace SET
 			{
 				// Checks both directions, and whatever the relation type, so A–B and B–A count as
 				// the same relation. Relations to n-ary relations (type 7) join no second class.
-				if(rRelaciones[i].getTipoElementoB()!=7 &&
+				if(rRelaciones[i].getTipoElementoB()!=CTE.EM_RELACIONNARIA &&
 				   (rRelaciones[i].getIDClaseA()==IDClaseA && rRelaciones[i].getIDClaseB()==IDClaseB ||
 				   rRelaciones[i].getIDClaseA()==IDClaseB && rRelaciones[i].getIDClaseB()==IDClaseA))
 				{
@@ -574,7 +574,7 @@ namespace SET
 			{
 				// A relation pointing to the class itself is counted once. A B end that is an
 				// n-ary relation (type 7) holds an n-ary index, not a class ID.
-				if(Relaciones[i].getIDClaseA()==IDClase || (Relaciones[i].getTipoElementoB()!=7 && Relaciones[i].getIDClaseB()==IDClase))
+				if(Relaciones[i].getIDClaseA()==IDClase || (Relaciones[i].getTipoElementoB()!=CTE.EM_RELACIONNARIA && Relaciones[i].getIDClaseB()==IDClase))
 				{
 					iNum++;
 				}							
@@ -593,7 +593,7 @@ namespace SET
 			
 			for(i=0;i<iNumRelaciones;i++)
 			{	
-				if(rRelaciones[i].getTipo()==3 && rRelaciones[i].getIDClaseB()==IDClase)
+				if(rRelaciones[i].getTipo()==CTE.RL_GENERALIZACION && rRelaciones[i].getIDClaseB()==IDClase)
 				{
 					iClaseDerivada++;
 				}
@@ -612,7 +612,7 @@ namespace SET
 			for(i=0;i<iNumRelaciones;i++)
 			{	
 				// Counts type 1 and type 2 relations where the class is at the A end.
-				if(rRelaciones[i].getTipo()==1 || rRelaciones[i].getTipo()==2)
+				if(rRelaciones[i].getTipo()==CTE.RL_AGREGACION || rRelaciones[i].getTipo()==CTE.RL_COMPOSICION)
 				{
 					if(rRelaciones[i].getIDClaseA()==IDClase)
 					{
@@ -632,8 +632,8 @@ namespace SET
 			{
 				// Only matches relations whose B end has element type 2; relations to n-ary
 				// relations (type 7) are left out.
-				if((rRelaciones[i].getIDClaseA()==IDClaseA && rRelaciones[i].getIDClaseB()==IDClaseB && rRelaciones[i].getTipoElementoB()==2)||
-					(rRelaciones[i].getIDClaseA()==IDClaseB && rRelaciones[i].getIDClaseB()==IDClaseA && rRelaciones[i].getTipoElementoB()==2))
+				if((rRelaciones[i].getIDClaseA()==IDClaseA && rRelaciones[i].getIDClaseB()==IDClaseB && rRelaciones[i].getTipoElementoB()==CTE.EM_CLASE)||
+					(rRelaciones[i].getIDClaseA()==IDClaseB && rRelaciones[i].getIDClaseB()==IDClaseA && rRelaciones[i].getTipoElementoB()==CTE.EM_CLASE))
 				{				
 					return i;
 				}
@@ -770,11 +770,11 @@ namespace SET
 				// The A end and the B end are remapped separately, so a relation that joins the
 				// two swapped classes ends up with both ends exchanged. A B end that is an n-ary
 				// relation (type 7) holds an n-ary index and is not remapped.
-				if(Relaciones[i].getTipoElementoB()!=7 && Relaciones[i].getIDClaseB()==IDClase1)
+				if(Relaciones[i].getTipoElementoB()!=CTE.EM_RELACIONNARIA && Relaciones[i].getIDClaseB()==IDClase1)
 				{
 					Relaciones[i].setIDClaseB(IDClase2);
 				}
-				else if(Relaciones[i].getTipoElementoB()!=7 && Relaciones[i].getIDClaseB()==IDClase2)
+				else if(Relaciones[i].getTipoElementoB()!=CTE.EM_RELACIONNARIA && Relaciones[i].getIDClaseB()==IDClase2)
 				{
 					Relaciones[i].setIDClaseB(IDClase1);
 				}

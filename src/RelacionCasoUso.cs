@@ -32,11 +32,11 @@ public void setPuntoExtension ( string PuntoExtension ) { sPuntoExtension = Punt
 //Sólo se admiten los tipos válidos según los elementos relacionados:
 public override void setTipo ( int Tipo ) {
 // A pairing of types 5 and 6 allows only code 0.
-if ( ( ( iTipoElementoA == 5 && iTipoElementoB == 6 ) || ( iTipoElementoA == 6 && iTipoElementoB == 5 ) ) && Tipo != 0 ) { return; }
+if ( ( ( iTipoElementoA == CTE.EM_ACTOR && iTipoElementoB == CTE.EM_CASOUSO ) || ( iTipoElementoA == CTE.EM_CASOUSO && iTipoElementoB == CTE.EM_ACTOR ) ) && Tipo != CTE.RL_ASOCIACION ) { return; }
 // Two elements of type 5 allow only code 3.
-if ( iTipoElementoA == 5 && iTipoElementoB == 5 && Tipo != 3 ) { return; }
+if ( iTipoElementoA == CTE.EM_ACTOR && iTipoElementoB == CTE.EM_ACTOR && Tipo != CTE.RL_GENERALIZACION ) { return; }
 // Two elements of type 6 allow codes 1, 2 and 3. Any other pairing accepts every code.
-if ( iTipoElementoA == 6 && iTipoElementoB == 6 && Tipo != 3 && Tipo != 2 && Tipo != 1 ) { return; }
+if ( iTipoElementoA == CTE.EM_CASOUSO && iTipoElementoB == CTE.EM_CASOUSO && Tipo != CTE.RL_GENERALIZACION && Tipo != CTE.RL_EXTENSION && Tipo != CTE.RL_INCLUSION ) { return; }
 iTipo = Tipo;
 }
 } } //namespace

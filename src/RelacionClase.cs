@@ -9,16 +9,16 @@ private string sRolA, sRolB; private int iSubset;
 /// The first two overloads default TipoElementoB to 2; all paths end in the full constructor.
 /// </summary>
 public RelacionClase ( int ID, int IDClaseA, int IDClaseB, int Tipo )
-: this ( ID, IDClaseA, IDClaseB, 2, Tipo, "", "", "" ) { }
+: this ( ID, IDClaseA, IDClaseB, CTE.EM_CLASE, Tipo, "", "", "" ) { }
 public RelacionClase ( int ID, int IDClaseA, int IDClaseB, int TipoElementoB, int Tipo )
 : this ( ID, IDClaseA, IDClaseB, TipoElementoB, Tipo, "", "", "" ) { }
 public RelacionClase ( int ID, int IDClaseA, int IDClaseB, int Tipo, string Descripcion, string MultiplicidadA, string MultiplicidadB )
-: this ( ID, IDClaseA, IDClaseB, 2, Tipo, Descripcion, MultiplicidadA, MultiplicidadB ) { }
+: this ( ID, IDClaseA, IDClaseB, CTE.EM_CLASE, Tipo, Descripcion, MultiplicidadA, MultiplicidadB ) { }
 public RelacionClase ( int ID, int IDClaseA, int IDClaseB, int TipoElementoB, int Tipo, string Descripcion, string MultiplicidadA, string MultiplicidadB ) {
 iID = ID; iIDClaseA = IDClaseA; iIDClaseB = IDClaseB; iTipoElementoB = TipoElementoB;
 iTipo = Tipo; sDescripcion = Descripcion;
 // Any type other than 0 starts unidirectional; setUnidireccional can override this later.
-bUnidireccional = ( Tipo != 0 );
+bUnidireccional = ( Tipo != CTE.RL_ASOCIACION );
 sCalificador = "";
 sMultiplicidadA = MultiplicidadA; sMultiplicidadB = MultiplicidadB;
 // iSubset -1 means none; setSubset accepts -1 or higher.
@@ -34,7 +34,7 @@ public void setIDClaseB ( int ID ) { if ( ID >= 0 ) { iIDClaseB = ID; } }
 /// <summary>
 /// Only element types 2 and 7 are accepted as the B end; other values are dropped.
 /// </summary>
-public void setTipoElementoB ( int Tipo ) { if ( Tipo == 2 || Tipo == 7 ) { iTipoElementoB = Tipo; } }
+public void setTipoElementoB ( int Tipo ) { if ( Tipo == CTE.EM_CLASE || Tipo == CTE.EM_RELACIONNARIA ) { iTipoElementoB = Tipo; } }
 /// <summary>
 /// The strings are stored without validation; Utiles.MultiplicidadValida can check them.
 /// </summary>
@@ -43,7 +43,7 @@ public void setCalificador ( string Calificador ) { sCalificador = Calificador; 
 public void setUnidireccional ( bool Unidireccional ) { bUnidireccional = Unidireccional; }
 public override void setTipo ( int Tipo ) {
 // Only codes 0, 1, 2, 3 and 5 are accepted; any other code leaves the type unchanged.
-if ( Tipo == 0 || Tipo == 1 || Tipo == 2 || Tipo == 3 || Tipo == 5 ) { iTipo = Tipo; }
+if ( Tipo == CTE.RL_ASOCIACION || Tipo == CTE.RL_AGREGACION || Tipo == CTE.RL_COMPOSICION || Tipo == CTE.RL_GENERALIZACION || Tipo == CTE.RL_DEPENDENCIA ) { iTipo = Tipo; }
 }
 public void setRoles ( string RolA, string RolB ) { sRolA = RolA; sRolB = RolB; }
 public void setSubset ( int Subset ) { if ( Subset >= -1 ) { iSubset = Subset; } }
