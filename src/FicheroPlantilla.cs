@@ -238,7 +238,7 @@ namespace SET
                 catch
                 {
                     // Ponemos los valores por defecto, ya que no están presentes en este fichero
-                    pPlantilla.setLienzo(1039, 735);
+                    pPlantilla.setLienzo(CTE.DIAGRAMA_X, CTE.DIAGRAMA_Y);
                     pPlantilla.setZoom(100);
                 }
             }

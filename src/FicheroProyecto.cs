@@ -267,7 +267,7 @@ namespace SET
 				}
 				catch
 				{
-					pProyecto.setLienzo(1039,735);
+					pProyecto.setLienzo(CTE.DIAGRAMA_X,CTE.DIAGRAMA_Y);
 					pProyecto.setZoom(100); 
 				}
 			}

@@ -34,8 +34,8 @@ namespace SET
 			// Both constructors set the same view defaults, so a change here must be repeated in
 			// the other one.
 			iZoom		   = 100;
-			iLienzoX       = 1039;
-			iLienzoY	   = 735;
+			iLienzoX       = CTE.DIAGRAMA_X;
+			iLienzoY	   = CTE.DIAGRAMA_Y;
 
 			NuevoModeloDominio();
 			NuevoModeloCasosUso();
@@ -51,8 +51,8 @@ namespace SET
 			sDescripcion = Descripcion;
 			sEnunciado = Enunciado;
 			iZoom = 100;
-			iLienzoX = 1039;
-			iLienzoY = 735;
+			iLienzoX = CTE.DIAGRAMA_X;
+			iLienzoY = CTE.DIAGRAMA_Y;
 
 			NuevoModeloDominio();
 			NuevoModeloCasosUso();
