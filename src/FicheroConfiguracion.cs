@@ -90,7 +90,7 @@ namespace SET
             cConfig.bAutoGuardado = false;
             cConfig.iIntervaloAutoGuardado = 10;
             cConfig.bMostrarAsistente = true;
-            cConfig.sRepositorioURL = "http://repositorio.example/";
+            cConfig.sRepositorioURL = CTE.REPOSITORIO_URL;
             cConfig.sRepositorioUsuario = "";
             cConfig.sRepositorioClave = "";
         }
