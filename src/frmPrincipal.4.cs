@@ -246,7 +246,7 @@ namespace SET {
 								int iRelacion2 = pProyecto.Modelo_Dominio.RelacionesNarias[iIDRN].getIDRelacion(1);
 								int iClaseA = pProyecto.Modelo_Dominio.Relaciones[iRelacion1].getIDClaseA();
 								int iClaseB = pProyecto.Modelo_Dominio.Relaciones[iRelacion2].getIDClaseA();
-								int iIDRelacion = pProyecto.Modelo_Dominio.RelacionNueva(iClaseA,iClaseB,Global.RELACION_BINARIA);
+								int iIDRelacion = pProyecto.Modelo_Dominio.RelacionNueva(iClaseA,iClaseB,Global.RELACION_ASOCIACION);
 								pProyecto.Modelo_Dominio.Relaciones[iIDRelacion].setDescripcion(pProyecto.Modelo_Dominio.RelacionesNarias[iIDRN].getDescripcion());
 								pProyecto.Modelo_Dominio.Relaciones[iIDRelacion].setMultiplicidad(
 									pProyecto.Modelo_Dominio.Relaciones[iRelacion1].getMultiplicidadA(),
@@ -274,7 +274,7 @@ namespace SET {
 								}
 							}
 							// En caso de ser una asociación hay que eliminar la clase asociación asociada
-							if(pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].getTipo()==Global.RELACION_ASOC){
+							if(pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].getTipo()==Global.RELACION_CLASEASOCIACION){
 								for(int Cl=0;Cl<pProyecto.Modelo_Dominio.getNumClases();Cl++){
 									if(pProyecto.Modelo_Dominio.Clases[Cl].getAsociacion()== Global.iIDSeleccionado){
 										Resultado = System.Windows.Forms.MessageBox.Show("Hay una clase asociación enlazada con la relación '"+sR+"'. " +

@@ -352,7 +352,7 @@ namespace SET {
                         switch (iTipo) {
                             case Global.RELACION_ASOCIACION:
                             // Both association kinds show the same label.
-                            case Global.RELACION_ASOC_REF:
+                            case Global.RELACION_CLASEASOCIACION:
                                 lblTipo.Text += "asociación";
                                 break;
                             case Global.RELACION_AGREGACION:
