@@ -1385,9 +1385,9 @@ namespace SET
                 dPosX = pOrigen.X;
                 dPosY = pOrigen.Y;
                 // This walk starts at the ellipse centre and steps outward one unit at a time; the
-                // loop relies on PuntoContenido becoming false inside and true once the boundary
+                // loop relies on PuntoFuera becoming false inside and true once the boundary
                 // is reached.
-                while (!eElipse.PuntoContenido((int)dPosX, (int)dPosY))
+                while (!eElipse.PuntoFuera((int)dPosX, (int)dPosY))
                 {
                     dPosX += Math.Cos(dAngulo);
                     dPosY += Math.Sin(dAngulo);
@@ -1425,8 +1425,8 @@ namespace SET
                 dPosX = pDestino.X;
                 dPosY = pDestino.Y;
                 // The destination walk steps backwards along the line from the centre of the
-                // target ellipse until the point is accepted by PuntoContenido.
-                while (!eElipse.PuntoContenido((int)dPosX, (int)dPosY))
+                // target ellipse until the point is accepted by PuntoFuera.
+                while (!eElipse.PuntoFuera((int)dPosX, (int)dPosY))
                 {
                     dPosX -= Math.Cos(dAngulo);
                     dPosY -= Math.Sin(dAngulo);

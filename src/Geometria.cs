@@ -53,7 +53,7 @@ namespace SET
 		}
 
 		// Falso si el punto está estrictamente dentro de la elipse; verdadero sobre el contorno o fuera
-		public bool PuntoContenido(int x, int y)
+		public bool PuntoFuera(int x, int y)
 		{
 			if (dA <= 0 || dB <= 0) return true;
 			double dX = (x - dCentroX) / dA, dY = (y - dCentroY) / dB;
