@@ -40,11 +40,11 @@ namespace SET
             ModeloCasosUso NuevoMCU = new ModeloCasosUso();
             int i, j;
             int id;
-            string Str;
+            string Formato;
             bool esVersionAntigua;
             string NombrePlantilla, AutorPlantilla, FechaPlantilla, VersionPlantilla, DescripPlantilla, EnunciadoPlantilla;
-            int NMD_ModelAcabado, NMCU_ModelAcabado;
-            int NDP, NDC, NDR, NDRN, NDPI, NUP, NUA, NUCU, NUREL;
+            int EstadoModeloDominio, EstadoModeloCasosUso;
+            int NumPaquetesMD, NumClasesMD, NumRelacionesMD, NumRelacionesNariasMD, NumPuntosInteresMD, NumPaquetesMCU, NumActoresMCU, NumCasosUsoMCU, NumRelacionesMCU;
 
             try
             {
@@ -54,9 +54,9 @@ namespace SET
                 // The header string selects the layout. STPv1.00 files lack the n-ary relation
                 // count and each relation's second element type; any other header is rejected as
                 // an unknown format.
-                Str = reader.ReadString();
-                if (Str == "STPv1.00") esVersionAntigua = true;
-                else if (Str == "STPv1.10") esVersionAntigua = false;
+                Formato = reader.ReadString();
+                if (Formato == "STPv1.00") esVersionAntigua = true;
+                else if (Formato == "STPv1.10") esVersionAntigua = false;
                 else throw new ExcepcionFormato();
                 NombrePlantilla = reader.ReadString();
                 AutorPlantilla = reader.ReadString();
@@ -64,23 +64,23 @@ namespace SET
                 VersionPlantilla = reader.ReadString();
                 DescripPlantilla = reader.ReadString();
                 EnunciadoPlantilla = reader.ReadString();
-                NMD_ModelAcabado = reader.ReadInt32();
-                NMCU_ModelAcabado = reader.ReadInt32();
-                NDP = reader.ReadInt32();
-                NDC = reader.ReadInt32();
-                NDR = reader.ReadInt32();
+                EstadoModeloDominio = reader.ReadInt32();
+                EstadoModeloCasosUso = reader.ReadInt32();
+                NumPaquetesMD = reader.ReadInt32();
+                NumClasesMD = reader.ReadInt32();
+                NumRelacionesMD = reader.ReadInt32();
                 // Older files have no n-ary relations, so the count is forced to zero and that
                 // loop is skipped.
-                if (!esVersionAntigua) NDRN = reader.ReadInt32();
-                else NDRN = 0;
-                NDPI = reader.ReadInt32();
-                NUP = reader.ReadInt32();
-                NUA = reader.ReadInt32();
-                NUCU = reader.ReadInt32();
-                NUREL = reader.ReadInt32();
+                if (!esVersionAntigua) NumRelacionesNariasMD = reader.ReadInt32();
+                else NumRelacionesNariasMD = 0;
+                NumPuntosInteresMD = reader.ReadInt32();
+                NumPaquetesMCU = reader.ReadInt32();
+                NumActoresMCU = reader.ReadInt32();
+                NumCasosUsoMCU = reader.ReadInt32();
+                NumRelacionesMCU = reader.ReadInt32();
 
                 // Cargar PAQs y CLAs del MD
-                for (i = 0; i < NDP; i++)
+                for (i = 0; i < NumPaquetesMD; i++)
                 {
                     id = reader.ReadInt32();
                     // Each stored element starts with its own index. A mismatch means the stream
@@ -93,7 +93,7 @@ namespace SET
                     else NuevoMD.PaqueteNuevo(reader.ReadString());
                     NuevoMD.Paquetes[i].setDescripcion(reader.ReadString());
                 }
-                for (i = 0; i < NDC; i++)
+                for (i = 0; i < NumClasesMD; i++)
                 {
                     id = reader.ReadInt32();
                     if (id != i) throw new ExcepcionFormato();
@@ -119,7 +119,7 @@ namespace SET
                 }
 
                 // Cargar RELs del MD
-                for (i = 0; i < NDR; i++)
+                for (i = 0; i < NumRelacionesMD; i++)
                 {
                     id = reader.ReadInt32();
                     if (id != i) throw new ExcepcionFormato();
@@ -148,7 +148,7 @@ namespace SET
                 }
 
                 // Cargar RELNs del MD
-                for (i = 0; i < NDRN; i++)
+                for (i = 0; i < NumRelacionesNariasMD; i++)
                 {
                     id = reader.ReadInt32();
                     if (id != i) throw new ExcepcionFormato();
@@ -161,22 +161,22 @@ namespace SET
                 }
 
                 // Cargar PIs del MD
-                for (i = 0; i < NDPI; i++)
+                for (i = 0; i < NumPuntosInteresMD; i++)
                 {
                     id = reader.ReadInt32();
                     if (id != i) throw new ExcepcionFormato();
                     NuevoMD.PuntoInteresNuevo(reader.ReadString(), reader.ReadString());
-                    // NDC is reused here as the class count of this point of interest; the class
-                    // total is no longer needed at this stage.
-                    NDC = reader.ReadInt32();
-                    for (j = 0; j < NDC; j++)
+                    // NumClasesMD is reused here as the class count of this point of interest; the
+                    // class total is no longer needed at this stage.
+                    NumClasesMD = reader.ReadInt32();
+                    for (j = 0; j < NumClasesMD; j++)
                     {
                         NuevoMD.PuntosInteres[i].AddClase(reader.ReadInt32());
                     }
                 }
 
                 // Cargar PAQs del MCU
-                for (i = 0; i < NUP; i++)
+                for (i = 0; i < NumPaquetesMCU; i++)
                 {
                     id = reader.ReadInt32();
                     if (id != i) throw new ExcepcionFormato();
@@ -189,7 +189,7 @@ namespace SET
                 }
 
                 // Cargar ACTs del MCU
-                for (i = 0; i < NUA; i++)
+                for (i = 0; i < NumActoresMCU; i++)
                 {
                     id = reader.ReadInt32();
                     if (id != i) throw new ExcepcionFormato();
@@ -199,7 +199,7 @@ namespace SET
                 }
 
                 // Cargar CUs del MCU
-                for (i = 0; i < NUCU; i++)
+                for (i = 0; i < NumCasosUsoMCU; i++)
                 {
                     id = reader.ReadInt32();
                     if (id != i) throw new ExcepcionFormato();
@@ -213,7 +213,7 @@ namespace SET
                 }
 
                 // Cargar RELs del MCU
-                for (i = 0; i < NUREL; i++)
+                for (i = 0; i < NumRelacionesMCU; i++)
                 {
                     id = reader.ReadInt32();
                     if (id != i) throw new ExcepcionFormato();
@@ -267,8 +267,8 @@ namespace SET
             pPlantilla.setVersion(VersionPlantilla);
             pPlantilla.setDescripcion(DescripPlantilla);
             pPlantilla.setEnunciado(EnunciadoPlantilla);
-            pPlantilla.setEstadoModeloDominio((Plantilla.EstadoModelo)NMD_ModelAcabado);
-            pPlantilla.setEstadoModeloCasosUso((Plantilla.EstadoModelo)NMCU_ModelAcabado);
+            pPlantilla.setEstadoModeloDominio((Plantilla.EstadoModelo)EstadoModeloDominio);
+            pPlantilla.setEstadoModeloCasosUso((Plantilla.EstadoModelo)EstadoModeloCasosUso);
             // Actualiza los modelos
             pPlantilla.ActualizarModeloDominio(NuevoMD);
             pPlantilla.ActualizarModeloCasosUso(NuevoMCU);
