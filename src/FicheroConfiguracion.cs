@@ -203,7 +203,7 @@ namespace SET
         /// </summary>
         public override bool Guardar()
         {
-            FileStream fsEntrada = null;
+            FileStream fsSalida = null;
             BinaryWriter bwDatos;
 
             // The trailing backslash lets file names be appended directly, unlike the directory
@@ -214,8 +214,8 @@ namespace SET
             {
                 // Writing to a temporary file first leaves the existing SET.cfg intact if any
                 // write fails.
-                fsEntrada = new FileStream(sDirectorioApp + "SET.tmp", FileMode.Create, FileAccess.Write);
-                bwDatos = new BinaryWriter(fsEntrada);
+                fsSalida = new FileStream(sDirectorioApp + "SET.tmp", FileMode.Create, FileAccess.Write);
+                bwDatos = new BinaryWriter(fsSalida);
 
                 // Must match the header that Abrir checks, or the saved file will be rejected on
                 // the next load.
@@ -286,9 +286,9 @@ namespace SET
             }
             catch (Exception ex)
             {
-                if (fsEntrada != null)
+                if (fsSalida != null)
                 {
-                    fsEntrada.Close();
+                    fsSalida.Close();
                 }
                 EscribirConsola("[Error] " + ex.Message);
                 // A partial temporary file is removed so it cannot later be mistaken for a
@@ -300,7 +300,7 @@ namespace SET
                 return false;
             }
             // Closing flushes the writer's buffered data into the file before it is renamed.
-            fsEntrada.Close();
+            fsSalida.Close();
 
             // File.Move fails when the destination exists, so the old file is deleted first; a
             // crash between the two steps leaves only SET.tmp.
@@ -398,8 +398,7 @@ namespace SET
         private Font LeerFuente(BinaryReader brDatos)
         {
             // Recreated fonts use the default unit and regular style, whatever the saved font had.
-            Font fAux = new Font(brDatos.ReadString(), (float)brDatos.ReadInt32());
-            return fAux;
+            return new Font(brDatos.ReadString(), brDatos.ReadInt32());
         }
     }
 }
