@@ -167,10 +167,8 @@ namespace SET
 			if (destType == typeof(string) && value is TDimensiones)
 			{
 				TDimensiones t = (TDimensiones)value;
-				int i=t.Ancho;
-												
 				// Writes the "ancho; alto" form that ConvertFrom reads back.
-				return i.ToString() + "; " + t.Alto.ToString();
+				return t.Ancho.ToString() + "; " + t.Alto.ToString();
 			}
 			return base.ConvertTo(context, culture, value, destType);
 		}
