@@ -528,10 +528,10 @@ namespace SET
             Actor pActor;
             RelacionCasoUso pRelacion;
             string sIDsGeneralizacion, sIDsEspecializacion;
-            int iIDGeneralizacion, iIDClasePadre;
+            int iIDGeneralizacion, iIDActorPadre;
 
             iIDGeneralizacion = -1;
-            iIDClasePadre = -1;
+            iIDActorPadre = -1;
             sIDsGeneralizacion = "";
 
             sIDsEspecializacion = "";
@@ -567,7 +567,7 @@ namespace SET
                             // nested Generalization element, while all of them are listed in the
                             // attribute.
                             iIDGeneralizacion = a;
-                            iIDClasePadre = pRelacion.getIDElementoB();
+                            iIDActorPadre = pRelacion.getIDElementoB();
 
                             sIDsGeneralizacion += " RLG." + a;
                         }
@@ -601,7 +601,7 @@ namespace SET
                 xml.WriteAttributeString("visibility", "public");
 
                 xml.WriteAttributeString("child", "AC." + iIDActor);
-                xml.WriteAttributeString("parent", "AC." + iIDClasePadre);
+                xml.WriteAttributeString("parent", "AC." + iIDActorPadre);
 
                 xml.WriteEndElement();
 
