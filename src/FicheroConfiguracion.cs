@@ -50,8 +50,8 @@ namespace SET
             cConfig.cDRelacionNariaRelleno = Color.LightGray;
 
             //Fuentes
-            cConfig.fDTitulo = new Font("Arial", 10f);
-            cConfig.fDTexto = new Font("Arial", 8f);
+            cConfig.fDTitulo = new Font("Arial", CTE.TL_TITULO);
+            cConfig.fDTexto = new Font("Arial", CTE.TL_TEXTO);
 
             //Preferencias del dibujado de casos de uso
             cConfig.bCUMostrarRejilla = false;
@@ -77,9 +77,9 @@ namespace SET
             cConfig.cCURelacionSeleccion = Color.Red;
 
             //Fuentes
-            cConfig.fCUSubsistema = new Font("Arial", 16f);
-            cConfig.fCUTitulo = new Font("Arial", 10f);
-            cConfig.fCUTexto = new Font("Arial", 8f);
+            cConfig.fCUSubsistema = new Font("Arial", CTE.TL_SISTEMA);
+            cConfig.fCUTitulo = new Font("Arial", CTE.TL_TITULO);
+            cConfig.fCUTexto = new Font("Arial", CTE.TL_TEXTO);
 
             //Parámetros
             cConfig.sDirProyectos = Application.StartupPath + "\\Proyectos";
