@@ -1969,8 +1969,8 @@ namespace SET
             // separator; e.g. title 15, text 13 and 3 attributes give 75. Width is kept between
             // 120 and 320, height between 60 and 200.
             int j = Global.cConfig.fDTitulo.Height + Global.cConfig.fDTexto.Height * i + 21;   //Alto de la clase
-            cClase.Apariencia.setLimitesAncho(120, 320);
-            cClase.Apariencia.setLimitesAlto(60, 200);
+            cClase.Apariencia.setLimitesAncho(CTE.TM_X_MINIMO, CTE.TM_X_MAXIMO);
+            cClase.Apariencia.setLimitesAlto(CTE.TM_Y_MINIMO, CTE.TM_Y_MAXIMO);
             cClase.Apariencia.setTamY(j);
             CalcularClaseLineasRelaciones(pProyecto, IDClase);
         }
