@@ -183,10 +183,9 @@ namespace SET
                 S = cClase.getNombre();
 
             //Si el nombre sobrepasa el ancho de la clase, lo acortamos
-            SizeF tam; tam = dc.MeasureString(S, fTitulo);
             // Names too wide for the box are cut to their first 10 characters plus "...", which
             // expects the name to have at least 10 characters.
-            if (tam.Width >= dClase.getTamX())
+            if (dc.MeasureString(S, fTitulo).Width >= dClase.getTamX())
                 S = S.Substring(0, 10) + "...";
             
             //Para centrar el nombre
@@ -522,8 +521,7 @@ namespace SET
             if (cRelacion.getCalificador() != "")
             {
                 S = cRelacion.getCalificador();
-                SizeF Tam; Tam = dc.MeasureString(S, fTexto);
-                int iAnchoR = (int)Tam.Width + 8;
+                int iAnchoR = (int)dc.MeasureString(S, fTexto).Width + 8;
                 int iAltoR = fTexto.Height * 2;
 
                 // The qualifier box is placed against the origin side given by getLadoOrigen, in
@@ -985,10 +983,9 @@ namespace SET
             //Dibujamos el nombre, dependiendo de la espacio que gaste
             //dividimos entre varias líneas o ponemos los puntos suspensivos
             S = cCU.getNombre();
-            SizeF tam; tam = dc.MeasureString(S, fTexto);
             // The number of lines is the text width divided by the ellipse width minus a 40
             // margin, rounded up; e.g. 250 over 160 usable gives 2 lines.
-            int NumLineas = (int)Math.Ceiling ( tam.Width / (szTam.Width - 40));
+            int NumLineas = (int)Math.Ceiling ( dc.MeasureString(S, fTexto).Width / (szTam.Width - 40));
             int Utilizado = 0;
             S2 = "";
             if(NumLineas > 1)
@@ -1058,9 +1055,8 @@ namespace SET
                             else
                                 S += ", " + pProyecto.Modelo_CasosUso.Relaciones[i].getPuntoExtension();
                         }
-                SizeF tam2; tam2 = dc.MeasureString(S, fTexto2);
                 // A list too wide for the ellipse is replaced by "[...]".
-                if (tam2.Width >= szTam.Width - 40)
+                if (dc.MeasureString(S, fTexto2).Width >= szTam.Width - 40)
                     S = "[...]";
                 iPosX = pPos.X + szTam.Width / 2;
                 iPosX -= (int)(dc.MeasureString(S, fTexto2).Width / 2);
