@@ -144,7 +144,7 @@ namespace SET
 
 			// The loop stops once the cursor reaches 1045. Whatever text has not been laid out by
 			// then is returned, so the caller can print it on the next page.
-			while(iCursor < 1045)
+			while(iCursor < CTE.LIMITE_PAGINA)
 			{
 				if(dc.MeasureString (sTexto, fFuente).Width > iAncho)
 				{
@@ -193,7 +193,7 @@ namespace SET
 				{
 					// The rest fits in one line's width, but it may still contain line breaks.
 					// Each '\n' moves the cursor down one line until the page limit is reached.
-					while(iCursor < 1045)
+					while(iCursor < CTE.LIMITE_PAGINA)
 					{
 						int iEnter = sTexto.IndexOf ('\n');
 						if(iEnter == -1)
@@ -434,7 +434,7 @@ namespace SET
 
 			int iNumRelaciones = 0;
 			// An n-ary relation is kept when at least two of its branches come from classes in
-			// this point. This applies only to branches whose element type is 7.
+			// this point. This applies only to branches whose B end is an n-ary relation.
 			int[] Relaciones = new int [pProyecto.Modelo_Dominio.getNumRelacionesNarias()];
 
 			for(i = 0; i < pProyecto.Modelo_Dominio.getNumRelacionesNarias(); i++)
@@ -444,7 +444,7 @@ namespace SET
 				for(j = 0; j < rn.getN(); j++)
 				{
 					rc = pProyecto.Modelo_Dominio.Relaciones[rn.getIDRelacion(j)];
-					if(rc.getTipoElementoB () == 7)
+					if(rc.getTipoElementoB () == CTE.EM_RELACIONNARIA)
 					{
 						for(k = 0; k < iClases; k++)
 						{
@@ -466,9 +466,9 @@ namespace SET
 			for(i = 0; i < pProyecto.Modelo_Dominio.getNumRelaciones(); i++)
 			{
 				rc = pProyecto.Modelo_Dominio.Relaciones[i];
-				// Type 2 links two classes and is kept only if both ends are in the point. Any
+				// CTE.EM_CLASE links two classes and is kept only if both ends are in the point. Any
 				// other type is kept when its B end is one of the n-ary relations selected above.
-				if(rc.getTipoElementoB () == 2)
+				if(rc.getTipoElementoB () == CTE.EM_CLASE)
 				{
 					if(pProyecto.Modelo_Dominio.ClaseEnPunto(iIDPunto, rc.getIDClaseA()) && pProyecto.Modelo_Dominio.ClaseEnPunto(iIDPunto, rc.getIDClaseB()))
 					{
