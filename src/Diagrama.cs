@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
-using System.Drawing;
 
 namespace SET
 {
@@ -184,10 +183,9 @@ namespace SET
                 S = cClase.getNombre();
 
             //Si el nombre sobrepasa el ancho de la clase, lo acortamos
-            SizeF tam; tam = dc.MeasureString(S, fTitulo);
             // Names too wide for the box are cut to their first 10 characters plus "...", which
             // expects the name to have at least 10 characters.
-            if (tam.Width >= dClase.getTamX())
+            if (dc.MeasureString(S, fTitulo).Width >= dClase.getTamX())
                 S = S.Substring(0, 10) + "...";
             
             //Para centrar el nombre
@@ -523,8 +521,7 @@ namespace SET
             if (cRelacion.getCalificador() != "")
             {
                 S = cRelacion.getCalificador();
-                SizeF Tam; Tam = dc.MeasureString(S, fTexto);
-                int iAnchoR = (int)Tam.Width + 8;
+                int iAnchoR = (int)dc.MeasureString(S, fTexto).Width + 8;
                 int iAltoR = fTexto.Height * 2;
 
                 // The qualifier box is placed against the origin side given by getLadoOrigen, in
@@ -986,10 +983,9 @@ namespace SET
             //Dibujamos el nombre, dependiendo de la espacio que gaste
             //dividimos entre varias líneas o ponemos los puntos suspensivos
             S = cCU.getNombre();
-            SizeF tam; tam = dc.MeasureString(S, fTexto);
             // The number of lines is the text width divided by the ellipse width minus a 40
             // margin, rounded up; e.g. 250 over 160 usable gives 2 lines.
-            int NumLineas = (int)Math.Ceiling ( tam.Width / (szTam.Width - 40));
+            int NumLineas = (int)Math.Ceiling ( dc.MeasureString(S, fTexto).Width / (szTam.Width - 40));
             int Utilizado = 0;
             S2 = "";
             if(NumLineas > 1)
@@ -1059,9 +1055,8 @@ namespace SET
                             else
                                 S += ", " + pProyecto.Modelo_CasosUso.Relaciones[i].getPuntoExtension();
                         }
-                SizeF tam2; tam2 = dc.MeasureString(S, fTexto2);
                 // A list too wide for the ellipse is replaced by "[...]".
-                if (tam2.Width >= szTam.Width - 40)
+                if (dc.MeasureString(S, fTexto2).Width >= szTam.Width - 40)
                     S = "[...]";
                 iPosX = pPos.X + szTam.Width / 2;
                 iPosX -= (int)(dc.MeasureString(S, fTexto2).Width / 2);
@@ -1970,8 +1965,8 @@ namespace SET
             // separator; e.g. title 15, text 13 and 3 attributes give 75. Width is kept between
             // 120 and 320, height between 60 and 200.
             int j = Global.cConfig.fDTitulo.Height + Global.cConfig.fDTexto.Height * i + 21;   //Alto de la clase
-            cClase.Apariencia.setLimitesAncho(120, 320);
-            cClase.Apariencia.setLimitesAlto(60, 200);
+            cClase.Apariencia.setLimitesAncho(CTE.TM_X_MINIMO, CTE.TM_X_MAXIMO);
+            cClase.Apariencia.setLimitesAlto(CTE.TM_Y_MINIMO, CTE.TM_Y_MAXIMO);
             cClase.Apariencia.setTamY(j);
             CalcularClaseLineasRelaciones(pProyecto, IDClase);
         }
