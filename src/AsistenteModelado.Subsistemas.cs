@@ -4,11 +4,7 @@ namespace SET
 {
     public partial class AsistenteModelado : System.Windows.Forms.Form
     {
-        ///////////////////////////////////////////////////////////////////////////
-        ///////////////////////////////////////////////////////////////////////////
-        ///////////////////////////////////////////////////////////////////////////
-        ///////////////////////////////////////////////////////////////////////////
-        private void Paso_2_5_Actualizar() //ActualizarPaso 2.5
+        private void Paso_2_5_Actualizar()
         {
             lv_2_5_CasosUso.Items.Clear();
             int i = 0;
@@ -20,19 +16,19 @@ namespace SET
                 lv_2_5_CasosUso.Items[i].ImageIndex = 4;
             }
             lv_2_5_Actores.Items.Clear();
-            int hh = 0;
+            int iFila = 0;
             for (i = 0; i < pProyecto.Modelo_CasosUso.getNumActores(); i++)
             {
                 if (pProyecto.Modelo_CasosUso.ActorRepetido(i) == false)
                 {
                     lv_2_5_Actores.Items.Add(pProyecto.Modelo_CasosUso.Actores[i].getNombre());
-                    // hh counts only the rows actually added, because repeated actors are skipped,
+                    // iFila counts only the rows actually added, because repeated actors are skipped,
                     // so list position and model index can differ.
-                    lv_2_5_Actores.Items[hh].ImageIndex = 2;
+                    lv_2_5_Actores.Items[iFila].ImageIndex = 2;
                     // Tag keeps the model index of the actor, and the move step reads it back
                     // instead of using the list position.
-                    lv_2_5_Actores.Items[hh].Tag = i;
-                    hh++;
+                    lv_2_5_Actores.Items[iFila].Tag = i;
+                    iFila++;
                 }
             }
             cb_2_5_Subsistema.Items.Clear();
@@ -43,7 +39,7 @@ namespace SET
             tb_2_5_Descripcion.Text = "";
             lv_2_5_CasosUso.Focus();
         }
-        private void Paso_2_5_SeleccionCasosUso() //Eventchangeselect Paso 2.5
+        private void Paso_2_5_SeleccionCasosUso()
         {
 
             // Every actor is reset to icon 2 first, otherwise highlights from an earlier selection
@@ -59,7 +55,7 @@ namespace SET
                     lv_2_5_CasosUso.Items[i].ImageIndex = 5;
                     for (int k = 0; k < pProyecto.Modelo_CasosUso.getNumActores(); k++)
                     {
-                        if (pProyecto.Modelo_CasosUso.ExisteRelacion(5, k, 6, i) == true)
+                        if (pProyecto.Modelo_CasosUso.ExisteRelacion(CTE.EM_ACTOR, k, CTE.EM_CASOUSO, i) == true)
                         {
                             // Icon 3 marks an actor linked to a selected use case, and the move
                             // step picks actors by this icon. The lookup matches the whole name and
@@ -83,7 +79,7 @@ namespace SET
                 btn_2_5_Mover.Enabled = false;
             }
         }
-        private void Paso_2_5_ActoresSoloLectura() //Eventchangeselect actores Paso 2.5
+        private void Paso_2_5_ActoresSoloLectura()
         {
             if (lv_2_5_Actores.SelectedItems.Count > 0)
             {
@@ -92,7 +88,7 @@ namespace SET
                 lv_2_5_Actores.SelectedItems[0].Selected = false;
             }
         }
-        private void Paso_2_5_ComprobarSubsistema() //Eventtextchanged
+        private void Paso_2_5_ComprobarSubsistema()
         {
             if ((cb_2_5_Subsistema.Text != "") && (lv_2_5_CasosUso.SelectedItems.Count > 0))
             {
@@ -113,7 +109,7 @@ namespace SET
                 tb_2_5_Descripcion.Text = "";
             }
         }
-        private void Paso_2_5_Mover() //Event btn_2_5_Mover
+        private void Paso_2_5_Mover()
         {
             // The name is formatted before the lookup, so the existence check and the creation use
             // the same text.
@@ -127,8 +123,8 @@ namespace SET
             {
                 ID = pProyecto.Modelo_CasosUso.PaqueteNuevo(cb_2_5_Subsistema.Text);
                 // A new package starts at 180,160 with a size of 360 by 700.
-                pProyecto.Modelo_CasosUso.Paquetes[ID].Apariencia.setPos(180, 160);
-                pProyecto.Modelo_CasosUso.Paquetes[ID].Apariencia.setTam(360, 700);
+                pProyecto.Modelo_CasosUso.Paquetes[ID].Apariencia.setPos(CTE.PS_SUBSISTEMA_X, CTE.PS_SUBSISTEMA_Y);
+                pProyecto.Modelo_CasosUso.Paquetes[ID].Apariencia.setTam(CTE.TM_SUBSISTEMA_X, CTE.TM_SUBSISTEMA_Y);
                 ActualizarListaPaquetes();
             }
             // An empty box keeps the package's current description.
@@ -157,6 +153,5 @@ namespace SET
             tb_2_5_Descripcion.Text = "";
             lv_2_5_CasosUso.Focus();
         }
-        ///////////////////////////////////////////////////////////////////////////
     }
 }
