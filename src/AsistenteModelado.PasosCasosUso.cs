@@ -58,9 +58,9 @@ namespace SET
       // Type 1 is used for aggregation and type 2 for anything else, which here means composition.
       int iTipoRelacion;
       if (rb_1_5_Agregacion.Checked)
-        iTipoRelacion = 1;
+        iTipoRelacion = CTE.RL_AGREGACION;
       else
-        iTipoRelacion = 2;
+        iTipoRelacion = CTE.RL_COMPOSICION;
       // The whole gets multiplicity "1" and the part gets "1..*". The returned index is used
       // straight away for layout, so alignment and line calculation must come after this call.
       iIndexRelacion = pProyecto.Modelo_Dominio.RelacionNueva(iIDClaseTodo, iIDClaseParte, iTipoRelacion, "", "1", "1..*");
@@ -181,15 +181,15 @@ namespace SET
     #region Métodos relacionados con el paso 2
 
     /// <summary>
-    /// Draws at full size and then shrinks to a thumbnail. The source is 735 x 1039 (1039.7
-    /// truncates to 1039) and the target is 210 x 297, a scale of about 1/3.5 on both axes.
+    /// Draws at full size and then shrinks to a thumbnail. The source is 735 x 1039 and the
+    /// target is 210 x 297, a scale of about 1/3.5 on both axes.
     /// </summary>
     private void Paso_2_Actualizar()
     {
       // c(almacenamiento temporal)
       Graphics gc;
-      Image iCA = new Bitmap(735, (int)(1039.7));
-      gc = Graphics.FromImage(iCA);
+      Bitmap bImagen = new Bitmap(735, 1039);
+      gc = Graphics.FromImage(bImagen);
       // c(dibujar fondo)
       Diagrama.DibujarRejilla(gc, Global.cConfig.iCUTamRejilla, pProyecto);
       // dibujar
@@ -198,19 +198,19 @@ namespace SET
       // Graphics owns native resources tied to its own image.
       gc.Dispose();
       // c(escalado/antialiasing )
-      Image iprBd = new Bitmap(210, 297);
-      gc = Graphics.FromImage(iprBd);
+      Bitmap bImagenA = new Bitmap(210, 297);
+      gc = Graphics.FromImage(bImagenA);
       // Bicubic interpolation smooths the lines and text when the image is reduced by about 3.5
       // times.
       gc.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
       // The whole source image, from (0,0) at 735 x 1039, maps onto the full 210 x 297 target.
-      gc.DrawImage(iCA, new Rectangle(0,0,210, 297), 0, 0, 735, (int)(1039.7), GraphicsUnit.Pixel);
+      gc.DrawImage(bImagen, new Rectangle(0,0,210, 297), 0, 0, 735, 1039, GraphicsUnit.Pixel);
       gc.Dispose();
-      iCA.Dispose();
+      bImagen.Dispose();
       // la miniatura anterior se libera al mostrar la nueva
       if (pb_2_ModeloCasosUso.Image != null)
         pb_2_ModeloCasosUso.Image.Dispose();
-      pb_2_ModeloCasosUso.Image = iprBd;
+      pb_2_ModeloCasosUso.Image = bImagenA;
     }
 
     private void Paso_2_1_Actualizar()
@@ -223,7 +223,7 @@ namespace SET
       // last.
       if (i_2_1_Actual==0)
         btn_2_1_Anterior.Enabled = false;
-      else if (i_2_1_Actual==3)
+      else if (i_2_1_Actual==CTE_2_1_NUMPREGUNTAS-1)
         btn_2_1_Siguiente.Enabled = false;
       // borrar diálogo y preparar para entrada
       tb_2_1_Actor.Text = "";
@@ -336,7 +336,7 @@ namespace SET
       int iIDActor1 = pProyecto.Modelo_CasosUso.getActorID(cb_2_2_Actor1.Text, iSubsistema);
       int iIDActor2 = pProyecto.Modelo_CasosUso.getActorID(cb_2_2_Actor2.Text, iSubsistema);
       // ver si están ya relacionados
-      if (pProyecto.Modelo_CasosUso.ExisteRelacion(5, iIDActor1, 5, iIDActor2))
+      if (pProyecto.Modelo_CasosUso.ExisteRelacion(CTE.EM_ACTOR, iIDActor1, CTE.EM_ACTOR, iIDActor2))
       {
         MessageBox.Show("Los actores '" + cb_2_2_Actor1.Text + "' y '" + cb_2_2_Actor2.Text + "' ya están relacionados", "Relaciones entre actores", MessageBoxButtons.OK, MessageBoxIcon.Information);
         return;
@@ -346,7 +346,7 @@ namespace SET
         // The descendant (Actor2) is passed first and the reference actor (Actor1) second, with
         // relation type 3. Type 3 is also used below for use-case generalisation. The log prints
         // them in the same child -> parent order.
-        int iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(5, iIDActor2, 5, iIDActor1, 3);
+        int iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(CTE.EM_ACTOR, iIDActor2, CTE.EM_ACTOR, iIDActor1, CTE.RL_GENERALIZACION);
         Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
         // escribir en consola
         EscribirConsola("[MCU] Nueva relación: " + cb_2_2_Actor2.Text + " -> " + cb_2_2_Actor1.Text);
@@ -384,8 +384,8 @@ namespace SET
         iIDPaquete = pProyecto.Modelo_CasosUso.PaqueteNuevo("Gestión de " + tb_2_3_Gestionar.Text);
         // The package sits at (180,160) and is 360 x 700, tall enough for the four use cases
         // stacked 100 apart.
-        pProyecto.Modelo_CasosUso.Paquetes[iIDPaquete].Apariencia.setPos(180,160);
-        pProyecto.Modelo_CasosUso.Paquetes[iIDPaquete].Apariencia.setTam(360,700);
+        pProyecto.Modelo_CasosUso.Paquetes[iIDPaquete].Apariencia.setPos(CTE.PS_SUBSISTEMA_X,CTE.PS_SUBSISTEMA_Y);
+        pProyecto.Modelo_CasosUso.Paquetes[iIDPaquete].Apariencia.setTam(CTE.TM_SUBSISTEMA_X,CTE.TM_SUBSISTEMA_Y);
         // caso de uso primario
         iIDCaso1 = pProyecto.Modelo_CasosUso.CasoUsoNuevo("Alta " + tb_2_3_Gestionar.Text, iIDPaquete);
         pProyecto.Modelo_CasosUso.CasoUsoNuevo("Baja " + tb_2_3_Gestionar.Text, iIDPaquete);
@@ -404,15 +404,15 @@ namespace SET
         for (i=iIDCaso1; i<iIDCaso1+4; i++)
         {
           pProyecto.Modelo_CasosUso.CasosUso[i].Apariencia.setPos(iCUPosX, iCUPosY);
-          pProyecto.Modelo_CasosUso.CasosUso[i].Apariencia.setTam(150, 60);
+          pProyecto.Modelo_CasosUso.CasosUso[i].Apariencia.setTam(CTE.TM_CU_X, CTE.TM_CU_Y);
           iCUPosY = iCUPosY + 100;
-          iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(5, iIDActor, 6, i, 0);
+          iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(CTE.EM_ACTOR, iIDActor, CTE.EM_CASOUSO, i, CTE.RL_ASOCIACION);
           Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
         }
         // establecer dependencias de uso entre los casos de uso
-        iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(6, iIDCaso1+3, 6, iIDCaso1+2, 1);
+        iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(CTE.EM_CASOUSO, iIDCaso1+3, CTE.EM_CASOUSO, iIDCaso1+2, CTE.RL_INCLUSION);
         Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
-        iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(6, iIDCaso1+1, 6, iIDCaso1+2, 1);
+        iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(CTE.EM_CASOUSO, iIDCaso1+1, CTE.EM_CASOUSO, iIDCaso1+2, CTE.RL_INCLUSION);
         Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
         // actualizar la combo de paquetes
         ActualizarListaPaquetes();
@@ -423,11 +423,11 @@ namespace SET
         // crear caso
         iIDCaso1 = pProyecto.Modelo_CasosUso.CasoUsoNuevo("Gestionar " + tb_2_3_Gestionar.Text, iSubsistema);
         pProyecto.Modelo_CasosUso.CasosUso[iIDCaso1].Apariencia.setPos(iCUPosX, iCUPosY);
-        pProyecto.Modelo_CasosUso.CasosUso[iIDCaso1].Apariencia.setTam(150, 60);
+        pProyecto.Modelo_CasosUso.CasosUso[iIDCaso1].Apariencia.setTam(CTE.TM_CU_X, CTE.TM_CU_Y);
         // obtener id del actor
         iIDActor = cb_2_3_Actores.SelectedIndex;
         // conectar el actor con el caso de uso
-        iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(5, iIDActor, 6, iIDCaso1, 0);
+        iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(CTE.EM_ACTOR, iIDActor, CTE.EM_CASOUSO, iIDCaso1, CTE.RL_ASOCIACION);
         Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
       }
       // escribir en consola
@@ -472,7 +472,7 @@ namespace SET
       btn_2_3_SiguienteCuestion.Enabled = true;
       if (i_2_3_Pregunta==0)
         btn_2_3_AnteriorCuestion.Enabled = false;
-      else if (i_2_3_Pregunta==3)
+      else if (i_2_3_Pregunta==CTE_2_3_NUMPREGUNTAS-1)
         btn_2_3_SiguienteCuestion.Enabled = false;
       // borrar diálogo y preparar para entrada
       tb_2_3_CasoUso.Text = "";
@@ -545,12 +545,12 @@ namespace SET
         iIDCaso = pProyecto.Modelo_CasosUso.CasoUsoNuevo(tb_2_3_CasoUso.Text, iSubsistema);
         pProyecto.Modelo_CasosUso.CasosUso[iIDCaso].setDescripcion(tb_2_3_Descripcion.Text);
         pProyecto.Modelo_CasosUso.CasosUso[iIDCaso].Apariencia.setPos(iPosXSubs, iPosYSubs);
-        pProyecto.Modelo_CasosUso.CasosUso[iIDCaso].Apariencia.setTam(150, 60);
+        pProyecto.Modelo_CasosUso.CasosUso[iIDCaso].Apariencia.setTam(CTE.TM_CU_X, CTE.TM_CU_Y);
         // escribir en consola
         EscribirConsola("[MCU] Nuevo caso de uso: '" + tb_2_3_CasoUso.Text+"'");
       }
       // conectar el actor con el caso de uso
-      int iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(5, iIDActor, 6, iIDCaso, 0);
+      int iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(CTE.EM_ACTOR, iIDActor, CTE.EM_CASOUSO, iIDCaso, CTE.RL_ASOCIACION);
       Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
       // escribir en consola
       EscribirConsola("[MCU] Nueva relación: '" + pProyecto.Modelo_CasosUso.Actores[i_2_3_Actor].getNombre() + "' -> '" + tb_2_3_CasoUso.Text+"'");
@@ -623,7 +623,7 @@ namespace SET
         Diagrama.CalcularPosicionNuevoCasoUso(pProyecto, iSubsistema, out iPosXSubs, out iPosYSubs);
         iIDCaso = pProyecto.Modelo_CasosUso.CasoUsoNuevo(tb_2_4_CasoUso.Text, iSubsistema);
         pProyecto.Modelo_CasosUso.CasosUso[iIDCaso].Apariencia.setPos(iPosXSubs, iPosYSubs);
-        pProyecto.Modelo_CasosUso.CasosUso[iIDCaso].Apariencia.setTam(150, 60);
+        pProyecto.Modelo_CasosUso.CasosUso[iIDCaso].Apariencia.setTam(CTE.TM_CU_X, CTE.TM_CU_Y);
       }
       else
       { // alertar si el caso de uso ya estaba en el modelo
@@ -644,7 +644,7 @@ namespace SET
         {
           // The specific case comes first and the general case second, with type 3, the same order
           // as actor inheritance.
-          iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(6, iIDFinal, 6, iIDCaso, 3);
+          iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(CTE.EM_CASOUSO, iIDFinal, CTE.EM_CASOUSO, iIDCaso, CTE.RL_GENERALIZACION);
           Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
           // escribir en consola
           EscribirConsola("[MCU] Nueva relación: '" + pProyecto.Modelo_CasosUso.CasosUso[iIDFinal].getNombre() + "' -> '" + pProyecto.Modelo_CasosUso.CasosUso[iIDCaso].getNombre()+"'");
@@ -689,14 +689,14 @@ namespace SET
         // crear caso
         iIDExtensor = pProyecto.Modelo_CasosUso.CasoUsoNuevo(tb_2_4_CUExtensor.Text, iSubsistema);
         pProyecto.Modelo_CasosUso.CasosUso[iIDExtensor].Apariencia.setPos(iPosXSubs, iPosYSubs);
-        pProyecto.Modelo_CasosUso.CasosUso[iIDExtensor].Apariencia.setTam(150, 60);
+        pProyecto.Modelo_CasosUso.CasosUso[iIDExtensor].Apariencia.setTam(CTE.TM_CU_X, CTE.TM_CU_Y);
       }
       else
       { // alertar si el caso de uso ya estaba en el modelo
         iIDExtensor = pProyecto.Modelo_CasosUso.getCasoUsoID(tb_2_4_CUExtensor.Text);
         // The existing-relation check is needed only for an existing case. A newly created case
         // cannot yet be related.
-        if (pProyecto.Modelo_CasosUso.ExisteRelacion(6, iIDBase, 6, iIDExtensor))
+        if (pProyecto.Modelo_CasosUso.ExisteRelacion(CTE.EM_CASOUSO, iIDBase, CTE.EM_CASOUSO, iIDExtensor))
         {
           MessageBox.Show("Los casos de uso '" + cb_2_4_CUBase.Text + "' y '" + tb_2_4_CUExtensor.Text + "' ya están relacionados", "Extensión", MessageBoxButtons.OK, MessageBoxIcon.Warning);
           cb_2_4_CUBase.Focus();
@@ -709,7 +709,7 @@ namespace SET
         }
       }
       // conectar los casos
-      int iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(6, iIDExtensor, 6, iIDBase, 2);
+      int iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(CTE.EM_CASOUSO, iIDExtensor, CTE.EM_CASOUSO, iIDBase, CTE.RL_EXTENSION);
       pProyecto.Modelo_CasosUso.Relaciones[iIndexRelacion].setPuntoExtension(tb_2_4_PuntoExtension.Text);
       Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
       // abrir diálogos de documentación, si así se ha pedido
@@ -754,7 +754,7 @@ namespace SET
     private void Paso_2_4_c_EstablecerInclusion()
     {
       // ver si están ya relacionados
-      if (pProyecto.Modelo_CasosUso.ExisteRelacion(6, cb_2_4_CUBaseC.SelectedIndex, 6, cb_2_4_CUProveedor.SelectedIndex))
+      if (pProyecto.Modelo_CasosUso.ExisteRelacion(CTE.EM_CASOUSO, cb_2_4_CUBaseC.SelectedIndex, CTE.EM_CASOUSO, cb_2_4_CUProveedor.SelectedIndex))
       {
         MessageBox.Show("Los casos de uso '" + cb_2_4_CUBaseC.Text + "' y '" + cb_2_4_CUProveedor.Text + "' ya están relacionados", "Inclusión", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         cb_2_4_CUBaseC.Focus();
@@ -764,7 +764,7 @@ namespace SET
       { // si no, establecer la relación
         // The base case comes first and the included (provider) case second, with type 1. Combo
         // indices are used as use case indices because both combos are filled in CasosUso order.
-        int iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(6, cb_2_4_CUBaseC.SelectedIndex, 6, cb_2_4_CUProveedor.SelectedIndex, 1);
+        int iIndexRelacion = pProyecto.Modelo_CasosUso.RelacionNueva(CTE.EM_CASOUSO, cb_2_4_CUBaseC.SelectedIndex, CTE.EM_CASOUSO, cb_2_4_CUProveedor.SelectedIndex, CTE.RL_INCLUSION);
         Diagrama.CalcularLineaRelacion(pProyecto, iIndexRelacion);
         // escribir en consola
         EscribirConsola("[MCU] Nueva relación: '" + cb_2_4_CUBaseC.Text + "' -> '" + cb_2_4_CUProveedor.Text+"'");
