@@ -109,7 +109,7 @@ namespace SET
 						int clID = pProyecto.Modelo_Dominio.ClaseNueva(lv_1_1_2_Candidatas.Items[i].Text, 0);
 						// The default size is set before the optional auto-fit, so the fit starts
 						// from 140x100. The position is worked out last, after the size is final.
-						pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setTam(140, 100);
+						pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setTam(CTE.TM_X, CTE.TM_Y);
 						if(Global.cConfig.bDAjustar)
 						{
 							Diagrama.AjustarTamClase(pProyecto, clID);
@@ -190,7 +190,7 @@ namespace SET
 				btn_1_2_2_AnteriorTipo.Enabled = false;
 			}
 			// There are 16 association phrasings, indexes 0 to 15, in s_1_2_Asociaciones.
-			if(i_1_2_Actual == 15)
+			if(i_1_2_Actual == CTE_1_2_NUMASOCIACIONES - 1)
 			{
 				btn_1_2_2_SiguienteTipo.Enabled = false;
 			}
@@ -258,7 +258,7 @@ namespace SET
 			if(yaHayAsoc > -1)
 			{
 				if(pProyecto.Modelo_Dominio.getSubset(yaHayAsoc) > -1 || cb_1_2_ClaseAsociacion.Checked ||
-					pProyecto.Modelo_Dominio.Relaciones[yaHayAsoc].getTipo() != 0)
+					pProyecto.Modelo_Dominio.Relaciones[yaHayAsoc].getTipo() != CTE.RL_ASOCIACION)
 				{
 					MessageBox.Show("Las clases '" + pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseA].getNombre() + "' y '" + pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseB].getNombre() +
 						"' ya están relacionadas. Las características de la relación pueden ser modificadas desde la vista Propiedades", "Identificar asociaciones", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -293,10 +293,10 @@ namespace SET
 				cb_1_2_2_MultB.Focus();
 				return;
 			}
-			tipo = 0;
+			tipo = CTE.RL_ASOCIACION;
 			if(cb_1_2_ClaseAsociacion.Checked)
 			{
-				tipo = 4;
+				tipo = CTE.RL_CLASEASOCIACION;
 			}
 			reID = pProyecto.Modelo_Dominio.RelacionNueva(i_1_2_ClaseA, i_1_2_ClaseB, tipo, tb_1_2_2_Descripcion.Text, cb_1_2_2_MultA.Text, cb_1_2_2_MultB.Text);
 			pProyecto.Modelo_Dominio.Relaciones[reID].setUnidireccional(cb_1_2_2_Unidireccional.Checked);
@@ -321,7 +321,7 @@ namespace SET
 			// An association class is placed at the midpoint of the two classes, pushed 150 off
 			// the line that joins them. Example: A at (0,0) and B at (400,100) are farther apart
 			// in x, so it goes to (200,200).
-			if(tipo == 4)
+			if(tipo == CTE.RL_CLASEASOCIACION)
 			{
 				x1 = (pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseA].Apariencia.getPosX() + pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseB].Apariencia.getPosX()) / 2;
 				y1 = (pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseA].Apariencia.getPosY() + pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseB].Apariencia.getPosY()) / 2;
@@ -340,13 +340,13 @@ namespace SET
 				clID = pProyecto.Modelo_Dominio.ClaseNueva(pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseA].getNombre() + "_" + pProyecto.Modelo_Dominio.Clases[i_1_2_ClaseB].getNombre(), 0);
 				pProyecto.Modelo_Dominio.Clases[clID].setAsociacion(reID);
 				pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setPos(x1, y1);
-				pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setTam(140, 100);
+				pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setTam(CTE.TM_X, CTE.TM_Y);
 				if(Global.cConfig.bDAjustar)
 				{
 					Diagrama.AjustarTamClase(pProyecto, clID);
 				}
-				pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setLimitesAncho(120, 320);
-				pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setLimitesAlto(60, 200);
+				pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setLimitesAncho(CTE.TM_X_MINIMO, CTE.TM_X_MAXIMO);
+				pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setLimitesAlto(CTE.TM_Y_MINIMO, CTE.TM_Y_MAXIMO);
 			}
 			// The relation line is worked out after the association class exists, so the class is
 			// already in the model when the line is drawn.
@@ -458,7 +458,7 @@ namespace SET
 			if(!pProyecto.Modelo_Dominio.ExisteClase(tb_1_3_Atributo.Text))
 			{
 				int clID = pProyecto.Modelo_Dominio.ClaseNueva(tb_1_3_Atributo.Text, 0);
-				pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setTam(140, 100);
+				pProyecto.Modelo_Dominio.Clases[clID].Apariencia.setTam(CTE.TM_X, CTE.TM_Y);
 				if(Global.cConfig.bDAjustar)
 				{
 					Diagrama.AjustarTamClase(pProyecto, clID);
@@ -531,7 +531,7 @@ namespace SET
 			if(!pProyecto.Modelo_Dominio.ExisteClase(tb_1_4_Subclase.Text))
 			{
 				int clSub = pProyecto.Modelo_Dominio.ClaseNueva(tb_1_4_Subclase.Text, 0);
-				pProyecto.Modelo_Dominio.Clases[clSub].Apariencia.setTam(140, 100);
+				pProyecto.Modelo_Dominio.Clases[clSub].Apariencia.setTam(CTE.TM_X, CTE.TM_Y);
 				if(Global.cConfig.bDAjustar)
 				{
 					Diagrama.AjustarTamClase(pProyecto, clSub);
@@ -541,7 +541,7 @@ namespace SET
 				pProyecto.Modelo_Dominio.Clases[clSub].Apariencia.setPos(x, y);
 				// The new class is the source and the superclass the target of a type-3 relation,
 				// which this wizard uses for generalization.
-				int reID = pProyecto.Modelo_Dominio.RelacionNueva(clSub, clS, 3);
+				int reID = pProyecto.Modelo_Dominio.RelacionNueva(clSub, clS, CTE.RL_GENERALIZACION);
 				Diagrama.CalcularLineaRelacion(pProyecto, reID);
 				ActualizacionVistas.Invoke();
 				// The combos are rebuilt so the class just created can be picked.
@@ -573,7 +573,7 @@ namespace SET
 				MessageBox.Show("No es posible establecer una relación reflexiva de generalización/especialización", "Especialización", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
-			int reID = pProyecto.Modelo_Dominio.RelacionNueva(clSub, clS, 3);
+			int reID = pProyecto.Modelo_Dominio.RelacionNueva(clSub, clS, CTE.RL_GENERALIZACION);
 			Diagrama.CalcularLineaRelacion(pProyecto, reID);
 			ActualizacionVistas.Invoke();
 		}
@@ -624,7 +624,7 @@ namespace SET
 			if(!pProyecto.Modelo_Dominio.ExisteClase(tb_1_4_Superclase.Text))
 			{
 				clS = pProyecto.Modelo_Dominio.ClaseNueva(tb_1_4_Superclase.Text, 0);
-				pProyecto.Modelo_Dominio.Clases[clS].Apariencia.setTam(140, 100);
+				pProyecto.Modelo_Dominio.Clases[clS].Apariencia.setTam(CTE.TM_X, CTE.TM_Y);
 				if(Global.cConfig.bDAjustar)
 				{
 					Diagrama.AjustarTamClase(pProyecto, clS);
@@ -668,7 +668,7 @@ namespace SET
 					}
 					else
 					{
-						reID = pProyecto.Modelo_Dominio.RelacionNueva(clSub, clS, 3);
+						reID = pProyecto.Modelo_Dominio.RelacionNueva(clSub, clS, CTE.RL_GENERALIZACION);
 						Diagrama.CalcularLineaRelacion(pProyecto, reID);
 					}
 				}
@@ -726,7 +726,7 @@ namespace SET
 			lbl_1_5_Descripcion.Text = s_1_5_Descripciones[i_1_5_Actual];
 			lbl_1_5_Ejemplo.Text = "Ejemplo: " + s_1_5_Ejemplos[i_1_5_Actual];
 			// There are three aggregation cases, indexes 0 to 2.
-			if(i_1_5_Actual == 2)
+			if(i_1_5_Actual == CTE_1_5_NUMCASOS - 1)
 			{
 				btn_1_5_Siguiente.Enabled = false;
 			}
