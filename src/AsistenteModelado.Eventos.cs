@@ -306,7 +306,7 @@ namespace SET
 
 			//  Inicializar el combo de relaciones todo-parte
 			cb_1_5_Caso.Items.Clear();
-			for (int i = 0; i < 3; i++)
+			for (int i = 0; i < CTE_1_5_NUMCASOS; i++)
 			{
 				cb_1_5_Caso.Items.Add(s_1_5_Casos[i]);
 			}
@@ -756,12 +756,12 @@ namespace SET
 					// current one when the first panel of that part is shown.
 					if (rb_0_Dominio.Checked)
 					{
-						SeleccionarModelo(0, true);
+						SeleccionarModelo(CTE.MODELO_DOMINIO, true);
 						iPasoActual = 1;
 					}
 					else
 					{
-						SeleccionarModelo(1, true);
+						SeleccionarModelo(CTE.MODELO_CU, true);
 						iPasoActual = 15;
 					}
 					break;
@@ -1148,8 +1148,8 @@ namespace SET
 
 			// The default size is set before any automatic fitting and before the position is
 			// computed, so the class has a size when it is placed.
-			pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setTam(140,
-															100);
+			pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setTam(CTE.TM_X,
+															CTE.TM_Y);
 			if (Global.cConfig.bDAjustar == true)
 			{
 				Diagrama.AjustarTamClase(pProyecto, iClase);
