@@ -38,7 +38,7 @@ namespace SET
             {
                 switch (Global.iTipoSeleccionado)
                 {
-                    case 2:
+                    case CTE.EM_CLASE:
                     {
                         Dibujado apariencia = this.pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].Apariencia;
                         apariencia.Mover(iDespX, iDespY);
@@ -64,7 +64,7 @@ namespace SET
                         Diagrama.CalcularClaseLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 3:
+                    case CTE.EM_ATRIBUTO:
                     {
                         // A purely horizontal offset has no meaning for an attribute; returning
                         // here also skips the repaint and property refresh below.
@@ -79,20 +79,20 @@ namespace SET
                         {
                             if (Global.iIDSeleccionado > 0)
                             {
-                                this.Seleccionar(3, Global.iIDSeleccionado - 1);
+                                this.Seleccionar(CTE.EM_ATRIBUTO, Global.iIDSeleccionado - 1);
                             }
                         }
                         else if ((Global.iIDSeleccionado + 1) < this.pProyecto.Modelo_Dominio.Clases[Global.iIDClase].getNumAtributos())
                         {
-                            this.Seleccionar(3, Global.iIDSeleccionado + 1);
+                            this.Seleccionar(CTE.EM_ATRIBUTO, Global.iIDSeleccionado + 1);
                         }
                         break;
                     }
-                    case 1:
+                    case CTE.EM_PAQUETE:
                     {
                         // Packages are only drawn as movable boxes in the use case model; in the
                         // domain model this returns without repainting.
-                        if (Global.iModeloActual != 1)
+                        if (Global.iModeloActual != CTE.MODELO_CU)
                         {
                             return;
                         }
@@ -101,12 +101,12 @@ namespace SET
                         Diagrama.CalcularPaqueteLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 4:
+                    case CTE.EM_RELACION:
                     {
                         // A relation can only be dragged through one of its inflexion points, so
                         // nothing moves unless a point is selected (iIDInflexion >= 0) and the
                         // domain model is active.
-                        if ((Global.iIDInflexion < 0) || (Global.iModeloActual != 0))
+                        if ((Global.iIDInflexion < 0) || (Global.iModeloActual != CTE.MODELO_DOMINIO))
                         {
                             return;
                         }
@@ -115,21 +115,21 @@ namespace SET
                         Diagrama.CalcularLineaRelacion(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 5:
+                    case CTE.EM_ACTOR:
                     {
                         Dibujado aparienciaActor = this.pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].Apariencia;
                         aparienciaActor.Mover(iDespX, iDespY);
                         Diagrama.CalcularActorLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 6:
+                    case CTE.EM_CASOUSO:
                     {
                         Dibujado aparienciaCasoUso = this.pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].Apariencia;
                         aparienciaCasoUso.Mover(iDespX, iDespY);
                         Diagrama.CalcularCasoUsoLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 7:
+                    case CTE.EM_RELACIONNARIA:
                     {
                         Dibujado aparienciaNaria = this.pProyecto.Modelo_Dominio.RelacionesNarias[Global.iIDSeleccionado].Apariencia;
                         aparienciaNaria.Mover(iDespX, iDespY);
@@ -196,7 +196,7 @@ namespace SET
                 // Element B of a relation is either a class (type 2, index into Clases) or an
                 // n-ary relation (type 7, index into RelacionesNarias); the label reads "[A -> B]"
                 // with the matching name.
-                string str = (clase.getTipoElementoB() == 2)
+                string str = (clase.getTipoElementoB() == CTE.EM_CLASE)
                     ? ("[" + this.pProyecto.Modelo_Dominio.Clases[idClaseA].getNombre() + " -> " + this.pProyecto.Modelo_Dominio.Clases[idClaseB].getNombre() + "]")
                     : ("[" + this.pProyecto.Modelo_Dominio.Clases[idClaseA].getNombre() + " -> " + this.pProyecto.Modelo_Dominio.RelacionesNarias[idClaseB].getNombre() + "]");
 
@@ -209,12 +209,12 @@ namespace SET
                 // 10; any other type t uses t + 6, for example type 1 gives image 7.
                 switch (clase.getTipo())
                 {
-                    case 4:
+                    case CTE.RL_CLASEASOCIACION:
                         this.tnRelacionesD[index].ImageIndex = 6;
                         this.tnRelacionesD[index].SelectedImageIndex = 6;
                         break;
 
-                    case 5:
+                    case CTE.RL_DEPENDENCIA:
                         this.tnRelacionesD[index].ImageIndex = 10;
                         this.tnRelacionesD[index].SelectedImageIndex = 10;
                         break;
@@ -266,7 +266,7 @@ namespace SET
                             // A relation is listed under its class A, and under class B only when
                             // B is a class; relations ending in an n-ary relation appear under
                             // that n-ary node below instead.
-                            if ((relacion.getIDClaseA() == iClase) || ((relacion.getIDClaseB() == iClase) && (relacion.getTipoElementoB() == 2)))
+                            if ((relacion.getIDClaseA() == iClase) || ((relacion.getIDClaseB() == iClase) && (relacion.getTipoElementoB() == CTE.EM_CLASE)))
                             {
                                 TreeNode node = (TreeNode) this.tnRelacionesD[iRelacion].Clone();
                                 this.tnClases[iClase].Nodes.Add(node);
@@ -286,7 +286,7 @@ namespace SET
                 for (int iRelacion = 0; iRelacion < this.pProyecto.Modelo_Dominio.getNumRelaciones(); iRelacion++)
                 {
                     RelacionClase relacion = this.pProyecto.Modelo_Dominio.Relaciones[iRelacion];
-                    if ((relacion.getTipoElementoB() == 7) && (relacion.getIDClaseB() == iNaria))
+                    if ((relacion.getTipoElementoB() == CTE.EM_RELACIONNARIA) && (relacion.getIDClaseB() == iNaria))
                     {
                         TreeNode node2 = (TreeNode) this.tnRelacionesD[iRelacion].Clone();
                         this.tnRelacionesDN[iNaria].Nodes.Add(node2);
@@ -310,20 +310,20 @@ namespace SET
                 // Element type 5 is an actor and 6 is a use case; the ID indexes Actores or
                 // CasosUso accordingly.
                 int tipoElementoA = uso.getTipoElementoA();
-                if (tipoElementoA == 5)
+                if (tipoElementoA == CTE.EM_ACTOR)
                 {
                     elementoA = this.pProyecto.Modelo_CasosUso.Actores[uso.getIDElementoA()];
                 }
-                else if (tipoElementoA == 6)
+                else if (tipoElementoA == CTE.EM_CASOUSO)
                 {
                     elementoA = this.pProyecto.Modelo_CasosUso.CasosUso[uso.getIDElementoA()];
                 }
                 int tipoElementoB = uso.getTipoElementoB();
-                if (tipoElementoB == 5)
+                if (tipoElementoB == CTE.EM_ACTOR)
                 {
                     elementoB = this.pProyecto.Modelo_CasosUso.Actores[uso.getIDElementoB()];
                 }
-                else if (tipoElementoB == 6)
+                else if (tipoElementoB == CTE.EM_CASOUSO)
                 {
                     elementoB = this.pProyecto.Modelo_CasosUso.CasosUso[uso.getIDElementoB()];
                 }
@@ -356,7 +356,7 @@ namespace SET
                             RelacionCasoUso relacionActor = this.pProyecto.Modelo_CasosUso.Relaciones[iRelacion];
                             // A relation appears under an actor when either end is that actor, so
                             // a relation between two actors is listed under both.
-                            if (((relacionActor.getTipoElementoA() == 5) && (relacionActor.getIDElementoA() == iActor)) || ((relacionActor.getTipoElementoB() == 5) && (relacionActor.getIDElementoB() == iActor)))
+                            if (((relacionActor.getTipoElementoA() == CTE.EM_ACTOR) && (relacionActor.getIDElementoA() == iActor)) || ((relacionActor.getTipoElementoB() == CTE.EM_ACTOR) && (relacionActor.getIDElementoB() == iActor)))
                             {
                                 TreeNode node = (TreeNode) this.tnRelacionesCU[iRelacion].Clone();
                                 this.tnActores[iActor].Nodes.Add(node);
@@ -376,7 +376,7 @@ namespace SET
                         for (int iRelacion = 0; iRelacion < this.pProyecto.Modelo_CasosUso.getNumRelaciones(); iRelacion++)
                         {
                             RelacionCasoUso relacionCasoUso = this.pProyecto.Modelo_CasosUso.Relaciones[iRelacion];
-                            if (((relacionCasoUso.getTipoElementoA() == 6) && (relacionCasoUso.getIDElementoA() == iCasoUso)) || ((relacionCasoUso.getTipoElementoB() == 6) && (relacionCasoUso.getIDElementoB() == iCasoUso)))
+                            if (((relacionCasoUso.getTipoElementoA() == CTE.EM_CASOUSO) && (relacionCasoUso.getIDElementoA() == iCasoUso)) || ((relacionCasoUso.getTipoElementoB() == CTE.EM_CASOUSO) && (relacionCasoUso.getIDElementoB() == iCasoUso)))
                             {
                                 TreeNode node2 = (TreeNode) this.tnRelacionesCU[iRelacion].Clone();
                                 this.tnCasosUso[iCasoUso].Nodes.Add(node2);
@@ -396,7 +396,7 @@ namespace SET
         {
             switch (Global.iTipoSeleccionado)
             {
-                case 2:
+                case CTE.EM_CLASE:
                 {
                     this.tssSeparadorD.Visible = true;
                     this.tsmiEspecificoD.Text = string.Concat(new object[] {
@@ -432,11 +432,11 @@ namespace SET
                     this.tsmiEliminarD.Visible = true;
                     return;
                 }
-                case 4:
+                case CTE.EM_RELACION:
                 {
                     // Type 4 is a relation in both models; in the use case model only deletion is
                     // offered.
-                    if (Global.iModeloActual != 0)
+                    if (Global.iModeloActual != CTE.MODELO_DOMINIO)
                     {
                         this.tssSeparadorCU.Visible = false;
                         this.tsmiEliminarCU.Visible = true;
@@ -460,9 +460,9 @@ namespace SET
                     this.tsmiEliminarD.Visible = true;
                     return;
                 }
-                case 1:
-                case 3:
-                case 7:
+                case CTE.EM_PAQUETE:
+                case CTE.EM_ATRIBUTO:
+                case CTE.EM_RELACIONNARIA:
                 {
                     this.tssSeparadorD.Visible = false;
                     this.tssSeparadorCU.Visible = false;
@@ -475,7 +475,7 @@ namespace SET
                     this.tsmiEspecificoCU.Visible = false;
                     return;
                 }
-                case 5:
+                case CTE.EM_ACTOR:
                 {
                     this.tssSeparadorCU.Visible = false;
                     this.tsmiNuevoActor.Visible = true;
@@ -484,7 +484,7 @@ namespace SET
                     this.tsmiEspecificoCU.Visible = false;
                     return;
                 }
-                case 6:
+                case CTE.EM_CASOUSO:
                 {
                     this.tssSeparadorCU.Visible = true;
                     this.tsmiNuevoActor.Visible = false;
@@ -519,36 +519,36 @@ namespace SET
             switch (this.tnSeleccionado.ImageIndex)
             {
                 case 0:
-                    Global.iTipoSeleccionado = 0;
+                    Global.iTipoSeleccionado = CTE.EM_MODELO;
                     break;
                 case 1:
-                    Global.iTipoSeleccionado = 1;
+                    Global.iTipoSeleccionado = CTE.EM_PAQUETE;
                     Global.iIDPaquete = Global.iIDSeleccionado;
                     break;
                 case 2:
                 case 3:
-                    Global.iTipoSeleccionado = 2;
+                    Global.iTipoSeleccionado = CTE.EM_CLASE;
                     break;
                 case 4:
-                    Global.iTipoSeleccionado = 5;
+                    Global.iTipoSeleccionado = CTE.EM_ACTOR;
                     // Actor and use case nodes sit directly under their package, so the parent's
                     // Tag is the package index.
                     Global.iIDPaquete = (int)this.tnSeleccionado.Parent.Tag;
                     break;
                 case 5:
-                    Global.iTipoSeleccionado = 6;
+                    Global.iTipoSeleccionado = CTE.EM_CASOUSO;
                     Global.iIDPaquete = (int)this.tnSeleccionado.Parent.Tag;
                     break;
                 case 11:
                 case 12:
                 case 13:
-                    Global.iTipoSeleccionado = 3;
+                    Global.iTipoSeleccionado = CTE.EM_ATRIBUTO;
                     // Attribute nodes sit under their class, so the parent's Tag gives the owning
                     // class used by attribute operations.
                     Global.iIDClase = (int)this.tnSeleccionado.Parent.Tag;
                     break;
                 case 18:
-                    Global.iTipoSeleccionado = 7;
+                    Global.iTipoSeleccionado = CTE.EM_RELACIONNARIA;
                     break;
                 case 6:
                 case 7:
@@ -559,7 +559,7 @@ namespace SET
                 case 15:
                 case 16:
                 case 17:
-                    Global.iTipoSeleccionado = 4;
+                    Global.iTipoSeleccionado = CTE.EM_RELACION;
                     // Relation nodes are cloned under a class, actor or use case, which sits under
                     // a package; the grandparent's Tag is therefore the package index.
                     Global.iIDPaquete = (int)this.tnSeleccionado.Parent.Parent.Tag;
@@ -598,11 +598,11 @@ namespace SET
 
         /// <summary>
         /// Adds a domain package named from the current count, for example count 5 gives
-        /// "Paquete_05" and count 123 gives "Paquete_123". The limit 0xc8 is 200 packages.
+        /// "Paquete_05" and count 123 gives "Paquete_123". The limit is CTE.MAX packages.
         /// </summary>
         private void Dominio_NuevoPaquete()
         {
-            if (this.pProyecto.Modelo_Dominio.getNumPaquetes() == 0xc8)
+            if (this.pProyecto.Modelo_Dominio.getNumPaquetes() == CTE.MAX)
             {
                 MessageBox.Show("Se ha alcanzado el número máximo de paquetes soportado", "Nuevo paquete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -616,7 +616,7 @@ namespace SET
                 this.tnPaquetesD[numPaquetes].Tag = numPaquetes;
                 this.tnRaiz.Nodes.Add(this.tnPaquetesD[numPaquetes]);
                 this.pProyecto.Modelo_Dominio.PaqueteNuevo(str);
-                this.Seleccionar(1, numPaquetes);
+                this.Seleccionar(CTE.EM_PAQUETE, numPaquetes);
                 this.LineaConsola("[MD] Nuevo paquete: " + str);
                 this.ActualizarListaPaquetes();
                 this.pDiagrama.Refresh();
@@ -632,7 +632,7 @@ namespace SET
         /// </summary>
         private void Dominio_NuevaClase(params int[] iPosicion)
         {
-            if (this.pProyecto.Modelo_Dominio.getNumClases() != 200)
+            if (this.pProyecto.Modelo_Dominio.getNumClases() != CTE.MAX)
             {
                 int iPosY;
                 int iPosX;
@@ -642,18 +642,18 @@ namespace SET
                 {
                     iPaquete = 0;
                 }
-                else if (Global.iTipoSeleccionado == 1)
+                else if (Global.iTipoSeleccionado == CTE.EM_PAQUETE)
                 {
                     // The package is found by its node text, so package names are expected to be
                     // unique. For a class, the parent node is its package; for an attribute or
                     // relation, the grandparent is.
                     iPaquete = this.pProyecto.Modelo_Dominio.getPaqueteID(this.tnSeleccionado.Text);
                 }
-                else if (Global.iTipoSeleccionado == 2)
+                else if (Global.iTipoSeleccionado == CTE.EM_CLASE)
                 {
                     iPaquete = this.pProyecto.Modelo_Dominio.getPaqueteID(this.tnSeleccionado.Parent.Text);
                 }
-                else if ((Global.iTipoSeleccionado == 4) || (Global.iTipoSeleccionado == 3))
+                else if ((Global.iTipoSeleccionado == CTE.EM_RELACION) || (Global.iTipoSeleccionado == CTE.EM_ATRIBUTO))
                 {
                     iPaquete = this.pProyecto.Modelo_Dominio.getPaqueteID(this.tnSeleccionado.Parent.Parent.Text);
                 }
@@ -682,15 +682,15 @@ namespace SET
                 this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setPos(iPosX, iPosY);
                 // The default size of 140 x 100 lies inside the limits set below (width 120 to
                 // 320, height 60 to 200).
-                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setTam(140, 100);
-                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAncho(120, 320);
-                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAlto(60, 200);
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setTam(CTE.TM_X, CTE.TM_Y);
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAncho(CTE.TM_X_MINIMO, CTE.TM_X_MAXIMO);
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAlto(CTE.TM_Y_MINIMO, CTE.TM_Y_MAXIMO);
                 // When auto-fit is enabled, the box is resized to its content right away.
                 if (Global.cConfig.bDAjustar)
                 {
                     Diagrama.AjustarTamClase(this.pProyecto, iClase);
                 }
-                this.Seleccionar(2, iClase);
+                this.Seleccionar(CTE.EM_CLASE, iClase);
                 this.LineaConsola("[MD] Nueva clase: " + str);
                 this.pDiagrama.Refresh();
                 this.ActualizarPropiedades();
@@ -709,7 +709,7 @@ namespace SET
             {
                 MessageBox.Show("No se puede establecer una relación entre clases puesto que el modelo actual no contiene ninguna", "Nueva relación", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (this.pProyecto.Modelo_Dominio.getNumRelaciones() == 200)
+            else if (this.pProyecto.Modelo_Dominio.getNumRelaciones() == CTE.MAX)
             {
                 MessageBox.Show("Se ha alcanzado el número máximo de relaciones soportado", "Nueva relación", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -717,7 +717,7 @@ namespace SET
             {
                 // The dialog starts from the selected class, or from class 0 when no class is
                 // selected.
-                int iIDClaseOrigen = (Global.iTipoSeleccionado != 2) ? 0 : Global.iIDSeleccionado;
+                int iIDClaseOrigen = (Global.iTipoSeleccionado != CTE.EM_CLASE) ? 0 : Global.iIDSeleccionado;
                 DialogoRelacionDominio domain = new DialogoRelacionDominio(this.pProyecto, iIDClaseOrigen);
                 domain.ShowDialog();
                 int relacionCreada = domain.getRelacionCreada();
@@ -726,7 +726,7 @@ namespace SET
                 // relation indexing Relaciones; otherwise the value indexes RelacionesNarias.
                 if (relacionCreada != -1)
                 {
-                    if (tipoRelacionCreada == 4)
+                    if (tipoRelacionCreada == CTE.EM_RELACION)
                     {
                         this.LineaConsola("[MD] Nueva relación: " + this.pProyecto.Modelo_Dominio.Clases[this.pProyecto.Modelo_Dominio.Relaciones[relacionCreada].getIDClaseA()].getNombre() + 
                             " -> " + this.pProyecto.Modelo_Dominio.Clases[this.pProyecto.Modelo_Dominio.Relaciones[relacionCreada].getIDClaseB()].getNombre());
@@ -752,13 +752,13 @@ namespace SET
         /// </summary>
         private void Dominio_NuevoAtributo()
         {
-            if ((Global.iTipoSeleccionado != 2) && (Global.iTipoSeleccionado != 3))
+            if ((Global.iTipoSeleccionado != CTE.EM_CLASE) && (Global.iTipoSeleccionado != CTE.EM_ATRIBUTO))
             {
                 MessageBox.Show("Para crear un atributo debe haber sido seleccionada una clase", "Nuevo atributo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                int index = (Global.iTipoSeleccionado != 2) ? Global.iIDClase : Global.iIDSeleccionado;
+                int index = (Global.iTipoSeleccionado != CTE.EM_CLASE) ? Global.iIDClase : Global.iIDSeleccionado;
                 if (this.pProyecto.Modelo_Dominio.Clases[index].getNumAtributos() == 200)
                 {
                     MessageBox.Show("Se ha alcanzado el número máximo de atributos soportado para una clase", "Nuevo atributo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -766,10 +766,9 @@ namespace SET
                 else
                 {
                     // The new attribute's index equals the previous count, for example 3
-                    // attributes give "Atr_03" at index 3. AtributoNuevo also receives the values
-                    // 1 and 0.
+                    // attributes give "Atr_03" at index 3.
                     int numAtributos = this.pProyecto.Modelo_Dominio.Clases[index].getNumAtributos();
-                    this.pProyecto.Modelo_Dominio.Clases[index].AtributoNuevo("Atr_" + numAtributos.ToString("00"), 1, 0);
+                    this.pProyecto.Modelo_Dominio.Clases[index].AtributoNuevo("Atr_" + numAtributos.ToString("00"), CTE.VS_PRIVADO, CTE.AT_STRING);
                     if (Global.cConfig.bDAjustar)
                     {
                         Diagrama.AjustarTamClase(this.pProyecto, index);
@@ -778,7 +777,7 @@ namespace SET
                     // iIDClase must be set before Seleccionar(3, ...), because attribute selection
                     // is relative to this class.
                     Global.iIDClase = index;
-                    this.Seleccionar(3, numAtributos);
+                    this.Seleccionar(CTE.EM_ATRIBUTO, numAtributos);
                     this.LineaConsola("[MD] Nuevo atributo en la clase '" + this.pProyecto.Modelo_Dominio.Clases[index].getNombre() + 
                         "': " + this.pProyecto.Modelo_Dominio.Clases[index].Atributos[numAtributos].getNombre());
                     this.pDiagrama.Refresh();
@@ -799,20 +798,20 @@ namespace SET
             {
                 switch (Global.iTipoSeleccionado)
                 {
-                    case 0:
-                    case 4:
-                    case 7:
+                    case CTE.EM_MODELO:
+                    case CTE.EM_RELACION:
+                    case CTE.EM_RELACIONNARIA:
                         return;
 
-                    case 1:
+                    case CTE.EM_PAQUETE:
                         this.pProyecto.Modelo_Dominio.IntercambiarPaquetes(Global.iIDSeleccionado, Global.iIDSeleccionado - 1);
                         break;
 
-                    case 2:
+                    case CTE.EM_CLASE:
                         this.pProyecto.Modelo_Dominio.IntercambiarClases(Global.iIDSeleccionado, Global.iIDSeleccionado - 1);
                         break;
 
-                    case 3:
+                    case CTE.EM_ATRIBUTO:
                         this.pProyecto.Modelo_Dominio.IntercambiarAtributos(Global.iIDClase, Global.iIDSeleccionado, Global.iIDSeleccionado - 1);
                         break;
 
@@ -836,12 +835,12 @@ namespace SET
         {
             switch (Global.iTipoSeleccionado)
             {
-                case 0:
-                case 4:
-                case 7:
+                case CTE.EM_MODELO:
+                case CTE.EM_RELACION:
+                case CTE.EM_RELACIONNARIA:
                     return;
 
-                case 1:
+                case CTE.EM_PAQUETE:
                 {
                     if (Global.iIDSeleccionado == (this.pProyecto.Modelo_Dominio.getNumPaquetes() - 1))
                     {
@@ -850,7 +849,7 @@ namespace SET
                     this.pProyecto.Modelo_Dominio.IntercambiarPaquetes(Global.iIDSeleccionado, Global.iIDSeleccionado + 1);
                     break;
                 }
-                case 2:
+                case CTE.EM_CLASE:
                 {
                     if (Global.iIDSeleccionado == (this.pProyecto.Modelo_Dominio.getNumClases() - 1))
                     {
@@ -859,7 +858,7 @@ namespace SET
                     this.pProyecto.Modelo_Dominio.IntercambiarClases(Global.iIDSeleccionado, Global.iIDSeleccionado + 1);
                     break;
                 }
-                case 3:
+                case CTE.EM_ATRIBUTO:
                 {
                     if (Global.iIDSeleccionado == (this.pProyecto.Modelo_Dominio.Clases[Global.iIDClase].getNumAtributos() - 1))
                     {
