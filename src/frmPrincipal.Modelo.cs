@@ -10,8 +10,7 @@ namespace SET
         /// </summary>
         private void LineaConsola(string sLinea)
         {
-            TextBox consola = this.tbConsola;
-            consola.Text = consola.Text + sLinea + "\r\n";
+            this.tbConsola.Text += sLinea + "\r\n";
             this.tbConsola.Select(this.tbConsola.Text.Length, 0);
             this.tbConsola.ScrollToCaret();
         }
@@ -190,24 +189,24 @@ namespace SET
             int index = 0;
             while (index < this.pProyecto.Modelo_Dominio.getNumRelaciones())
             {
-                RelacionClase clase = this.pProyecto.Modelo_Dominio.Relaciones[index];
-                int idClaseA = clase.getIDClaseA();
-                int idClaseB = clase.getIDClaseB();
+                RelacionClase relacion = this.pProyecto.Modelo_Dominio.Relaciones[index];
+                int idClaseA = relacion.getIDClaseA();
+                int idClaseB = relacion.getIDClaseB();
                 // Element B of a relation is either a class (type 2, index into Clases) or an
                 // n-ary relation (type 7, index into RelacionesNarias); the label reads "[A -> B]"
                 // with the matching name.
-                string str = (clase.getTipoElementoB() == CTE.EM_CLASE)
+                string sNombre = (relacion.getTipoElementoB() == CTE.EM_CLASE)
                     ? ("[" + this.pProyecto.Modelo_Dominio.Clases[idClaseA].getNombre() + " -> " + this.pProyecto.Modelo_Dominio.Clases[idClaseB].getNombre() + "]")
                     : ("[" + this.pProyecto.Modelo_Dominio.Clases[idClaseA].getNombre() + " -> " + this.pProyecto.Modelo_Dominio.RelacionesNarias[idClaseB].getNombre() + "]");
 
-                this.tnRelacionesD[index] = new TreeNode(str);
+                this.tnRelacionesD[index] = new TreeNode(sNombre);
                 // The Tag holds the relation ID, which SeleccionarNodoArbol copies into
                 // Global.iIDSeleccionado.
-                this.tnRelacionesD[index].Tag = clase.getID();
+                this.tnRelacionesD[index].Tag = relacion.getID();
                 // The image index doubles as the element type read back by SeleccionarNodoArbol,
                 // where images 6 to 10 mean relation. Type 4 uses image 6 and type 5 uses image
                 // 10; any other type t uses t + 6, for example type 1 gives image 7.
-                switch (clase.getTipo())
+                switch (relacion.getTipo())
                 {
                     case CTE.RL_CLASEASOCIACION:
                         this.tnRelacionesD[index].ImageIndex = 6;
@@ -220,8 +219,8 @@ namespace SET
                         break;
 
                     default:
-                        this.tnRelacionesD[index].ImageIndex = clase.getTipo() + 6;
-                        this.tnRelacionesD[index].SelectedImageIndex = clase.getTipo() + 6;
+                        this.tnRelacionesD[index].ImageIndex = relacion.getTipo() + 6;
+                        this.tnRelacionesD[index].SelectedImageIndex = relacion.getTipo() + 6;
                         break;
                 }
                 index++;
@@ -279,8 +278,8 @@ namespace SET
             for (int iNaria = 0; iNaria < this.pProyecto.Modelo_Dominio.getNumRelacionesNarias(); iNaria++)
             {
                 RelacionClaseNaria relacionNaria = this.pProyecto.Modelo_Dominio.RelacionesNarias[iNaria];
-                // Image 0x12 (18) marks an n-ary relation; selection maps it to type 7.
-                this.tnRelacionesDN[iNaria] = new TreeNode(relacionNaria.getNombre(), 0x12, 0x12);
+                // Image 18 marks an n-ary relation; selection maps it to type 7.
+                this.tnRelacionesDN[iNaria] = new TreeNode(relacionNaria.getNombre(), 18, 18);
                 this.tnRelacionesDN[iNaria].Tag = relacionNaria.getID();
                 this.tnRaiz.Nodes.Add(this.tnRelacionesDN[iNaria]);
                 for (int iRelacion = 0; iRelacion < this.pProyecto.Modelo_Dominio.getNumRelaciones(); iRelacion++)
@@ -306,34 +305,34 @@ namespace SET
             int index = 0;
             while (index < this.pProyecto.Modelo_CasosUso.getNumRelaciones())
             {
-                RelacionCasoUso uso = this.pProyecto.Modelo_CasosUso.Relaciones[index];
+                RelacionCasoUso relacion = this.pProyecto.Modelo_CasosUso.Relaciones[index];
                 // Element type 5 is an actor and 6 is a use case; the ID indexes Actores or
                 // CasosUso accordingly.
-                int tipoElementoA = uso.getTipoElementoA();
+                int tipoElementoA = relacion.getTipoElementoA();
                 if (tipoElementoA == CTE.EM_ACTOR)
                 {
-                    elementoA = this.pProyecto.Modelo_CasosUso.Actores[uso.getIDElementoA()];
+                    elementoA = this.pProyecto.Modelo_CasosUso.Actores[relacion.getIDElementoA()];
                 }
                 else if (tipoElementoA == CTE.EM_CASOUSO)
                 {
-                    elementoA = this.pProyecto.Modelo_CasosUso.CasosUso[uso.getIDElementoA()];
+                    elementoA = this.pProyecto.Modelo_CasosUso.CasosUso[relacion.getIDElementoA()];
                 }
-                int tipoElementoB = uso.getTipoElementoB();
+                int tipoElementoB = relacion.getTipoElementoB();
                 if (tipoElementoB == CTE.EM_ACTOR)
                 {
-                    elementoB = this.pProyecto.Modelo_CasosUso.Actores[uso.getIDElementoB()];
+                    elementoB = this.pProyecto.Modelo_CasosUso.Actores[relacion.getIDElementoB()];
                 }
                 else if (tipoElementoB == CTE.EM_CASOUSO)
                 {
-                    elementoB = this.pProyecto.Modelo_CasosUso.CasosUso[uso.getIDElementoB()];
+                    elementoB = this.pProyecto.Modelo_CasosUso.CasosUso[relacion.getIDElementoB()];
                 }
-                string str = "[" + elementoA.getNombre() + " -> " + elementoB.getNombre() + "]";
-                this.tnRelacionesCU[index] = new TreeNode(str);
-                this.tnRelacionesCU[index].Tag = uso.getID();
+                string sNombre = "[" + elementoA.getNombre() + " -> " + elementoB.getNombre() + "]";
+                this.tnRelacionesCU[index] = new TreeNode(sNombre);
+                this.tnRelacionesCU[index].Tag = relacion.getID();
                 // Relation images are type + 14, giving images 14 to 17, which selection maps to
                 // type 4 (relation).
-                this.tnRelacionesCU[index].ImageIndex = uso.getTipo() + 14;
-                this.tnRelacionesCU[index].SelectedImageIndex = uso.getTipo() + 14;
+                this.tnRelacionesCU[index].ImageIndex = relacion.getTipo() + 14;
+                this.tnRelacionesCU[index].SelectedImageIndex = relacion.getTipo() + 14;
                 index++;
             }
 
@@ -399,30 +398,18 @@ namespace SET
                 case CTE.EM_CLASE:
                 {
                     this.tssSeparadorD.Visible = true;
-                    this.tsmiEspecificoD.Text = string.Concat(new object[] {
-                    "'",
-                    this.tnSeleccionado.Text,
-                    "': Nuevo atributo"
-                });
+                    this.tsmiEspecificoD.Text = "'" + this.tnSeleccionado.Text + "': Nuevo atributo";
                     this.tsmiEspecificoD.Visible = true;
                     // Alignment is offered only when there are at least two derived (or, failing
                     // that, aggregated) classes to align. Derived classes take precedence.
                     if (this.pProyecto.Modelo_Dominio.getNumClasesDerivadas(Global.iIDSeleccionado) > 1)
                     {
-                        this.tsmiEspecifico2D.Text = string.Concat(new object[] {
-                        "'",
-                        this.tnSeleccionado.Text,
-                        "': Alinear clases derivadas"
-                    });
+                        this.tsmiEspecifico2D.Text = "'" + this.tnSeleccionado.Text + "': Alinear clases derivadas";
                         this.tsmiEspecifico2D.Visible = true;
                     }
                     else if (this.pProyecto.Modelo_Dominio.getNumClasesAgregadas(Global.iIDSeleccionado) > 1)
                     {
-                        this.tsmiEspecifico2D.Text = string.Concat(new object[] {
-                        "'",
-                        this.tnSeleccionado.Text,
-                        "': Alinear clases agregadas"
-                    });
+                        this.tsmiEspecifico2D.Text = "'" + this.tnSeleccionado.Text + "': Alinear clases agregadas";
                         this.tsmiEspecifico2D.Visible = true;
                     }
                     else
@@ -611,13 +598,13 @@ namespace SET
                 // The new package's index equals the count before insertion; the tree node is
                 // created with that index before PaqueteNuevo adds the package to the model.
                 int numPaquetes = this.pProyecto.Modelo_Dominio.getNumPaquetes();
-                string str = "Paquete_" + numPaquetes.ToString("00");
-                this.tnPaquetesD[numPaquetes] = new TreeNode(str, 1, 1);
+                string sNombre = "Paquete_" + numPaquetes.ToString("00");
+                this.tnPaquetesD[numPaquetes] = new TreeNode(sNombre, 1, 1);
                 this.tnPaquetesD[numPaquetes].Tag = numPaquetes;
                 this.tnRaiz.Nodes.Add(this.tnPaquetesD[numPaquetes]);
-                this.pProyecto.Modelo_Dominio.PaqueteNuevo(str);
+                this.pProyecto.Modelo_Dominio.PaqueteNuevo(sNombre);
                 this.Seleccionar(CTE.EM_PAQUETE, numPaquetes);
-                this.LineaConsola("[MD] Nuevo paquete: " + str);
+                this.LineaConsola("[MD] Nuevo paquete: " + sNombre);
                 this.ActualizarListaPaquetes();
                 this.pDiagrama.Refresh();
                 this.ActualizarPropiedades();
@@ -664,12 +651,12 @@ namespace SET
                 // The new class index equals the class count before ClaseNueva, which matches the
                 // Tag set on its node.
                 iClase = this.pProyecto.Modelo_Dominio.getNumClases();
-                string str = "Clase_" + iClase.ToString("00");
-                this.tnClases[iClase] = new TreeNode(str, 2, 2);
+                string sNombre = "Clase_" + iClase.ToString("00");
+                this.tnClases[iClase] = new TreeNode(sNombre, 2, 2);
                 this.tnClases[iClase].Tag = iClase;
                 this.tnPaquetesD[iPaquete].Nodes.Add(this.tnClases[iClase]);
                 this.tnPaquetesD[iPaquete].Expand();
-                this.pProyecto.Modelo_Dominio.ClaseNueva(str, iPaquete);
+                this.pProyecto.Modelo_Dominio.ClaseNueva(sNombre, iPaquete);
                 if (iPosicion.Length < 2)
                 {
                     Diagrama.CalcularPosicionNuevaClase(this.pProyecto, out iPosX, out iPosY);
@@ -691,7 +678,7 @@ namespace SET
                     Diagrama.AjustarTamClase(this.pProyecto, iClase);
                 }
                 this.Seleccionar(CTE.EM_CLASE, iClase);
-                this.LineaConsola("[MD] Nueva clase: " + str);
+                this.LineaConsola("[MD] Nueva clase: " + sNombre);
                 this.pDiagrama.Refresh();
                 this.ActualizarPropiedades();
                 this.SeleccionarPropiedad("Nombre");
@@ -718,10 +705,10 @@ namespace SET
                 // The dialog starts from the selected class, or from class 0 when no class is
                 // selected.
                 int iIDClaseOrigen = (Global.iTipoSeleccionado != CTE.EM_CLASE) ? 0 : Global.iIDSeleccionado;
-                DialogoRelacionDominio domain = new DialogoRelacionDominio(this.pProyecto, iIDClaseOrigen);
-                domain.ShowDialog();
-                int relacionCreada = domain.getRelacionCreada();
-                int tipoRelacionCreada = domain.getTipoRelacionCreada();
+                DialogoRelacionDominio dialogo = new DialogoRelacionDominio(this.pProyecto, iIDClaseOrigen);
+                dialogo.ShowDialog();
+                int relacionCreada = dialogo.getRelacionCreada();
+                int tipoRelacionCreada = dialogo.getTipoRelacionCreada();
                 // -1 means the dialog ended without creating a relation. Type 4 is a binary
                 // relation indexing Relaciones; otherwise the value indexes RelacionesNarias.
                 if (relacionCreada != -1)
