@@ -164,7 +164,7 @@ namespace SET {
                     Global.iIDPaquete = 0;
                     // The selection is reset to the model so no stale index stays in
                     // Global.iIDSeleccionado.
-                    Seleccionar(0, -1);
+                    Seleccionar(Global.ELEMENTO_MODELO, -1);
                     break;
                 case Global.ELEMENTO_ACTOR:
                     // dResult is declared in the package case; C# switch sections share one scope,
@@ -205,7 +205,7 @@ namespace SET {
                     LineaConsola("[MCU] Eliminado el actor '" + pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].getNombre() + "'");
                     pProyecto.Modelo_CasosUso.ActorEliminar(Global.iIDSeleccionado);
                     
-                    Seleccionar(0, -1);
+                    Seleccionar(Global.ELEMENTO_MODELO, -1);
                     break;
                 case Global.ELEMENTO_CASOUSO:
                     dResult = MessageBox.Show("¿Eliminar el caso de uso '" + pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].getNombre() + "'?", "Eliminar elemento", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -245,7 +245,7 @@ namespace SET {
                     LineaConsola("[MCU] Eliminado el caso de uso '" + pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].getNombre() + "'");
                     pProyecto.Modelo_CasosUso.CasoUsoEliminar(Global.iIDSeleccionado);
                     
-                    Seleccionar(0, -1);
+                    Seleccionar(Global.ELEMENTO_MODELO, -1);
                     break;
                 case Global.ELEMENTO_RELACION:
                     // The label is built from both endpoints, each looked up in the actor list or
@@ -273,7 +273,7 @@ namespace SET {
                     pProyecto.Modelo_CasosUso.RelacionEliminar(Global.iIDSeleccionado);
                     LineaConsola("[MCU] Eliminada la relación '" + sNombre + "'");
                     
-                    Seleccionar(0, -1);
+                    Seleccionar(Global.ELEMENTO_MODELO, -1);
                     break;
             }
             

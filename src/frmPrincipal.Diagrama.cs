@@ -41,7 +41,7 @@ namespace SET
 			// Model 0 is the domain diagram; any other value is treated as the use-case diagram.
 			// The searches run in priority order, and the first hit returns, so classes win over
 			// relations, and relations win over n-ary relations.
-			if (Global.iModeloActual == 0) {
+			if (Global.iModeloActual == CTE.MODELO_DOMINIO) {
 				// Buscar entre los cuadrados de la clase
 				for (i = 0; i < pProyecto.Modelo_Dominio.getNumClases(); i++) {
 					dAparienciaAux = pProyecto.Modelo_Dominio.Clases[i].Apariencia;
@@ -50,24 +50,24 @@ namespace SET
 						 && (dAparienciaAux.getTamX() + dAparienciaAux.getPosX() >= iDiagramaClickX)
 						 && (dAparienciaAux.getTamY() + dAparienciaAux.getPosY() >= iDiagramaClickY)){
 						// Comprobar si se ha seleccionado un elemento nuevo
-						if (Global.iTipoSeleccionado != 2 || Global.iIDSeleccionado != i) {
+						if (Global.iTipoSeleccionado != CTE.EM_CLASE || Global.iIDSeleccionado != i) {
 							// A click on the class that owns the currently selected attribute
 							// (type 3, with iIDClase as the class) is not treated as a new
 							// selection. It falls through to attribute picking instead.
-							if (Global.iTipoSeleccionado != 3 || Global.iIDClase != i) {
-								Seleccionar(2, i);
+							if (Global.iTipoSeleccionado != CTE.EM_ATRIBUTO || Global.iIDClase != i) {
+								Seleccionar(CTE.EM_CLASE, i);
 								pDiagrama.Refresh();
 								ActualizarPropiedades();
 								return;
 							}
 						}
 						// Ya estaba seleccionado, comprobar si se quiere seleccionar un atributo
-						Sup = Inf = pProyecto.Modelo_Dominio.Clases[(Global.iTipoSeleccionado == 2 ? Global.iIDSeleccionado : Global.iIDClase)].getNumAtributos(); // Número de atributos
+						Sup = Inf = pProyecto.Modelo_Dominio.Clases[(Global.iTipoSeleccionado == CTE.EM_CLASE ? Global.iIDSeleccionado : Global.iIDClase)].getNumAtributos(); // Número de atributos
 						// A class with no attributes stays selected as it is; the do/while below
 						// would otherwise test one row that does not exist.
 						if (Inf == 0) return;
 						
-						// iIDClase is set before Seleccionar(3, j), so the attribute index j is
+						// iIDClase is set before Seleccionar(CTE.EM_ATRIBUTO, j), so the attribute index j is
 						// always paired with the class that was clicked.
 						Global.iIDClase = i;
 						j = 0;
@@ -77,7 +77,7 @@ namespace SET
 						Sup = dAparienciaAux.getPosY() + Global.cConfig.fDTitulo.Height + 12;
 						do {
 							if (iDiagramaClickY >= Sup && iDiagramaClickY <= Sup + Global.cConfig.fDTexto.Height) {
-								Seleccionar(3, j);
+								Seleccionar(CTE.EM_ATRIBUTO, j);
 								break;
 							}
 							j++;
@@ -85,7 +85,7 @@ namespace SET
 						} while (j < Inf);
 						// A click inside the box but outside every attribute row, such as on the
 						// title, falls back to selecting the whole class.
-						if (j >= Inf) Seleccionar(2, i);
+						if (j >= Inf) Seleccionar(CTE.EM_CLASE, i);
 						
 						pDiagrama.Refresh();
 						ActualizarPropiedades();
@@ -107,7 +107,7 @@ namespace SET
 						// the line's bounding box, so a bend can be grabbed even where it overlaps
 						// the line.
 						if (System.Math.Abs(drAparienciaAux.getInflexionX(j) - iDiagramaClickX) < 4 && System.Math.Abs(drAparienciaAux.getInflexionY(j) - iDiagramaClickY) < 4) {
-							Seleccionar(4, i);
+							Seleccionar(CTE.EM_RELACION, i);
 							Global.iIDInflexion = j;
 							
 							pDiagrama.Refresh();
@@ -144,7 +144,7 @@ namespace SET
 					
 					if ((iDiagramaClickX >= Inf && iDiagramaClickY >= InfY)
 						 && (iDiagramaClickX <= Sup && iDiagramaClickY <= SupY)){
-						Seleccionar(4, i);
+						Seleccionar(CTE.EM_RELACION, i);
 						
 						pDiagrama.Refresh();
 						ActualizarPropiedades();
@@ -161,7 +161,7 @@ namespace SET
 						 && (dAparienciaAux.getPosY() <= iDiagramaClickY)
 						 && (dAparienciaAux.getPosX() + 40 >= iDiagramaClickX)
 						 && (dAparienciaAux.getPosY() + 40 >= iDiagramaClickY)){
-						Seleccionar(7, i);
+						Seleccionar(CTE.EM_RELACIONNARIA, i);
 						pDiagrama.Refresh();
 						ActualizarPropiedades();
 						return;
@@ -181,7 +181,7 @@ namespace SET
 							 && (dAparienciaAux.getPosY() - 25 <= iDiagramaClickY)
 							 && (dAparienciaAux.getPosX() + 20 >= iDiagramaClickX)
 							 && (dAparienciaAux.getPosY() + 25 >= iDiagramaClickY)){
-							Seleccionar(5, i);
+							Seleccionar(CTE.EM_ACTOR, i);
 							pDiagrama.Refresh();
 							ActualizarPropiedades();
 							return;
@@ -202,7 +202,7 @@ namespace SET
 							 && (Inf <= iDiagramaClickY)
 							 && (dAparienciaAux.getTamX() + Sup >= iDiagramaClickX)
 							 && (dAparienciaAux.getTamY() + Inf >= iDiagramaClickY)){
-							Seleccionar(6, i);
+							Seleccionar(CTE.EM_CASOUSO, i);
 							pDiagrama.Refresh();
 							ActualizarPropiedades();
 							return;
@@ -215,8 +215,8 @@ namespace SET
 				for (i = 0; i < pProyecto.Modelo_CasosUso.getNumRelaciones(); i++) {
 					// A relation belongs to this package when its A end does. A type of 5 means
 					// the A end indexes Actores; any other type means it indexes CasosUso.
-					if (((pProyecto.Modelo_CasosUso.Relaciones[i].getTipoElementoA() == 5) && (pProyecto.Modelo_CasosUso.Actores[pProyecto.Modelo_CasosUso.Relaciones[i].getIDElementoA()].getPaquete() == Global.iIDPaquete))
-						 || ((pProyecto.Modelo_CasosUso.Relaciones[i].getTipoElementoA() != 5) && (pProyecto.Modelo_CasosUso.CasosUso[pProyecto.Modelo_CasosUso.Relaciones[i].getIDElementoA()].getPaquete() == Global.iIDPaquete))) {
+					if (((pProyecto.Modelo_CasosUso.Relaciones[i].getTipoElementoA() == CTE.EM_ACTOR) && (pProyecto.Modelo_CasosUso.Actores[pProyecto.Modelo_CasosUso.Relaciones[i].getIDElementoA()].getPaquete() == Global.iIDPaquete))
+						 || ((pProyecto.Modelo_CasosUso.Relaciones[i].getTipoElementoA() != CTE.EM_ACTOR) && (pProyecto.Modelo_CasosUso.CasosUso[pProyecto.Modelo_CasosUso.Relaciones[i].getIDElementoA()].getPaquete() == Global.iIDPaquete))) {
 						
 						drAparienciaAux = pProyecto.Modelo_CasosUso.Relaciones[i].Apariencia;
 					
@@ -229,7 +229,7 @@ namespace SET
 							 && (dAparienciaAux.getTamX() + dAparienciaAux.getPosX() >= iDiagramaClickX)
 							 && (dAparienciaAux.getTamY() + dAparienciaAux.getPosY() >= iDiagramaClickY)) {
 							
-							if (pProyecto.Modelo_CasosUso.Relaciones[i].getTipoElementoA() == 6) {
+							if (pProyecto.Modelo_CasosUso.Relaciones[i].getTipoElementoA() == CTE.EM_CASOUSO) {
 								if ((drAparienciaAux.getPosX() < drAparienciaAux.getTamX())) { Inf = drAparienciaAux.getPosX(); Sup = drAparienciaAux.getTamX(); }
 								else if ((drAparienciaAux.getPosX() > drAparienciaAux.getTamX())) { Inf = drAparienciaAux.getTamX(); Sup = drAparienciaAux.getPosX(); }
 								else { Inf = drAparienciaAux.getPosX() - 4; Sup = drAparienciaAux.getPosX() + 4; }
@@ -244,7 +244,7 @@ namespace SET
 								PosY = iDiagramaClickY - dAparienciaAux.getPosY();																
 
 								if ((PosX >= Inf && PosY >= InfY) && (PosX <= Sup && PosY <= SupY)) {
-									Seleccionar(4, i);
+									Seleccionar(CTE.EM_RELACION, i);
 									
 									pDiagrama.Refresh();
 									ActualizarPropiedades();
@@ -253,7 +253,7 @@ namespace SET
 							}
 						}
 						else {
-							if (pProyecto.Modelo_CasosUso.Relaciones[i].getTipoElementoA() != 6) {
+							if (pProyecto.Modelo_CasosUso.Relaciones[i].getTipoElementoA() != CTE.EM_CASOUSO) {
 								if ((drAparienciaAux.getPosX() < drAparienciaAux.getTamX())) { Inf = drAparienciaAux.getPosX(); Sup = drAparienciaAux.getTamX(); }
 								else { Inf = drAparienciaAux.getTamX(); Sup = drAparienciaAux.getPosX(); }
 								if (Sup - Inf < 10) { Inf -= 10; Sup += 10; }
@@ -264,7 +264,7 @@ namespace SET
 									rAux = new Recta(drAparienciaAux.getPosX(), drAparienciaAux.getPosY(), drAparienciaAux.getTamX(), drAparienciaAux.getTamY());
 									dAux = rAux.getDistancia(iDiagramaClickX, iDiagramaClickY);
 									if (dAux < 10) {
-										Seleccionar(4, i);
+										Seleccionar(CTE.EM_RELACION, i);
 										pDiagrama.Refresh();
 										ActualizarPropiedades();
 										return;
@@ -282,7 +282,7 @@ namespace SET
 					 && (dAparienciaAux.getTamY() + dAparienciaAux.getPosY() >= iDiagramaClickY)){
 					// Reached only when nothing inside the package matched, so elements always
 					// take precedence over their container.
-					Seleccionar(1, Global.iIDPaquete);
+					Seleccionar(CTE.EM_PAQUETE, Global.iIDPaquete);
 					
 					pDiagrama.Refresh();
 					ActualizarPropiedades();
@@ -291,7 +291,7 @@ namespace SET
 			}
 
 			// No se ha pulsado ningún elemento
-			Seleccionar(0, -1);
+			Seleccionar(CTE.EM_MODELO, -1);
 			
 			pDiagrama.Refresh();
 			ActualizarPropiedades();
@@ -328,18 +328,18 @@ namespace SET
 			
 			// Seleccionar el elemento a mover
 			switch (Global.iTipoSeleccionado) {
-				case 2: dAparienciaAux = pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].Apariencia; break;
-				case 4:
+				case CTE.EM_CLASE: dAparienciaAux = pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].Apariencia; break;
+				case CTE.EM_RELACION:
 					// Use-case relations cannot be dragged; only domain relations, and only their
 					// bend points, can move.
-					if (Global.iModeloActual == 0) drAparienciaAux = pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].Apariencia;
+					if (Global.iModeloActual == CTE.MODELO_DOMINIO) drAparienciaAux = pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].Apariencia;
 					else return;
 					break;
-				case 5: dAparienciaAux = pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].Apariencia; break;
-				case 6: dAparienciaAux = pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].Apariencia; break;
-				case 1: dAparienciaAux = pProyecto.Modelo_CasosUso.Paquetes[Global.iIDSeleccionado].Apariencia; break;
-				case 7: dAparienciaAux = pProyecto.Modelo_Dominio.RelacionesNarias[Global.iIDSeleccionado].Apariencia; break;
-				case 3: return;
+				case CTE.EM_ACTOR: dAparienciaAux = pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].Apariencia; break;
+				case CTE.EM_CASOUSO: dAparienciaAux = pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].Apariencia; break;
+				case CTE.EM_PAQUETE: dAparienciaAux = pProyecto.Modelo_CasosUso.Paquetes[Global.iIDSeleccionado].Apariencia; break;
+				case CTE.EM_RELACIONNARIA: dAparienciaAux = pProyecto.Modelo_Dominio.RelacionesNarias[Global.iIDSeleccionado].Apariencia; break;
+				case CTE.EM_ATRIBUTO: return;
 				default: return;
 			}
 			
@@ -362,7 +362,7 @@ namespace SET
 				// Mover también las relaciones reflexivas de la clase
 				// Y volver a calcular las intersecciones con el borde de la caja
 				switch (Global.iTipoSeleccionado) {
-					case 2:
+					case CTE.EM_CLASE:
 						for (i = 0; i < pProyecto.Modelo_Dominio.getNumRelaciones(); i++) {
 							// Only the first reflexive relation of the class is found (break). Its
 							// bend points move with the class so the loop keeps its shape.
@@ -381,17 +381,17 @@ namespace SET
 						// position.
 						Diagrama.CalcularClaseLineasRelaciones(pProyecto, Global.iIDSeleccionado);
 						break;
-					case 1:
+					case CTE.EM_PAQUETE:
 						// Package line recalculation only applies in the use-case model.
-						if (Global.iModeloActual == 1) Diagrama.CalcularPaqueteLineasRelaciones(pProyecto, Global.iIDSeleccionado);
+						if (Global.iModeloActual == CTE.MODELO_CU) Diagrama.CalcularPaqueteLineasRelaciones(pProyecto, Global.iIDSeleccionado);
 						break;
-					case 5:
+					case CTE.EM_ACTOR:
 						Diagrama.CalcularActorLineasRelaciones(pProyecto, Global.iIDSeleccionado);
 						break;
-					case 6:
+					case CTE.EM_CASOUSO:
 						Diagrama.CalcularCasoUsoLineasRelaciones(pProyecto, Global.iIDSeleccionado);
 						break;
-					case 7:
+					case CTE.EM_RELACIONNARIA:
 						Diagrama.CalcularRelacionNariaLineasRelaciones(pProyecto, Global.iIDSeleccionado);
 						break;
 				}
@@ -413,9 +413,9 @@ namespace SET
 		private void DiagramaDobleClick()
 		{
 			// Elemento seleccionado es clase
-			if (Global.iTipoSeleccionado == 2) Dominio_NuevaRelacion();
+			if (Global.iTipoSeleccionado == CTE.EM_CLASE) Dominio_NuevaRelacion();
 			// Elemento seleccionado es actor o caso de uso
-			if (Global.iTipoSeleccionado == 5 || Global.iTipoSeleccionado == 6) CasosUso_NuevaRelacion();
+			if (Global.iTipoSeleccionado == CTE.EM_ACTOR || Global.iTipoSeleccionado == CTE.EM_CASOUSO) CasosUso_NuevaRelacion();
 		}
 		
 		// Mover la barra del scroll vertical con la rueda del ratón
@@ -436,12 +436,12 @@ namespace SET
 		{
 			int iDst;
 			// Each model has its own configured keyboard step.
-			if (Global.iModeloActual == 0) iDst = Global.cConfig.iDDesplazamiento;
+			if (Global.iModeloActual == CTE.MODELO_DOMINIO) iDst = Global.cConfig.iDDesplazamiento;
 			else iDst = Global.cConfig.iCUDesplazamiento;
 			
 			switch (kTecla) {
 				case Keys.Delete:
-					if (Global.iModeloActual == 0) Dominio_EliminarElemento();
+					if (Global.iModeloActual == CTE.MODELO_DOMINIO) Dominio_EliminarElemento();
 					else CasosUso_EliminarElemento();
 					break;
 				case Keys.Up: MoverElemento(0, - iDst); break;
@@ -486,12 +486,12 @@ namespace SET
 			SaveFileDialog dlgFichero = new SaveFileDialog();
 			dlgFichero.Filter = "Mapa de bits (*.bmp)|*.bmp|Imagen comprimida JPEG (*.jpg)|*.jpg|Formato GIF (*.gif)|*.gif|Imagen comprimida PNG (*.png)|*.png|Formato TIFF (*.tif)|*.tif";
 			// The suffix tells the domain model and use-case exports apart.
-			dlgFichero.FileName = pProyecto.getNombre() + (Global.iModeloActual == 0 ? " [MD]" : " [MCU]");
+			dlgFichero.FileName = pProyecto.getNombre() + (Global.iModeloActual == CTE.MODELO_DOMINIO ? " [MD]" : " [MCU]");
 			
 			if (dlgFichero.ShowDialog() != DialogResult.OK) return;
 
 			// Desactivar selección actual
-			Seleccionar(0, -1);
+			Seleccionar(CTE.EM_MODELO, -1);
 			
 			// Tipo del fichero seleccionado
 			ImageFormat ifTipo;
@@ -507,7 +507,7 @@ namespace SET
 			
 			this.Cursor = Cursors.WaitCursor;
 			
-			if (Global.iModeloActual == 0) {
+			if (Global.iModeloActual == CTE.MODELO_DOMINIO) {
 				// Crear mapa de bits y contexto de pintura
 				bImagen = new Bitmap(pProyecto.getLienzoX(), pProyecto.getLienzoY());
 				gContexto = Graphics.FromImage(bImagen);
@@ -580,7 +580,7 @@ namespace SET
 			
 			// Escribir
 			bool bEstado;
-			if (Global.iModeloActual == 0) bEstado = xXMI.ExportarModeloDominio();
+			if (Global.iModeloActual == CTE.MODELO_DOMINIO) bEstado = xXMI.ExportarModeloDominio();
 			else bEstado = xXMI.ExportarModeloCasosUso(Global.iIDPaquete);
 				
 			this.Cursor = Cursors.Arrow;
@@ -641,7 +641,7 @@ namespace SET
 			int iTipo = Global.iTipoSeleccionado;
 
 			// Desactivar selección actual
-			Seleccionar(0, -1);
+			Seleccionar(CTE.EM_MODELO, -1);
 
 			// Mostrar el diálogo de informe
 			DialogoInforme dlgInforme = new DialogoInforme(pProyecto, Global.cConfig);

@@ -680,7 +680,7 @@ namespace SET
 			Global.sProyectoFichero = "";
 
 			// Pasa por defecto a modelo de dominio
-			SeleccionarModelo(0, false);
+			SeleccionarModelo(CTE.MODELO_DOMINIO, false);
 			scProyecto1.Visible = true;
 
 			LineaConsola("Nuevo proyecto creado: '" + pProyecto.getNombre() + "'");
@@ -772,7 +772,7 @@ namespace SET
 
 					// Pasa por defecto a modelo de dominio
 					bProyectoAbierto = true;
-					SeleccionarModelo(0, false);
+					SeleccionarModelo(CTE.MODELO_DOMINIO, false);
 					scProyecto1.Visible = true;
 
 					DiagramaAjustarTam();
@@ -970,7 +970,7 @@ namespace SET
 			// The title shows the project name and the model in use, with 0 for the domain model
 			// and anything else for the use-case model.
 			this.Text = "Software Engineering Tutor - [" + pProyecto.getNombre() + "] - ";
-			if(Global.iModeloActual == 0)
+			if(Global.iModeloActual == CTE.MODELO_DOMINIO)
 			{
 				this.Text += "Modelo de dominio";
 			}
@@ -992,7 +992,7 @@ namespace SET
 		{
 			// Clears the selection before the early return, so reselecting the current model still
 			// resets the tree and context menu to the root.
-			Seleccionar(0, -1);
+			Seleccionar(CTE.EM_MODELO, -1);
 
 			// Selecting the model already in use does no resize or list rebuild.
 			if(Global.iModeloActual == iModelo)
@@ -1004,7 +1004,7 @@ namespace SET
 
 			Global.iModeloActual = iModelo;
 
-			if(iModelo == 0)
+			if(iModelo == CTE.MODELO_DOMINIO)
 			{
 				// The domain diagram is sized from the project canvas times the zoom, e.g. a 1000
 				// by 800 canvas at zoom 1.5 gives a 1500 by 1200 panel.
@@ -1133,7 +1133,7 @@ namespace SET
 			// the assistant from opening before CrearAsistente has run.
 			if(miVer.Enabled)
 			{
-				Seleccionar(0, -1);
+				Seleccionar(CTE.EM_MODELO, -1);
 				astModelado.ShowDialog();
 			}
 		}
@@ -1156,12 +1156,12 @@ namespace SET
 
 			switch(iTipo)
 			{
-				case 0:	// Inicio
+				case CTE.EM_MODELO:	// Inicio
 					Global.iIDSeleccionado = -1;
 					tnSeleccionado = tnRaiz;
 					break;
-				case 1:	// Paquete
-					if(Global.iModeloActual == 0)
+				case CTE.EM_PAQUETE:	// Paquete
+					if(Global.iModeloActual == CTE.MODELO_DOMINIO)
 						tnSeleccionado = tnPaquetesD[iID];
 					else
 					{
@@ -1169,13 +1169,13 @@ namespace SET
 						Global.iIDPaquete = iID;
 					}
 					break;
-				case 2:	// Clase
+				case CTE.EM_CLASE:	// Clase
 					tnSeleccionado = tnClases[iID];
 					break;
 				// The relation node lives under the node of its A end: the class in the domain
 				// model, or the actor or use case in the use-case model.
-				case 4:	// Relación en la clase
-					if(Global.iModeloActual == 0)
+				case CTE.EM_RELACION:	// Relación en la clase
+					if(Global.iModeloActual == CTE.MODELO_DOMINIO)
 					{
 						Global.iIDClase = pProyecto.Modelo_Dominio.Relaciones[iID].getIDClaseA();
 						for(i = 0; i < tnClases[Global.iIDClase].GetNodeCount(false); i++)
@@ -1198,7 +1198,7 @@ namespace SET
 
 						// Element type 5 is an actor, matching case 5 below; every other type is
 						// searched among the use cases.
-						if(iOtroTipo == 5)	// Si es de un actor
+						if(iOtroTipo == CTE.EM_ACTOR)	// Si es de un actor
 						{
 							for(i = 0; i < tnActores[iOtroID].GetNodeCount(false); i++)
 							{
@@ -1229,7 +1229,7 @@ namespace SET
 				// Uses Global.iIDClase from an earlier selection rather than iID, so a class must
 				// already be current; attribute nodes are told apart from relation nodes under the
 				// same class by image index 11 to 13.
-				case 3:	// Atributo de la clase
+				case CTE.EM_ATRIBUTO:	// Atributo de la clase
 					for(i = 0; i < tnClases[Global.iIDClase].GetNodeCount(false); i++)
 					{
 						tnAux = tnClases[Global.iIDClase].Nodes[i];
@@ -1240,15 +1240,15 @@ namespace SET
 						}
 					}
 					break;
-				case 5:	// Actor
+				case CTE.EM_ACTOR:	// Actor
 					tnSeleccionado = tnActores[iID];
 					Global.iIDPaquete = pProyecto.Modelo_CasosUso.Actores[iID].getPaquete();
 					break;
-				case 6:	// Caso de uso
+				case CTE.EM_CASOUSO:	// Caso de uso
 					tnSeleccionado = tnCasosUso[iID];
 					Global.iIDPaquete = pProyecto.Modelo_CasosUso.CasosUso[iID].getPaquete();
 					break;
-				case 7:
+				case CTE.EM_RELACIONNARIA:
 					tnNodo = tnRelacionesDN[iID];
 					tnSeleccionado = tnNodo;
 					break;

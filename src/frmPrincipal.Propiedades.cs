@@ -39,11 +39,11 @@ namespace SET
 
             switch (Global.iTipoSeleccionado)
             {
-                case 1: // paquete
+                case CTE.EM_PAQUETE: // paquete
                     switch (sPropiedad)
                     {
                         case "Nombre":
-                            if (Global.iModeloActual == 0) // modelo de dominio
+                            if (Global.iModeloActual == CTE.MODELO_DOMINIO) // modelo de dominio
                             {
                                 
                                 // The selected package's own index is skipped so keeping its name
@@ -90,7 +90,7 @@ namespace SET
                             ActualizarListaPaquetes();
                             break;
                         case "Descripción":
-                            if (Global.iModeloActual == 0) // modelo de dominio
+                            if (Global.iModeloActual == CTE.MODELO_DOMINIO) // modelo de dominio
                             {
                                 // Guardar datos de PropGrid
                                 pcPaqueteDominio.GuardarDatos(pProyecto.Modelo_Dominio.Paquetes[Global.iIDSeleccionado]);
@@ -122,7 +122,7 @@ namespace SET
                     }
                     break;
 
-                case 2: // clase
+                case CTE.EM_CLASE: // clase
                     // Guardar datos de PropGrid
                     pcClase.GuardarDatos(pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado]);
 
@@ -182,8 +182,8 @@ namespace SET
                         }
                     }
                     break;
-                case 4: // relación
-                    if (Global.iModeloActual == 0) // modelo de dominio
+                case CTE.EM_RELACION: // relación
+                    if (Global.iModeloActual == CTE.MODELO_DOMINIO) // modelo de dominio
                     {
                         // Guardar datos de PropGrid
                         pcRelacionClase.GuardarDatos(pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado]);
@@ -269,7 +269,7 @@ namespace SET
                         pcRelacionCasoUso.GuardarDatos(pProyecto.Modelo_CasosUso.Relaciones[Global.iIDSeleccionado]);
                     }
                     break;
-                case 3: // atributo
+                case CTE.EM_ATRIBUTO: // atributo
                     // As on the class sheet, a name another attribute of the class already has is
                     // refused; a change of case of its own name is not.
                     if (sPropiedad == "Nombre" && sValorAnterior.ToLower() != sValorNuevo.ToLower() &&
@@ -301,7 +301,7 @@ namespace SET
                             break;
                     }
                     break;
-                case 5: // actor
+                case CTE.EM_ACTOR: // actor
                     // Guardar datos de PropGrid
                     pcActor.GuardarDatos(pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado]);
 
@@ -343,7 +343,7 @@ namespace SET
                             break;
                     }
                     break;
-                case 6: // caso de uso
+                case CTE.EM_CASOUSO: // caso de uso
                     // Guardar datos de PropGrid
                     pcCasoUso.GuardarDatos(pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado]);
 
@@ -378,7 +378,7 @@ namespace SET
                             break;
                     }
                     break;
-                case 7: // relacion n-aria
+                case CTE.EM_RELACIONNARIA: // relacion n-aria
                     // Guardar datos de PropGrid
                     pcRelacionClaseNaria.GuardarDatos(pProyecto.Modelo_Dominio.RelacionesNarias[Global.iIDSeleccionado]);
                     switch (sPropiedad)
@@ -395,7 +395,7 @@ namespace SET
             // B". For a size change the part before "->" is empty.
             string sCadena;
 
-            if (Global.iModeloActual == 0)
+            if (Global.iModeloActual == CTE.MODELO_DOMINIO)
                 sCadena = "[MD] ";
             else
                 sCadena = "[MCU] ";
@@ -449,7 +449,7 @@ namespace SET
         {
             Modelo mListaPaquetes;
 
-            if (Global.iModeloActual == 0)
+            if (Global.iModeloActual == CTE.MODELO_DOMINIO)
                 mListaPaquetes = pProyecto.Modelo_Dominio;
             else
                 mListaPaquetes = pProyecto.Modelo_CasosUso;
@@ -520,7 +520,7 @@ namespace SET
                 fAux;
             // The use case canvas is shown turned: an 800 x 600 canvas at 100% becomes a 600 x 800
             // panel.
-            if (Global.iModeloActual == 1)
+            if (Global.iModeloActual == CTE.MODELO_CU)
             {
                 fAux = fAncho;
                 fAncho = fAlto;
@@ -583,7 +583,7 @@ namespace SET
             pDiagrama.Size = new Size((int)((float)pProyecto.getLienzoX() * Diagrama.getZoom()),
                 (int)((float)pProyecto.getLienzoY() * Diagrama.getZoom()));
             // The use case canvas is shown turned, as in DiagramaZoom.
-            if (Global.iModeloActual == 1)
+            if (Global.iModeloActual == CTE.MODELO_CU)
                 pDiagrama.Size = new Size(pDiagrama.Height, pDiagrama.Width);
         }
         private void CerrarVistaDiagrama()
@@ -640,7 +640,7 @@ namespace SET
                 this.Text = this.Text + " - [" + pProyecto.getNombre() + "]";
                 miPropiedades.Text = "Propiedades de '" + pProyecto.getNombre() + "'...";
                 tsbPropiedades.ToolTipText = miPropiedades.Text;
-                if (Global.iModeloActual == 0)
+                if (Global.iModeloActual == CTE.MODELO_DOMINIO)
                 {
                     miProyectoD.Checked = true;
                     miProyectoCU.Checked = false;
