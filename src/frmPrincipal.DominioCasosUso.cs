@@ -559,7 +559,7 @@ namespace SET {
 				pProyecto.Modelo_CasosUso.CasosUso[iIDNuevo].Apariencia.setPos(Px,Py);
 				// The starting size of 150×60 lies within the width limits of 120–320 and the
 				// height limits of 60–200 set below.
-				pProyecto.Modelo_CasosUso.CasosUso[iIDNuevo].Apariencia.setTam(150, 60);
+				pProyecto.Modelo_CasosUso.CasosUso[iIDNuevo].Apariencia.setTam(CTE.TM_CU_X, CTE.TM_CU_Y);
 				pProyecto.Modelo_CasosUso.CasosUso[iIDNuevo].Apariencia.setLimitesAncho(120 , 320);
 				pProyecto.Modelo_CasosUso.CasosUso[iIDNuevo].Apariencia.setLimitesAlto(60 , 200);
 				

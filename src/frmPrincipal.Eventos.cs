@@ -19,8 +19,8 @@ namespace SET
 		{
 			InitializeComponent();
 
-			Global.sVersion = "1.1";
-			Global.sBuild = "0";
+			Global.sVersion = CTE.APP_VERSION;
+			Global.sBuild = CTE.APP_BUILD;
 
 			DialogoInicio diInicio = new DialogoInicio();
 			diInicio.ShowDialog();
@@ -39,7 +39,7 @@ namespace SET
 			Global.cConfig = new Configuracion();
 			CargarConfiguracion();
 
-			Global.sPropiedadPaquetes = new string[200];
+			Global.sPropiedadPaquetes = new string[CTE.MAX];
 
 			tnRaiz = new TreeNode("Modelo", 0, 0);
 			// A Tag of -1 marks the root node; other nodes carry an element ID in their Tag.
@@ -47,16 +47,16 @@ namespace SET
 			tnSeleccionado = tnRaiz;
 			// The node arrays have a fixed size, so IDs index them directly and must stay below
 			// 200, or below 40000 for attributes.
-			tnPaquetesD = new TreeNode[200];
-			tnClases = new TreeNode[200];
+			tnPaquetesD = new TreeNode[CTE.MAX];
+			tnClases = new TreeNode[CTE.MAX];
 			tnAtributos = new TreeNode[40000];
-			tnRelacionesD = new TreeNode[200];
-			tnRelacionesDN = new TreeNode[200];
+			tnRelacionesD = new TreeNode[CTE.MAX];
+			tnRelacionesDN = new TreeNode[CTE.MAX];
 
-			tnPaquetesCU = new TreeNode[200];
-			tnActores = new TreeNode[200];
-			tnCasosUso = new TreeNode[200];
-			tnRelacionesCU = new TreeNode[200];
+			tnPaquetesCU = new TreeNode[CTE.MAX];
+			tnActores = new TreeNode[CTE.MAX];
+			tnCasosUso = new TreeNode[CTE.MAX];
+			tnRelacionesCU = new TreeNode[CTE.MAX];
 
 			pcPaqueteDominio = new propPaquete();
 			pcClase = new propClase();
@@ -690,8 +690,8 @@ namespace SET
 			DiagramaZoom(100);
 
 			// Establece tamaño por defecto del paquete principal de casos de uso
-			pProyecto.Modelo_CasosUso.Paquetes[0].Apariencia.setPos(180, 160);
-			pProyecto.Modelo_CasosUso.Paquetes[0].Apariencia.setTam(360, 700);
+			pProyecto.Modelo_CasosUso.Paquetes[0].Apariencia.setPos(CTE.PS_SUBSISTEMA_X, CTE.PS_SUBSISTEMA_Y);
+			pProyecto.Modelo_CasosUso.Paquetes[0].Apariencia.setTam(CTE.TM_SUBSISTEMA_X, CTE.TM_SUBSISTEMA_Y);
 			pProyecto.Modelo_CasosUso.Paquetes[0].Apariencia.setLimitesAncho(180, 720);
 			pProyecto.Modelo_CasosUso.Paquetes[0].Apariencia.setLimitesAlto(350, 1400);
 
