@@ -51,9 +51,9 @@ namespace SET
             this.pProyecto = _Proyecto;
             // Spinner entries follow the order of Paquetes, so SelectedIndex can be passed
             // straight to the drawing code as the subsystem index.
-            for (int num = 0; num < this.pProyecto.Modelo_CasosUso.getNumPaquetes(); num++)
+            for (int iPaquete = 0; iPaquete < this.pProyecto.Modelo_CasosUso.getNumPaquetes(); iPaquete++)
             {
-                this.dudSubsistema.Items.Add(this.pProyecto.Modelo_CasosUso.Paquetes[num].getNombre());
+                this.dudSubsistema.Items.Add(this.pProyecto.Modelo_CasosUso.Paquetes[iPaquete].getNombre());
             }
         }
 
@@ -96,45 +96,45 @@ namespace SET
             this.pPlantilla.setVersion(this.nudVersion.Value.ToString("0.00"));
             this.pPlantilla.setEnunciado(this.tbEnunciado.Text);
             this.pPlantilla.setLienzo(this.pProyecto.getLienzoX(), this.pProyecto.getLienzoY());
-            Plantilla.EstadoModelo blanco;
+            Plantilla.EstadoModelo emEstado;
             // A disabled panel means the model had nothing in it when the dialog opened, so the
             // template records EnBlanco whatever radio button is still checked.
             if (!this.pnlEstadoDominio.Enabled)
             {
-                blanco = Plantilla.EstadoModelo.EnBlanco;
+                emEstado = Plantilla.EstadoModelo.EnBlanco;
             }
             else if (this.rbDominio1.Checked)
             {
-                blanco = Plantilla.EstadoModelo.Planteado;
+                emEstado = Plantilla.EstadoModelo.Planteado;
             }
             else if (this.rbDominio2.Checked)
             {
-                blanco = Plantilla.EstadoModelo.Elaborado;
+                emEstado = Plantilla.EstadoModelo.Elaborado;
             }
             else
             {
-                blanco = Plantilla.EstadoModelo.Completo;
+                emEstado = Plantilla.EstadoModelo.Completo;
             }
-            this.pPlantilla.setEstadoModeloDominio(blanco);
+            this.pPlantilla.setEstadoModeloDominio(emEstado);
             // Same rule as the domain model: no use cases means EnBlanco, and the radio selection
             // is ignored.
             if (!this.pnlEstadoCasosUso.Enabled)
             {
-                blanco = Plantilla.EstadoModelo.EnBlanco;
+                emEstado = Plantilla.EstadoModelo.EnBlanco;
             }
             else if (this.rbCasosUso1.Checked)
             {
-                blanco = Plantilla.EstadoModelo.Planteado;
+                emEstado = Plantilla.EstadoModelo.Planteado;
             }
             else if (this.rbCasosUso2.Checked)
             {
-                blanco = Plantilla.EstadoModelo.Elaborado;
+                emEstado = Plantilla.EstadoModelo.Elaborado;
             }
             else
             {
-                blanco = Plantilla.EstadoModelo.Completo;
+                emEstado = Plantilla.EstadoModelo.Completo;
             }
-            this.pPlantilla.setEstadoModeloCasosUso(blanco);
+            this.pPlantilla.setEstadoModeloCasosUso(emEstado);
         }
 
         /// <summary>
@@ -467,20 +467,20 @@ namespace SET
         /// </summary>
         private void MiniaturaCasosUso()
         {
-            Image image = new Bitmap(0x2df, 0x40f);
+            Image image = new Bitmap(735, 1039);
             Graphics g = Graphics.FromImage(image);
             Diagrama.DibujarCasosUso(g, false, this.pProyecto, this.dudSubsistema.SelectedIndex);
             g.Dispose();
-            Image image3 = new Bitmap(0x7e, 0xb2);
-            g = Graphics.FromImage(image3);
+            Image miniatura = new Bitmap(126, 178);
+            g = Graphics.FromImage(miniatura);
             // Bicubic filtering keeps thin diagram lines readable after heavy downscaling.
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-            g.DrawImage(image, new Rectangle(0, 0, 0x7e, 0xb2), 0, 0, 0x2df, 0x40f, GraphicsUnit.Pixel);
+            g.DrawImage(image, new Rectangle(0, 0, 126, 178), 0, 0, 735, 1039, GraphicsUnit.Pixel);
             g.Dispose();
             image.Dispose();
             // The preview it replaces is released once the box shows the new one.
             image = this.pbCasosUso.Image;
-            this.pbCasosUso.Image = image3;
+            this.pbCasosUso.Image = miniatura;
             if (image != null)
             {
                 image.Dispose();
@@ -497,13 +497,13 @@ namespace SET
             Graphics g = Graphics.FromImage(image);
             Diagrama.DibujarDominio(g, false, this.pProyecto);
             g.Dispose();
-            Image image3 = new Bitmap(0xb2, 0x7e);
-            g = Graphics.FromImage(image3);
+            Image miniatura = new Bitmap(178, 126);
+            g = Graphics.FromImage(miniatura);
             g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-            g.DrawImage(image, new Rectangle(0, 0, 0xb2, 0x7e), 0, 0, this.pProyecto.getLienzoX(), this.pProyecto.getLienzoY(), GraphicsUnit.Pixel);
+            g.DrawImage(image, new Rectangle(0, 0, 178, 126), 0, 0, this.pProyecto.getLienzoX(), this.pProyecto.getLienzoY(), GraphicsUnit.Pixel);
             g.Dispose();
             image.Dispose();
-            this.pbDominio.Image = image3;
+            this.pbDominio.Image = miniatura;
         }
 
         protected override void Dispose(bool disposing)
@@ -517,12 +517,12 @@ namespace SET
 
         private void Presentacion()
         {
-            string str = this.pProyecto.getAutor();
+            string sAutor = this.pProyecto.getAutor();
             // The project keeps one author per line, but the author box is single-line, so the
             // lines are joined, e.g. "A\r\nB" becomes "A, B".
-            str = str.Replace("\r\n", ", ");
+            sAutor = sAutor.Replace("\r\n", ", ");
             this.tbNombre.Text = this.pProyecto.getNombre();
-            this.tbAutor.Text = str;
+            this.tbAutor.Text = sAutor;
             this.tbDescripcion.Text = this.pProyecto.getDescripcion();
             this.dtpFecha.Value = DateTime.Now;
             // The version text is parsed with the current culture and then assigned to a spinner
