@@ -411,13 +411,13 @@ namespace SET
 			int iPosPal;
 			bool bContinuar;
 			
-			Font fuTexto=new Font("Microsoft Sans Serif",(float)10,FontStyle.Regular);
-			Font fuNumeroPaso=new Font("Microsoft Sans Serif",(float)10,FontStyle.Bold);
-			Font fuPalabraClave=new Font("Microsoft Sans Serif",(float)10,FontStyle.Bold);
+			Font fuTexto=new Font("Microsoft Sans Serif",10,FontStyle.Regular);
+			Font fuNumeroPaso=new Font("Microsoft Sans Serif",10,FontStyle.Bold);
+			Font fuPalabraClave=new Font("Microsoft Sans Serif",10,FontStyle.Bold);
 			
 			Color coTexto=Color.Black;
 			Color coNumeroPaso=Color.Blue;
-			Color cocolor=Color.Red;
+			Color coPalabraClave=Color.Red;
 			
 			rtbDoc.Clear();
 
@@ -491,7 +491,7 @@ namespace SET
 					rtbDoc.SelectionStart=iPosPal;
 					rtbDoc.SelectionLength=4;
 					rtbDoc.SelectionFont=fuPalabraClave;
-					rtbDoc.SelectionColor=cocolor;
+					rtbDoc.SelectionColor=coPalabraClave;
 					rtbDoc.SelectedText=" Si ";
 				}
 				iPosPal=rtbDoc.Find("&Mientras&");
@@ -501,7 +501,7 @@ namespace SET
 					rtbDoc.SelectionStart=iPosPal;
 					rtbDoc.SelectionLength=10;
 					rtbDoc.SelectionFont=fuPalabraClave;
-					rtbDoc.SelectionColor=cocolor;
+					rtbDoc.SelectionColor=coPalabraClave;
 					rtbDoc.SelectedText=" Mientras ";
 				}
 				iPosPal=rtbDoc.Find("&Para cada&");
@@ -511,7 +511,7 @@ namespace SET
 					rtbDoc.SelectionStart=iPosPal;
 					rtbDoc.SelectionLength=11;
 					rtbDoc.SelectionFont=fuPalabraClave;
-					rtbDoc.SelectionColor=cocolor;
+					rtbDoc.SelectionColor=coPalabraClave;
 					rtbDoc.SelectedText=" Para cada ";
 				}
 			}while(bContinuar);
