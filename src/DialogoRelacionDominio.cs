@@ -167,7 +167,7 @@ namespace SET
                 cbMultA.Focus();
                 return false;
             }
-            if (iTipo == CTE.RL_CLASEASOCIACION && mModelo.getNumClases() == 200)
+            if (iTipo == CTE.RL_CLASEASOCIACION && mModelo.getNumClases() == CTE.MAX)
             {
                 Aviso("Se ha alcanzado el número máximo de clases soportado");
                 return false;
@@ -244,8 +244,8 @@ namespace SET
             {
                 Diagrama.AjustarTamClase(pProyecto, iClase);
             }
-            mModelo.Clases[iClase].Apariencia.setLimitesAncho(120, 320);
-            mModelo.Clases[iClase].Apariencia.setLimitesAlto(60, 200);
+            mModelo.Clases[iClase].Apariencia.setLimitesAncho(CTE.TM_X_MINIMO, CTE.TM_X_MAXIMO);
+            mModelo.Clases[iClase].Apariencia.setLimitesAlto(CTE.TM_Y_MINIMO, CTE.TM_Y_MAXIMO);
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace SET
                 return false;
             }
             // Comprobar antes: RelacionNuevaConNaria dejaría la relación a medias al llegar al máximo
-            if (mModelo.getNumRelaciones() + n > 200 || mModelo.getNumRelacionesNarias() == 200)
+            if (mModelo.getNumRelaciones() + n > CTE.MAX || mModelo.getNumRelacionesNarias() == CTE.MAX)
             {
                 Aviso("Se ha alcanzado el número máximo de relaciones soportado");
                 return false;
