@@ -107,8 +107,8 @@ namespace SET
         }
 
         /// <summary>
-        /// Creates a binary relation with the rules of the wizard (src/AsistenteModelado.4.cs,
-        /// .5.cs) and of the property sheet (src/propRelacionClase.cs).
+        /// Creates a binary relation with the rules of the wizard (AsistenteModelado) and of the
+        /// property sheet (propRelacionClase).
         /// </summary>
         private bool CrearRelacion()
         {
@@ -223,7 +223,7 @@ namespace SET
         }
 
         /// <summary>
-        /// Class "A_B" linked to the relation, placed as AsistenteModelado.4.cs:322-347 places it:
+        /// Class "A_B" linked to the relation, placed as the wizard places it (Paso_1_2_EstablecerAsociacion):
         /// at the midpoint of the two classes, 150 off along the shorter axis.
         /// </summary>
         private void CrearClaseAsociacion(int iA, int iB, int iIDRelacion)
