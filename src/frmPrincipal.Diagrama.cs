@@ -519,7 +519,7 @@ namespace SET
 				
 				// Exportar a fichero
 				bImagen.Save(dlgFichero.FileName, ifTipo);
-				bImagen.Dispose();;
+				bImagen.Dispose();
 				
 				// Consola: Fichero guardado
 				LineaConsola("Exportación realizada correctamete: '" + dlgFichero.FileName + "'");
@@ -541,7 +541,7 @@ namespace SET
 					sNombre = sNombre.Replace("." + dlgFichero.DefaultExt, "_" + i.ToString("00") + "." + dlgFichero.DefaultExt);
 					
 					bImAux.Save(sNombre, ifTipo);
-					bImAux.Dispose();;
+					bImAux.Dispose();
 				
 					// Consola: Fichero guardado
 					LineaConsola("Exportación realizada correctamete: '" + sNombre + "'");

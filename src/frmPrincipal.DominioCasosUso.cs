@@ -16,7 +16,7 @@ namespace SET {
 				// Deletes the selected element of the domain model after asking the user, and
 				// tidies up whatever depended on it. Every branch that deletes ends by
 				// reselecting, then refreshes the model tree, diagram and property grid.
-				int iID,iRID,R,r,respuesta;
+				int iID,iRID,R,r,iClases;
 				string sR;
 				System.Windows.Forms.DialogResult Resultado = System.Windows.Forms.DialogResult.None;
 				
@@ -30,7 +30,7 @@ namespace SET {
 						return;
 					// PAQUETE
 					case Global.TIPO_PAQUETE:
-						respuesta = 0;
+						iClases = 0;
 						if(pProyecto.Modelo_Dominio.getNumPaquetes() == 1){
 							System.Windows.Forms.MessageBox.Show("Debe haber al menos un paquete en el modelo",
 												"Eliminar elemento",
@@ -48,10 +48,10 @@ namespace SET {
 						}
 						for(iID=0;iID<pProyecto.Modelo_Dominio.getNumClases();iID++){
 							if(pProyecto.Modelo_Dominio.Clases[iID].getPaquete() == Global.iIDSeleccionado){
-								respuesta ++;
+								iClases ++;
 							}
 						}
-						if(respuesta > 0){
+						if(iClases > 0){
 							Resultado = System.Windows.Forms.MessageBox.Show("¿Eliminar también las clases que contiene el paquete '"+pProyecto.Modelo_Dominio.Paquetes[Global.iIDSeleccionado].getNombre()+"'?",
 											"Eliminar elemento",
 											System.Windows.Forms.MessageBoxButtons.YesNoCancel,

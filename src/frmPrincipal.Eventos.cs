@@ -1249,8 +1249,7 @@ namespace SET
 					Global.iIDPaquete = pProyecto.Modelo_CasosUso.CasosUso[iID].getPaquete();
 					break;
 				case CTE.EM_RELACIONNARIA:
-					tnNodo = tnRelacionesDN[iID];
-					tnSeleccionado = tnNodo;
+					tnSeleccionado = tnRelacionesDN[iID];
 					break;
 			}
 			// If no child node matched in cases 3 or 4, the previous selection is kept and shown

@@ -745,8 +745,8 @@ namespace SET
             }
             else
             {
-                int index = (Global.iTipoSeleccionado != CTE.EM_CLASE) ? Global.iIDClase : Global.iIDSeleccionado;
-                if (this.pProyecto.Modelo_Dominio.Clases[index].getNumAtributos() == 200)
+                int iClase = (Global.iTipoSeleccionado != CTE.EM_CLASE) ? Global.iIDClase : Global.iIDSeleccionado;
+                if (this.pProyecto.Modelo_Dominio.Clases[iClase].getNumAtributos() == 200)
                 {
                     MessageBox.Show("Se ha alcanzado el número máximo de atributos soportado para una clase", "Nuevo atributo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
@@ -754,19 +754,19 @@ namespace SET
                 {
                     // The new attribute's index equals the previous count, for example 3
                     // attributes give "Atr_03" at index 3.
-                    int numAtributos = this.pProyecto.Modelo_Dominio.Clases[index].getNumAtributos();
-                    this.pProyecto.Modelo_Dominio.Clases[index].AtributoNuevo("Atr_" + numAtributos.ToString("00"), CTE.VS_PRIVADO, CTE.AT_STRING);
+                    int numAtributos = this.pProyecto.Modelo_Dominio.Clases[iClase].getNumAtributos();
+                    this.pProyecto.Modelo_Dominio.Clases[iClase].AtributoNuevo("Atr_" + numAtributos.ToString("00"), CTE.VS_PRIVADO, CTE.AT_STRING);
                     if (Global.cConfig.bDAjustar)
                     {
-                        Diagrama.AjustarTamClase(this.pProyecto, index);
+                        Diagrama.AjustarTamClase(this.pProyecto, iClase);
                     }
                     this.ActualizarModelo();
                     // iIDClase must be set before Seleccionar(3, ...), because attribute selection
                     // is relative to this class.
-                    Global.iIDClase = index;
+                    Global.iIDClase = iClase;
                     this.Seleccionar(CTE.EM_ATRIBUTO, numAtributos);
-                    this.LineaConsola("[MD] Nuevo atributo en la clase '" + this.pProyecto.Modelo_Dominio.Clases[index].getNombre() + 
-                        "': " + this.pProyecto.Modelo_Dominio.Clases[index].Atributos[numAtributos].getNombre());
+                    this.LineaConsola("[MD] Nuevo atributo en la clase '" + this.pProyecto.Modelo_Dominio.Clases[iClase].getNombre() + 
+                        "': " + this.pProyecto.Modelo_Dominio.Clases[iClase].Atributos[numAtributos].getNombre());
                     this.pDiagrama.Refresh();
                     this.ActualizarPropiedades();
                     this.SeleccionarPropiedad("Nombre");

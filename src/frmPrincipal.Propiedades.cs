@@ -311,16 +311,15 @@ namespace SET
                             tnSeleccionado.Text = pcActor.Nombre;
                             ActualizarPropiedadesNombre();
                             
-                            // The loop variable is reused for actors. Names are matched ignoring
-                            // case, and the first other actor with the same name gives this one
-                            // its description.
-                            for (iPaquete = 0; iPaquete < pProyecto.Modelo_CasosUso.getNumActores(); iPaquete++)
+                            // Names are matched ignoring case, and the first other actor with the
+                            // same name gives this one its description.
+                            for (int iActor = 0; iActor < pProyecto.Modelo_CasosUso.getNumActores(); iActor++)
                             {
-                                if (iPaquete != Global.iIDSeleccionado &&
-                                    pcActor.Nombre.ToLower() == pProyecto.Modelo_CasosUso.Actores[iPaquete].getNombre().ToLower())
+                                if (iActor != Global.iIDSeleccionado &&
+                                    pcActor.Nombre.ToLower() == pProyecto.Modelo_CasosUso.Actores[iActor].getNombre().ToLower())
                                 {
                                     pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].setDescripcion(
-                                        pProyecto.Modelo_CasosUso.Actores[iPaquete].getDescripcion());
+                                        pProyecto.Modelo_CasosUso.Actores[iActor].getDescripcion());
                                     break;
                                 }
                             }
