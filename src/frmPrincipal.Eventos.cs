@@ -123,11 +123,11 @@ namespace SET
 		}
 		private void miProyectoD_Click(object sender, System.EventArgs e)
 		{
-			SeleccionarModelo(0, true);
+			SeleccionarModelo(CTE.MODELO_DOMINIO, true);
 		}
 		private void miProyectoCU_Click(object sender, System.EventArgs e)
 		{
-			SeleccionarModelo(1, true);
+			SeleccionarModelo(CTE.MODELO_CU, true);
 		}
 		#endregion
 
@@ -215,11 +215,11 @@ namespace SET
 		}
 		private void tsbDominio_Click(object sender, System.EventArgs e)
 		{
-			SeleccionarModelo(0, true);
+			SeleccionarModelo(CTE.MODELO_DOMINIO, true);
 		}
 		private void tsbCasosUso_Click(object sender, System.EventArgs e)
 		{
-			SeleccionarModelo(1, true);
+			SeleccionarModelo(CTE.MODELO_CU, true);
 		}
 		private void tsbGenerarPlantilla_Click(object sender, System.EventArgs e)
 		{
