@@ -597,13 +597,13 @@ namespace SET
             {
                 // The new package's index equals the count before insertion; the tree node is
                 // created with that index before PaqueteNuevo adds the package to the model.
-                int numPaquetes = this.pProyecto.Modelo_Dominio.getNumPaquetes();
-                string sNombre = "Paquete_" + numPaquetes.ToString("00");
-                this.tnPaquetesD[numPaquetes] = new TreeNode(sNombre, 1, 1);
-                this.tnPaquetesD[numPaquetes].Tag = numPaquetes;
-                this.tnRaiz.Nodes.Add(this.tnPaquetesD[numPaquetes]);
+                int iIDNuevo = this.pProyecto.Modelo_Dominio.getNumPaquetes();
+                string sNombre = "Paquete_" + iIDNuevo.ToString("00");
+                this.tnPaquetesD[iIDNuevo] = new TreeNode(sNombre, 1, 1);
+                this.tnPaquetesD[iIDNuevo].Tag = iIDNuevo;
+                this.tnRaiz.Nodes.Add(this.tnPaquetesD[iIDNuevo]);
                 this.pProyecto.Modelo_Dominio.PaqueteNuevo(sNombre);
-                this.Seleccionar(CTE.EM_PAQUETE, numPaquetes);
+                this.Seleccionar(CTE.EM_PAQUETE, iIDNuevo);
                 this.LineaConsola("[MD] Nuevo paquete: " + sNombre);
                 this.ActualizarListaPaquetes();
                 this.pDiagrama.Refresh();
@@ -754,8 +754,8 @@ namespace SET
                 {
                     // The new attribute's index equals the previous count, for example 3
                     // attributes give "Atr_03" at index 3.
-                    int numAtributos = this.pProyecto.Modelo_Dominio.Clases[iClase].getNumAtributos();
-                    this.pProyecto.Modelo_Dominio.Clases[iClase].AtributoNuevo("Atr_" + numAtributos.ToString("00"), CTE.VS_PRIVADO, CTE.AT_STRING);
+                    int iAtributo = this.pProyecto.Modelo_Dominio.Clases[iClase].getNumAtributos();
+                    this.pProyecto.Modelo_Dominio.Clases[iClase].AtributoNuevo("Atr_" + iAtributo.ToString("00"), CTE.VS_PRIVADO, CTE.AT_STRING);
                     if (Global.cConfig.bDAjustar)
                     {
                         Diagrama.AjustarTamClase(this.pProyecto, iClase);
@@ -764,9 +764,9 @@ namespace SET
                     // iIDClase must be set before Seleccionar(3, ...), because attribute selection
                     // is relative to this class.
                     Global.iIDClase = iClase;
-                    this.Seleccionar(CTE.EM_ATRIBUTO, numAtributos);
+                    this.Seleccionar(CTE.EM_ATRIBUTO, iAtributo);
                     this.LineaConsola("[MD] Nuevo atributo en la clase '" + this.pProyecto.Modelo_Dominio.Clases[iClase].getNombre() + 
-                        "': " + this.pProyecto.Modelo_Dominio.Clases[iClase].Atributos[numAtributos].getNombre());
+                        "': " + this.pProyecto.Modelo_Dominio.Clases[iClase].Atributos[iAtributo].getNombre());
                     this.pDiagrama.Refresh();
                     this.ActualizarPropiedades();
                     this.SeleccionarPropiedad("Nombre");
