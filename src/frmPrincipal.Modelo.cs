@@ -39,8 +39,7 @@ namespace SET
                 {
                     case CTE.EM_CLASE:
                     {
-                        Dibujado apariencia = this.pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].Apariencia;
-                        apariencia.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         int index = 0;
                         while (index < this.pProyecto.Modelo_Dominio.getNumRelaciones())
                         {
@@ -95,8 +94,7 @@ namespace SET
                         {
                             return;
                         }
-                        Dibujado aparienciaPaquete = this.pProyecto.Modelo_CasosUso.Paquetes[Global.iIDSeleccionado].Apariencia;
-                        aparienciaPaquete.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_CasosUso.Paquetes[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         Diagrama.CalcularPaqueteLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
@@ -109,29 +107,25 @@ namespace SET
                         {
                             return;
                         }
-                        DibujadoRelacion aparienciaRelacion = this.pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].Apariencia;
-                        aparienciaRelacion.MoverInflexion(Global.iIDInflexion, iDespX, iDespY);
+                        this.pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].Apariencia.MoverInflexion(Global.iIDInflexion, iDespX, iDespY);
                         Diagrama.CalcularLineaRelacion(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
                     case CTE.EM_ACTOR:
                     {
-                        Dibujado aparienciaActor = this.pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].Apariencia;
-                        aparienciaActor.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         Diagrama.CalcularActorLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
                     case CTE.EM_CASOUSO:
                     {
-                        Dibujado aparienciaCasoUso = this.pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].Apariencia;
-                        aparienciaCasoUso.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         Diagrama.CalcularCasoUsoLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
                     case CTE.EM_RELACIONNARIA:
                     {
-                        Dibujado aparienciaNaria = this.pProyecto.Modelo_Dominio.RelacionesNarias[Global.iIDSeleccionado].Apariencia;
-                        aparienciaNaria.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_Dominio.RelacionesNarias[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         Diagrama.CalcularRelacionNariaLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
@@ -267,8 +261,7 @@ namespace SET
                             // that n-ary node below instead.
                             if ((relacion.getIDClaseA() == iClase) || ((relacion.getIDClaseB() == iClase) && (relacion.getTipoElementoB() == CTE.EM_CLASE)))
                             {
-                                TreeNode node = (TreeNode) this.tnRelacionesD[iRelacion].Clone();
-                                this.tnClases[iClase].Nodes.Add(node);
+                                this.tnClases[iClase].Nodes.Add((TreeNode) this.tnRelacionesD[iRelacion].Clone());
                             }
                         }
                     }
@@ -287,8 +280,7 @@ namespace SET
                     RelacionClase relacion = this.pProyecto.Modelo_Dominio.Relaciones[iRelacion];
                     if ((relacion.getTipoElementoB() == CTE.EM_RELACIONNARIA) && (relacion.getIDClaseB() == iNaria))
                     {
-                        TreeNode node2 = (TreeNode) this.tnRelacionesD[iRelacion].Clone();
-                        this.tnRelacionesDN[iNaria].Nodes.Add(node2);
+                        this.tnRelacionesDN[iNaria].Nodes.Add((TreeNode) this.tnRelacionesD[iRelacion].Clone());
                     }
                 }
             }
@@ -357,8 +349,7 @@ namespace SET
                             // a relation between two actors is listed under both.
                             if (((relacionActor.getTipoElementoA() == CTE.EM_ACTOR) && (relacionActor.getIDElementoA() == iActor)) || ((relacionActor.getTipoElementoB() == CTE.EM_ACTOR) && (relacionActor.getIDElementoB() == iActor)))
                             {
-                                TreeNode node = (TreeNode) this.tnRelacionesCU[iRelacion].Clone();
-                                this.tnActores[iActor].Nodes.Add(node);
+                                this.tnActores[iActor].Nodes.Add((TreeNode) this.tnRelacionesCU[iRelacion].Clone());
                             }
                         }
                     }
@@ -377,8 +368,7 @@ namespace SET
                             RelacionCasoUso relacionCasoUso = this.pProyecto.Modelo_CasosUso.Relaciones[iRelacion];
                             if (((relacionCasoUso.getTipoElementoA() == CTE.EM_CASOUSO) && (relacionCasoUso.getIDElementoA() == iCasoUso)) || ((relacionCasoUso.getTipoElementoB() == CTE.EM_CASOUSO) && (relacionCasoUso.getIDElementoB() == iCasoUso)))
                             {
-                                TreeNode node2 = (TreeNode) this.tnRelacionesCU[iRelacion].Clone();
-                                this.tnCasosUso[iCasoUso].Nodes.Add(node2);
+                                this.tnCasosUso[iCasoUso].Nodes.Add((TreeNode) this.tnRelacionesCU[iRelacion].Clone());
                             }
                         }
                     }
