@@ -107,8 +107,8 @@ namespace SET
         }
 
         /// <summary>
-        /// Creates a binary relation with the rules of the wizard (src/AsistenteModelado.PasosDominio.cs,
-        /// .PasosCasosUso.cs) and of the property sheet (src/propRelacionClase.cs).
+        /// Creates a binary relation with the rules of the wizard (AsistenteModelado) and of the
+        /// property sheet (propRelacionClase).
         /// </summary>
         private bool CrearRelacion()
         {
@@ -167,7 +167,7 @@ namespace SET
                 cbMultA.Focus();
                 return false;
             }
-            if (iTipo == CTE.RL_CLASEASOCIACION && mModelo.getNumClases() == 200)
+            if (iTipo == CTE.RL_CLASEASOCIACION && mModelo.getNumClases() == CTE.MAX)
             {
                 Aviso("Se ha alcanzado el número máximo de clases soportado");
                 return false;
@@ -223,7 +223,7 @@ namespace SET
         }
 
         /// <summary>
-        /// Class "A_B" linked to the relation, placed as Paso_1_2_EstablecerAsociacion (AsistenteModelado.PasosDominio.cs) places it:
+        /// Class "A_B" linked to the relation, placed as the wizard places it (Paso_1_2_EstablecerAsociacion):
         /// at the midpoint of the two classes, 150 off along the shorter axis.
         /// </summary>
         private void CrearClaseAsociacion(int iA, int iB, int iIDRelacion)
@@ -244,8 +244,8 @@ namespace SET
             {
                 Diagrama.AjustarTamClase(pProyecto, iClase);
             }
-            mModelo.Clases[iClase].Apariencia.setLimitesAncho(120, 320);
-            mModelo.Clases[iClase].Apariencia.setLimitesAlto(60, 200);
+            mModelo.Clases[iClase].Apariencia.setLimitesAncho(CTE.TM_X_MINIMO, CTE.TM_X_MAXIMO);
+            mModelo.Clases[iClase].Apariencia.setLimitesAlto(CTE.TM_Y_MINIMO, CTE.TM_Y_MAXIMO);
         }
 
         /// <summary>
@@ -261,7 +261,7 @@ namespace SET
                 return false;
             }
             // Comprobar antes: RelacionNuevaConNaria dejaría la relación a medias al llegar al máximo
-            if (mModelo.getNumRelaciones() + n > 200 || mModelo.getNumRelacionesNarias() == 200)
+            if (mModelo.getNumRelaciones() + n > CTE.MAX || mModelo.getNumRelacionesNarias() == CTE.MAX)
             {
                 Aviso("Se ha alcanzado el número máximo de relaciones soportado");
                 return false;

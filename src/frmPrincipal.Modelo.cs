@@ -10,8 +10,7 @@ namespace SET
         /// </summary>
         private void LineaConsola(string sLinea)
         {
-            TextBox consola = this.tbConsola;
-            consola.Text = consola.Text + sLinea + "\r\n";
+            this.tbConsola.Text += sLinea + "\r\n";
             this.tbConsola.Select(this.tbConsola.Text.Length, 0);
             this.tbConsola.ScrollToCaret();
         }
@@ -38,10 +37,9 @@ namespace SET
             {
                 switch (Global.iTipoSeleccionado)
                 {
-                    case 2:
+                    case CTE.EM_CLASE:
                     {
-                        Dibujado apariencia = this.pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].Apariencia;
-                        apariencia.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_Dominio.Clases[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         int index = 0;
                         while (index < this.pProyecto.Modelo_Dominio.getNumRelaciones())
                         {
@@ -64,7 +62,7 @@ namespace SET
                         Diagrama.CalcularClaseLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 3:
+                    case CTE.EM_ATRIBUTO:
                     {
                         // A purely horizontal offset has no meaning for an attribute; returning
                         // here also skips the repaint and property refresh below.
@@ -79,60 +77,55 @@ namespace SET
                         {
                             if (Global.iIDSeleccionado > 0)
                             {
-                                this.Seleccionar(3, Global.iIDSeleccionado - 1);
+                                this.Seleccionar(CTE.EM_ATRIBUTO, Global.iIDSeleccionado - 1);
                             }
                         }
                         else if ((Global.iIDSeleccionado + 1) < this.pProyecto.Modelo_Dominio.Clases[Global.iIDClase].getNumAtributos())
                         {
-                            this.Seleccionar(3, Global.iIDSeleccionado + 1);
+                            this.Seleccionar(CTE.EM_ATRIBUTO, Global.iIDSeleccionado + 1);
                         }
                         break;
                     }
-                    case 1:
+                    case CTE.EM_PAQUETE:
                     {
                         // Packages are only drawn as movable boxes in the use case model; in the
                         // domain model this returns without repainting.
-                        if (Global.iModeloActual != 1)
+                        if (Global.iModeloActual != CTE.MODELO_CU)
                         {
                             return;
                         }
-                        Dibujado aparienciaPaquete = this.pProyecto.Modelo_CasosUso.Paquetes[Global.iIDSeleccionado].Apariencia;
-                        aparienciaPaquete.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_CasosUso.Paquetes[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         Diagrama.CalcularPaqueteLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 4:
+                    case CTE.EM_RELACION:
                     {
                         // A relation can only be dragged through one of its inflexion points, so
                         // nothing moves unless a point is selected (iIDInflexion >= 0) and the
                         // domain model is active.
-                        if ((Global.iIDInflexion < 0) || (Global.iModeloActual != 0))
+                        if ((Global.iIDInflexion < 0) || (Global.iModeloActual != CTE.MODELO_DOMINIO))
                         {
                             return;
                         }
-                        DibujadoRelacion aparienciaRelacion = this.pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].Apariencia;
-                        aparienciaRelacion.MoverInflexion(Global.iIDInflexion, iDespX, iDespY);
+                        this.pProyecto.Modelo_Dominio.Relaciones[Global.iIDSeleccionado].Apariencia.MoverInflexion(Global.iIDInflexion, iDespX, iDespY);
                         Diagrama.CalcularLineaRelacion(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 5:
+                    case CTE.EM_ACTOR:
                     {
-                        Dibujado aparienciaActor = this.pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].Apariencia;
-                        aparienciaActor.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_CasosUso.Actores[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         Diagrama.CalcularActorLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 6:
+                    case CTE.EM_CASOUSO:
                     {
-                        Dibujado aparienciaCasoUso = this.pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].Apariencia;
-                        aparienciaCasoUso.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_CasosUso.CasosUso[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         Diagrama.CalcularCasoUsoLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
-                    case 7:
+                    case CTE.EM_RELACIONNARIA:
                     {
-                        Dibujado aparienciaNaria = this.pProyecto.Modelo_Dominio.RelacionesNarias[Global.iIDSeleccionado].Apariencia;
-                        aparienciaNaria.Mover(iDespX, iDespY);
+                        this.pProyecto.Modelo_Dominio.RelacionesNarias[Global.iIDSeleccionado].Apariencia.Mover(iDespX, iDespY);
                         Diagrama.CalcularRelacionNariaLineasRelaciones(this.pProyecto, Global.iIDSeleccionado);
                         break;
                     }
@@ -190,38 +183,38 @@ namespace SET
             int index = 0;
             while (index < this.pProyecto.Modelo_Dominio.getNumRelaciones())
             {
-                RelacionClase clase = this.pProyecto.Modelo_Dominio.Relaciones[index];
-                int idClaseA = clase.getIDClaseA();
-                int idClaseB = clase.getIDClaseB();
+                RelacionClase relacion = this.pProyecto.Modelo_Dominio.Relaciones[index];
+                int idClaseA = relacion.getIDClaseA();
+                int idClaseB = relacion.getIDClaseB();
                 // Element B of a relation is either a class (type 2, index into Clases) or an
                 // n-ary relation (type 7, index into RelacionesNarias); the label reads "[A -> B]"
                 // with the matching name.
-                string str = (clase.getTipoElementoB() == 2)
+                string sNombre = (relacion.getTipoElementoB() == CTE.EM_CLASE)
                     ? ("[" + this.pProyecto.Modelo_Dominio.Clases[idClaseA].getNombre() + " -> " + this.pProyecto.Modelo_Dominio.Clases[idClaseB].getNombre() + "]")
                     : ("[" + this.pProyecto.Modelo_Dominio.Clases[idClaseA].getNombre() + " -> " + this.pProyecto.Modelo_Dominio.RelacionesNarias[idClaseB].getNombre() + "]");
 
-                this.tnRelacionesD[index] = new TreeNode(str);
+                this.tnRelacionesD[index] = new TreeNode(sNombre);
                 // The Tag holds the relation ID, which SeleccionarNodoArbol copies into
                 // Global.iIDSeleccionado.
-                this.tnRelacionesD[index].Tag = clase.getID();
+                this.tnRelacionesD[index].Tag = relacion.getID();
                 // The image index doubles as the element type read back by SeleccionarNodoArbol,
                 // where images 6 to 10 mean relation. Type 4 uses image 6 and type 5 uses image
                 // 10; any other type t uses t + 6, for example type 1 gives image 7.
-                switch (clase.getTipo())
+                switch (relacion.getTipo())
                 {
-                    case 4:
+                    case CTE.RL_CLASEASOCIACION:
                         this.tnRelacionesD[index].ImageIndex = 6;
                         this.tnRelacionesD[index].SelectedImageIndex = 6;
                         break;
 
-                    case 5:
+                    case CTE.RL_DEPENDENCIA:
                         this.tnRelacionesD[index].ImageIndex = 10;
                         this.tnRelacionesD[index].SelectedImageIndex = 10;
                         break;
 
                     default:
-                        this.tnRelacionesD[index].ImageIndex = clase.getTipo() + 6;
-                        this.tnRelacionesD[index].SelectedImageIndex = clase.getTipo() + 6;
+                        this.tnRelacionesD[index].ImageIndex = relacion.getTipo() + 6;
+                        this.tnRelacionesD[index].SelectedImageIndex = relacion.getTipo() + 6;
                         break;
                 }
                 index++;
@@ -266,10 +259,9 @@ namespace SET
                             // A relation is listed under its class A, and under class B only when
                             // B is a class; relations ending in an n-ary relation appear under
                             // that n-ary node below instead.
-                            if ((relacion.getIDClaseA() == iClase) || ((relacion.getIDClaseB() == iClase) && (relacion.getTipoElementoB() == 2)))
+                            if ((relacion.getIDClaseA() == iClase) || ((relacion.getIDClaseB() == iClase) && (relacion.getTipoElementoB() == CTE.EM_CLASE)))
                             {
-                                TreeNode node = (TreeNode) this.tnRelacionesD[iRelacion].Clone();
-                                this.tnClases[iClase].Nodes.Add(node);
+                                this.tnClases[iClase].Nodes.Add((TreeNode) this.tnRelacionesD[iRelacion].Clone());
                             }
                         }
                     }
@@ -279,17 +271,16 @@ namespace SET
             for (int iNaria = 0; iNaria < this.pProyecto.Modelo_Dominio.getNumRelacionesNarias(); iNaria++)
             {
                 RelacionClaseNaria relacionNaria = this.pProyecto.Modelo_Dominio.RelacionesNarias[iNaria];
-                // Image 0x12 (18) marks an n-ary relation; selection maps it to type 7.
-                this.tnRelacionesDN[iNaria] = new TreeNode(relacionNaria.getNombre(), 0x12, 0x12);
+                // Image 18 marks an n-ary relation; selection maps it to type 7.
+                this.tnRelacionesDN[iNaria] = new TreeNode(relacionNaria.getNombre(), 18, 18);
                 this.tnRelacionesDN[iNaria].Tag = relacionNaria.getID();
                 this.tnRaiz.Nodes.Add(this.tnRelacionesDN[iNaria]);
                 for (int iRelacion = 0; iRelacion < this.pProyecto.Modelo_Dominio.getNumRelaciones(); iRelacion++)
                 {
                     RelacionClase relacion = this.pProyecto.Modelo_Dominio.Relaciones[iRelacion];
-                    if ((relacion.getTipoElementoB() == 7) && (relacion.getIDClaseB() == iNaria))
+                    if ((relacion.getTipoElementoB() == CTE.EM_RELACIONNARIA) && (relacion.getIDClaseB() == iNaria))
                     {
-                        TreeNode node2 = (TreeNode) this.tnRelacionesD[iRelacion].Clone();
-                        this.tnRelacionesDN[iNaria].Nodes.Add(node2);
+                        this.tnRelacionesDN[iNaria].Nodes.Add((TreeNode) this.tnRelacionesD[iRelacion].Clone());
                     }
                 }
             }
@@ -306,34 +297,34 @@ namespace SET
             int index = 0;
             while (index < this.pProyecto.Modelo_CasosUso.getNumRelaciones())
             {
-                RelacionCasoUso uso = this.pProyecto.Modelo_CasosUso.Relaciones[index];
+                RelacionCasoUso relacion = this.pProyecto.Modelo_CasosUso.Relaciones[index];
                 // Element type 5 is an actor and 6 is a use case; the ID indexes Actores or
                 // CasosUso accordingly.
-                int tipoElementoA = uso.getTipoElementoA();
-                if (tipoElementoA == 5)
+                int tipoElementoA = relacion.getTipoElementoA();
+                if (tipoElementoA == CTE.EM_ACTOR)
                 {
-                    elementoA = this.pProyecto.Modelo_CasosUso.Actores[uso.getIDElementoA()];
+                    elementoA = this.pProyecto.Modelo_CasosUso.Actores[relacion.getIDElementoA()];
                 }
-                else if (tipoElementoA == 6)
+                else if (tipoElementoA == CTE.EM_CASOUSO)
                 {
-                    elementoA = this.pProyecto.Modelo_CasosUso.CasosUso[uso.getIDElementoA()];
+                    elementoA = this.pProyecto.Modelo_CasosUso.CasosUso[relacion.getIDElementoA()];
                 }
-                int tipoElementoB = uso.getTipoElementoB();
-                if (tipoElementoB == 5)
+                int tipoElementoB = relacion.getTipoElementoB();
+                if (tipoElementoB == CTE.EM_ACTOR)
                 {
-                    elementoB = this.pProyecto.Modelo_CasosUso.Actores[uso.getIDElementoB()];
+                    elementoB = this.pProyecto.Modelo_CasosUso.Actores[relacion.getIDElementoB()];
                 }
-                else if (tipoElementoB == 6)
+                else if (tipoElementoB == CTE.EM_CASOUSO)
                 {
-                    elementoB = this.pProyecto.Modelo_CasosUso.CasosUso[uso.getIDElementoB()];
+                    elementoB = this.pProyecto.Modelo_CasosUso.CasosUso[relacion.getIDElementoB()];
                 }
-                string str = "[" + elementoA.getNombre() + " -> " + elementoB.getNombre() + "]";
-                this.tnRelacionesCU[index] = new TreeNode(str);
-                this.tnRelacionesCU[index].Tag = uso.getID();
+                string sNombre = "[" + elementoA.getNombre() + " -> " + elementoB.getNombre() + "]";
+                this.tnRelacionesCU[index] = new TreeNode(sNombre);
+                this.tnRelacionesCU[index].Tag = relacion.getID();
                 // Relation images are type + 14, giving images 14 to 17, which selection maps to
                 // type 4 (relation).
-                this.tnRelacionesCU[index].ImageIndex = uso.getTipo() + 14;
-                this.tnRelacionesCU[index].SelectedImageIndex = uso.getTipo() + 14;
+                this.tnRelacionesCU[index].ImageIndex = relacion.getTipo() + 14;
+                this.tnRelacionesCU[index].SelectedImageIndex = relacion.getTipo() + 14;
                 index++;
             }
 
@@ -356,10 +347,9 @@ namespace SET
                             RelacionCasoUso relacionActor = this.pProyecto.Modelo_CasosUso.Relaciones[iRelacion];
                             // A relation appears under an actor when either end is that actor, so
                             // a relation between two actors is listed under both.
-                            if (((relacionActor.getTipoElementoA() == 5) && (relacionActor.getIDElementoA() == iActor)) || ((relacionActor.getTipoElementoB() == 5) && (relacionActor.getIDElementoB() == iActor)))
+                            if (((relacionActor.getTipoElementoA() == CTE.EM_ACTOR) && (relacionActor.getIDElementoA() == iActor)) || ((relacionActor.getTipoElementoB() == CTE.EM_ACTOR) && (relacionActor.getIDElementoB() == iActor)))
                             {
-                                TreeNode node = (TreeNode) this.tnRelacionesCU[iRelacion].Clone();
-                                this.tnActores[iActor].Nodes.Add(node);
+                                this.tnActores[iActor].Nodes.Add((TreeNode) this.tnRelacionesCU[iRelacion].Clone());
                             }
                         }
                     }
@@ -376,10 +366,9 @@ namespace SET
                         for (int iRelacion = 0; iRelacion < this.pProyecto.Modelo_CasosUso.getNumRelaciones(); iRelacion++)
                         {
                             RelacionCasoUso relacionCasoUso = this.pProyecto.Modelo_CasosUso.Relaciones[iRelacion];
-                            if (((relacionCasoUso.getTipoElementoA() == 6) && (relacionCasoUso.getIDElementoA() == iCasoUso)) || ((relacionCasoUso.getTipoElementoB() == 6) && (relacionCasoUso.getIDElementoB() == iCasoUso)))
+                            if (((relacionCasoUso.getTipoElementoA() == CTE.EM_CASOUSO) && (relacionCasoUso.getIDElementoA() == iCasoUso)) || ((relacionCasoUso.getTipoElementoB() == CTE.EM_CASOUSO) && (relacionCasoUso.getIDElementoB() == iCasoUso)))
                             {
-                                TreeNode node2 = (TreeNode) this.tnRelacionesCU[iRelacion].Clone();
-                                this.tnCasosUso[iCasoUso].Nodes.Add(node2);
+                                this.tnCasosUso[iCasoUso].Nodes.Add((TreeNode) this.tnRelacionesCU[iRelacion].Clone());
                             }
                         }
                     }
@@ -396,33 +385,21 @@ namespace SET
         {
             switch (Global.iTipoSeleccionado)
             {
-                case 2:
+                case CTE.EM_CLASE:
                 {
                     this.tssSeparadorD.Visible = true;
-                    this.tsmiEspecificoD.Text = string.Concat(new object[] {
-                    "'",
-                    this.tnSeleccionado.Text,
-                    "': Nuevo atributo"
-                });
+                    this.tsmiEspecificoD.Text = "'" + this.tnSeleccionado.Text + "': Nuevo atributo";
                     this.tsmiEspecificoD.Visible = true;
                     // Alignment is offered only when there are at least two derived (or, failing
                     // that, aggregated) classes to align. Derived classes take precedence.
                     if (this.pProyecto.Modelo_Dominio.getNumClasesDerivadas(Global.iIDSeleccionado) > 1)
                     {
-                        this.tsmiEspecifico2D.Text = string.Concat(new object[] {
-                        "'",
-                        this.tnSeleccionado.Text,
-                        "': Alinear clases derivadas"
-                    });
+                        this.tsmiEspecifico2D.Text = "'" + this.tnSeleccionado.Text + "': Alinear clases derivadas";
                         this.tsmiEspecifico2D.Visible = true;
                     }
                     else if (this.pProyecto.Modelo_Dominio.getNumClasesAgregadas(Global.iIDSeleccionado) > 1)
                     {
-                        this.tsmiEspecifico2D.Text = string.Concat(new object[] {
-                        "'",
-                        this.tnSeleccionado.Text,
-                        "': Alinear clases agregadas"
-                    });
+                        this.tsmiEspecifico2D.Text = "'" + this.tnSeleccionado.Text + "': Alinear clases agregadas";
                         this.tsmiEspecifico2D.Visible = true;
                     }
                     else
@@ -432,11 +409,11 @@ namespace SET
                     this.tsmiEliminarD.Visible = true;
                     return;
                 }
-                case 4:
+                case CTE.EM_RELACION:
                 {
                     // Type 4 is a relation in both models; in the use case model only deletion is
                     // offered.
-                    if (Global.iModeloActual != 0)
+                    if (Global.iModeloActual != CTE.MODELO_DOMINIO)
                     {
                         this.tssSeparadorCU.Visible = false;
                         this.tsmiEliminarCU.Visible = true;
@@ -460,9 +437,9 @@ namespace SET
                     this.tsmiEliminarD.Visible = true;
                     return;
                 }
-                case 1:
-                case 3:
-                case 7:
+                case CTE.EM_PAQUETE:
+                case CTE.EM_ATRIBUTO:
+                case CTE.EM_RELACIONNARIA:
                 {
                     this.tssSeparadorD.Visible = false;
                     this.tssSeparadorCU.Visible = false;
@@ -475,7 +452,7 @@ namespace SET
                     this.tsmiEspecificoCU.Visible = false;
                     return;
                 }
-                case 5:
+                case CTE.EM_ACTOR:
                 {
                     this.tssSeparadorCU.Visible = false;
                     this.tsmiNuevoActor.Visible = true;
@@ -484,7 +461,7 @@ namespace SET
                     this.tsmiEspecificoCU.Visible = false;
                     return;
                 }
-                case 6:
+                case CTE.EM_CASOUSO:
                 {
                     this.tssSeparadorCU.Visible = true;
                     this.tsmiNuevoActor.Visible = false;
@@ -519,36 +496,36 @@ namespace SET
             switch (this.tnSeleccionado.ImageIndex)
             {
                 case 0:
-                    Global.iTipoSeleccionado = 0;
+                    Global.iTipoSeleccionado = CTE.EM_MODELO;
                     break;
                 case 1:
-                    Global.iTipoSeleccionado = 1;
+                    Global.iTipoSeleccionado = CTE.EM_PAQUETE;
                     Global.iIDPaquete = Global.iIDSeleccionado;
                     break;
                 case 2:
                 case 3:
-                    Global.iTipoSeleccionado = 2;
+                    Global.iTipoSeleccionado = CTE.EM_CLASE;
                     break;
                 case 4:
-                    Global.iTipoSeleccionado = 5;
+                    Global.iTipoSeleccionado = CTE.EM_ACTOR;
                     // Actor and use case nodes sit directly under their package, so the parent's
                     // Tag is the package index.
                     Global.iIDPaquete = (int)this.tnSeleccionado.Parent.Tag;
                     break;
                 case 5:
-                    Global.iTipoSeleccionado = 6;
+                    Global.iTipoSeleccionado = CTE.EM_CASOUSO;
                     Global.iIDPaquete = (int)this.tnSeleccionado.Parent.Tag;
                     break;
                 case 11:
                 case 12:
                 case 13:
-                    Global.iTipoSeleccionado = 3;
+                    Global.iTipoSeleccionado = CTE.EM_ATRIBUTO;
                     // Attribute nodes sit under their class, so the parent's Tag gives the owning
                     // class used by attribute operations.
                     Global.iIDClase = (int)this.tnSeleccionado.Parent.Tag;
                     break;
                 case 18:
-                    Global.iTipoSeleccionado = 7;
+                    Global.iTipoSeleccionado = CTE.EM_RELACIONNARIA;
                     break;
                 case 6:
                 case 7:
@@ -559,7 +536,7 @@ namespace SET
                 case 15:
                 case 16:
                 case 17:
-                    Global.iTipoSeleccionado = 4;
+                    Global.iTipoSeleccionado = CTE.EM_RELACION;
                     // Relation nodes are cloned under a class, actor or use case, which sits under
                     // a package; the grandparent's Tag is therefore the package index.
                     Global.iIDPaquete = (int)this.tnSeleccionado.Parent.Parent.Tag;
@@ -598,11 +575,11 @@ namespace SET
 
         /// <summary>
         /// Adds a domain package named from the current count, for example count 5 gives
-        /// "Paquete_05" and count 123 gives "Paquete_123". The limit 0xc8 is 200 packages.
+        /// "Paquete_05" and count 123 gives "Paquete_123". The limit is CTE.MAX packages.
         /// </summary>
         private void Dominio_NuevoPaquete()
         {
-            if (this.pProyecto.Modelo_Dominio.getNumPaquetes() == 0xc8)
+            if (this.pProyecto.Modelo_Dominio.getNumPaquetes() == CTE.MAX)
             {
                 MessageBox.Show("Se ha alcanzado el número máximo de paquetes soportado", "Nuevo paquete", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -610,14 +587,14 @@ namespace SET
             {
                 // The new package's index equals the count before insertion; the tree node is
                 // created with that index before PaqueteNuevo adds the package to the model.
-                int numPaquetes = this.pProyecto.Modelo_Dominio.getNumPaquetes();
-                string str = "Paquete_" + numPaquetes.ToString("00");
-                this.tnPaquetesD[numPaquetes] = new TreeNode(str, 1, 1);
-                this.tnPaquetesD[numPaquetes].Tag = numPaquetes;
-                this.tnRaiz.Nodes.Add(this.tnPaquetesD[numPaquetes]);
-                this.pProyecto.Modelo_Dominio.PaqueteNuevo(str);
-                this.Seleccionar(1, numPaquetes);
-                this.LineaConsola("[MD] Nuevo paquete: " + str);
+                int iIDNuevo = this.pProyecto.Modelo_Dominio.getNumPaquetes();
+                string sNombre = "Paquete_" + iIDNuevo.ToString("00");
+                this.tnPaquetesD[iIDNuevo] = new TreeNode(sNombre, 1, 1);
+                this.tnPaquetesD[iIDNuevo].Tag = iIDNuevo;
+                this.tnRaiz.Nodes.Add(this.tnPaquetesD[iIDNuevo]);
+                this.pProyecto.Modelo_Dominio.PaqueteNuevo(sNombre);
+                this.Seleccionar(CTE.EM_PAQUETE, iIDNuevo);
+                this.LineaConsola("[MD] Nuevo paquete: " + sNombre);
                 this.ActualizarListaPaquetes();
                 this.pDiagrama.Refresh();
                 this.ActualizarPropiedades();
@@ -632,7 +609,7 @@ namespace SET
         /// </summary>
         private void Dominio_NuevaClase(params int[] iPosicion)
         {
-            if (this.pProyecto.Modelo_Dominio.getNumClases() != 200)
+            if (this.pProyecto.Modelo_Dominio.getNumClases() != CTE.MAX)
             {
                 int iPosY;
                 int iPosX;
@@ -642,18 +619,18 @@ namespace SET
                 {
                     iPaquete = 0;
                 }
-                else if (Global.iTipoSeleccionado == 1)
+                else if (Global.iTipoSeleccionado == CTE.EM_PAQUETE)
                 {
                     // The package is found by its node text, so package names are expected to be
                     // unique. For a class, the parent node is its package; for an attribute or
                     // relation, the grandparent is.
                     iPaquete = this.pProyecto.Modelo_Dominio.getPaqueteID(this.tnSeleccionado.Text);
                 }
-                else if (Global.iTipoSeleccionado == 2)
+                else if (Global.iTipoSeleccionado == CTE.EM_CLASE)
                 {
                     iPaquete = this.pProyecto.Modelo_Dominio.getPaqueteID(this.tnSeleccionado.Parent.Text);
                 }
-                else if ((Global.iTipoSeleccionado == 4) || (Global.iTipoSeleccionado == 3))
+                else if ((Global.iTipoSeleccionado == CTE.EM_RELACION) || (Global.iTipoSeleccionado == CTE.EM_ATRIBUTO))
                 {
                     iPaquete = this.pProyecto.Modelo_Dominio.getPaqueteID(this.tnSeleccionado.Parent.Parent.Text);
                 }
@@ -664,12 +641,12 @@ namespace SET
                 // The new class index equals the class count before ClaseNueva, which matches the
                 // Tag set on its node.
                 iClase = this.pProyecto.Modelo_Dominio.getNumClases();
-                string str = "Clase_" + iClase.ToString("00");
-                this.tnClases[iClase] = new TreeNode(str, 2, 2);
+                string sNombre = "Clase_" + iClase.ToString("00");
+                this.tnClases[iClase] = new TreeNode(sNombre, 2, 2);
                 this.tnClases[iClase].Tag = iClase;
                 this.tnPaquetesD[iPaquete].Nodes.Add(this.tnClases[iClase]);
                 this.tnPaquetesD[iPaquete].Expand();
-                this.pProyecto.Modelo_Dominio.ClaseNueva(str, iPaquete);
+                this.pProyecto.Modelo_Dominio.ClaseNueva(sNombre, iPaquete);
                 if (iPosicion.Length < 2)
                 {
                     Diagrama.CalcularPosicionNuevaClase(this.pProyecto, out iPosX, out iPosY);
@@ -682,16 +659,16 @@ namespace SET
                 this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setPos(iPosX, iPosY);
                 // The default size of 140 x 100 lies inside the limits set below (width 120 to
                 // 320, height 60 to 200).
-                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setTam(140, 100);
-                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAncho(120, 320);
-                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAlto(60, 200);
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setTam(CTE.TM_X, CTE.TM_Y);
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAncho(CTE.TM_X_MINIMO, CTE.TM_X_MAXIMO);
+                this.pProyecto.Modelo_Dominio.Clases[iClase].Apariencia.setLimitesAlto(CTE.TM_Y_MINIMO, CTE.TM_Y_MAXIMO);
                 // When auto-fit is enabled, the box is resized to its content right away.
                 if (Global.cConfig.bDAjustar)
                 {
                     Diagrama.AjustarTamClase(this.pProyecto, iClase);
                 }
-                this.Seleccionar(2, iClase);
-                this.LineaConsola("[MD] Nueva clase: " + str);
+                this.Seleccionar(CTE.EM_CLASE, iClase);
+                this.LineaConsola("[MD] Nueva clase: " + sNombre);
                 this.pDiagrama.Refresh();
                 this.ActualizarPropiedades();
                 this.SeleccionarPropiedad("Nombre");
@@ -709,7 +686,7 @@ namespace SET
             {
                 MessageBox.Show("No se puede establecer una relación entre clases puesto que el modelo actual no contiene ninguna", "Nueva relación", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (this.pProyecto.Modelo_Dominio.getNumRelaciones() == 200)
+            else if (this.pProyecto.Modelo_Dominio.getNumRelaciones() == CTE.MAX)
             {
                 MessageBox.Show("Se ha alcanzado el número máximo de relaciones soportado", "Nueva relación", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -717,16 +694,16 @@ namespace SET
             {
                 // The dialog starts from the selected class, or from class 0 when no class is
                 // selected.
-                int iIDClaseOrigen = (Global.iTipoSeleccionado != 2) ? 0 : Global.iIDSeleccionado;
-                DialogoRelacionDominio domain = new DialogoRelacionDominio(this.pProyecto, iIDClaseOrigen);
-                domain.ShowDialog();
-                int relacionCreada = domain.getRelacionCreada();
-                int tipoRelacionCreada = domain.getTipoRelacionCreada();
+                int iIDClaseOrigen = (Global.iTipoSeleccionado != CTE.EM_CLASE) ? 0 : Global.iIDSeleccionado;
+                DialogoRelacionDominio dialogo = new DialogoRelacionDominio(this.pProyecto, iIDClaseOrigen);
+                dialogo.ShowDialog();
+                int relacionCreada = dialogo.getRelacionCreada();
+                int tipoRelacionCreada = dialogo.getTipoRelacionCreada();
                 // -1 means the dialog ended without creating a relation. Type 4 is a binary
                 // relation indexing Relaciones; otherwise the value indexes RelacionesNarias.
                 if (relacionCreada != -1)
                 {
-                    if (tipoRelacionCreada == 4)
+                    if (tipoRelacionCreada == CTE.EM_RELACION)
                     {
                         this.LineaConsola("[MD] Nueva relación: " + this.pProyecto.Modelo_Dominio.Clases[this.pProyecto.Modelo_Dominio.Relaciones[relacionCreada].getIDClaseA()].getNombre() + 
                             " -> " + this.pProyecto.Modelo_Dominio.Clases[this.pProyecto.Modelo_Dominio.Relaciones[relacionCreada].getIDClaseB()].getNombre());
@@ -752,35 +729,34 @@ namespace SET
         /// </summary>
         private void Dominio_NuevoAtributo()
         {
-            if ((Global.iTipoSeleccionado != 2) && (Global.iTipoSeleccionado != 3))
+            if ((Global.iTipoSeleccionado != CTE.EM_CLASE) && (Global.iTipoSeleccionado != CTE.EM_ATRIBUTO))
             {
                 MessageBox.Show("Para crear un atributo debe haber sido seleccionada una clase", "Nuevo atributo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                int index = (Global.iTipoSeleccionado != 2) ? Global.iIDClase : Global.iIDSeleccionado;
-                if (this.pProyecto.Modelo_Dominio.Clases[index].getNumAtributos() == 200)
+                int iClase = (Global.iTipoSeleccionado != CTE.EM_CLASE) ? Global.iIDClase : Global.iIDSeleccionado;
+                if (this.pProyecto.Modelo_Dominio.Clases[iClase].getNumAtributos() == 200)
                 {
                     MessageBox.Show("Se ha alcanzado el número máximo de atributos soportado para una clase", "Nuevo atributo", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
                     // The new attribute's index equals the previous count, for example 3
-                    // attributes give "Atr_03" at index 3. AtributoNuevo also receives the values
-                    // 1 and 0.
-                    int numAtributos = this.pProyecto.Modelo_Dominio.Clases[index].getNumAtributos();
-                    this.pProyecto.Modelo_Dominio.Clases[index].AtributoNuevo("Atr_" + numAtributos.ToString("00"), 1, 0);
+                    // attributes give "Atr_03" at index 3.
+                    int iAtributo = this.pProyecto.Modelo_Dominio.Clases[iClase].getNumAtributos();
+                    this.pProyecto.Modelo_Dominio.Clases[iClase].AtributoNuevo("Atr_" + iAtributo.ToString("00"), CTE.VS_PRIVADO, CTE.AT_STRING);
                     if (Global.cConfig.bDAjustar)
                     {
-                        Diagrama.AjustarTamClase(this.pProyecto, index);
+                        Diagrama.AjustarTamClase(this.pProyecto, iClase);
                     }
                     this.ActualizarModelo();
                     // iIDClase must be set before Seleccionar(3, ...), because attribute selection
                     // is relative to this class.
-                    Global.iIDClase = index;
-                    this.Seleccionar(3, numAtributos);
-                    this.LineaConsola("[MD] Nuevo atributo en la clase '" + this.pProyecto.Modelo_Dominio.Clases[index].getNombre() + 
-                        "': " + this.pProyecto.Modelo_Dominio.Clases[index].Atributos[numAtributos].getNombre());
+                    Global.iIDClase = iClase;
+                    this.Seleccionar(CTE.EM_ATRIBUTO, iAtributo);
+                    this.LineaConsola("[MD] Nuevo atributo en la clase '" + this.pProyecto.Modelo_Dominio.Clases[iClase].getNombre() + 
+                        "': " + this.pProyecto.Modelo_Dominio.Clases[iClase].Atributos[iAtributo].getNombre());
                     this.pDiagrama.Refresh();
                     this.ActualizarPropiedades();
                     this.SeleccionarPropiedad("Nombre");
@@ -799,20 +775,20 @@ namespace SET
             {
                 switch (Global.iTipoSeleccionado)
                 {
-                    case 0:
-                    case 4:
-                    case 7:
+                    case CTE.EM_MODELO:
+                    case CTE.EM_RELACION:
+                    case CTE.EM_RELACIONNARIA:
                         return;
 
-                    case 1:
+                    case CTE.EM_PAQUETE:
                         this.pProyecto.Modelo_Dominio.IntercambiarPaquetes(Global.iIDSeleccionado, Global.iIDSeleccionado - 1);
                         break;
 
-                    case 2:
+                    case CTE.EM_CLASE:
                         this.pProyecto.Modelo_Dominio.IntercambiarClases(Global.iIDSeleccionado, Global.iIDSeleccionado - 1);
                         break;
 
-                    case 3:
+                    case CTE.EM_ATRIBUTO:
                         this.pProyecto.Modelo_Dominio.IntercambiarAtributos(Global.iIDClase, Global.iIDSeleccionado, Global.iIDSeleccionado - 1);
                         break;
 
@@ -836,12 +812,12 @@ namespace SET
         {
             switch (Global.iTipoSeleccionado)
             {
-                case 0:
-                case 4:
-                case 7:
+                case CTE.EM_MODELO:
+                case CTE.EM_RELACION:
+                case CTE.EM_RELACIONNARIA:
                     return;
 
-                case 1:
+                case CTE.EM_PAQUETE:
                 {
                     if (Global.iIDSeleccionado == (this.pProyecto.Modelo_Dominio.getNumPaquetes() - 1))
                     {
@@ -850,7 +826,7 @@ namespace SET
                     this.pProyecto.Modelo_Dominio.IntercambiarPaquetes(Global.iIDSeleccionado, Global.iIDSeleccionado + 1);
                     break;
                 }
-                case 2:
+                case CTE.EM_CLASE:
                 {
                     if (Global.iIDSeleccionado == (this.pProyecto.Modelo_Dominio.getNumClases() - 1))
                     {
@@ -859,7 +835,7 @@ namespace SET
                     this.pProyecto.Modelo_Dominio.IntercambiarClases(Global.iIDSeleccionado, Global.iIDSeleccionado + 1);
                     break;
                 }
-                case 3:
+                case CTE.EM_ATRIBUTO:
                 {
                     if (Global.iIDSeleccionado == (this.pProyecto.Modelo_Dominio.Clases[Global.iIDClase].getNumAtributos() - 1))
                     {
