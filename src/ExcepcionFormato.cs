@@ -3,8 +3,8 @@ using System;
 namespace SET
 {
     /// <summary>
-    /// Thrown by the configuration reader when the file header does not match the expected format
-    /// tag.
+    /// Thrown by the file readers when the header does not match the expected format tag or an id
+    /// is out of sequence.
     /// </summary>
     public class ExcepcionFormato : System.Exception
     {

@@ -242,11 +242,11 @@ namespace SET
                     pPlantilla.setZoom(100);
                 }
             }
-            catch (ExcepcionFormato FormatoException)
+            catch (ExcepcionFormato e)
             {
                 // Header, id or layout mismatches end here with the format message.
                 if (fs != null) fs.Close();
-                EscribirConsola.Invoke("[Error] " + FormatoException.Message);
+                EscribirConsola.Invoke("[Error] " + e.Message);
                 System.Windows.Forms.MessageBox.Show("No se ha podido abrir la plantilla: el formato del fichero seleccionado no es compatible con la aplicación", "Abrir plantilla", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return false;
             }
